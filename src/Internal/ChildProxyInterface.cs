@@ -1,0 +1,9 @@
+namespace Gst.Internal
+{
+	/// <summary>
+	/// Empty placeholder type for the interface record.
+	/// </summary>
+	public class ChildProxyInterface
+	{
+	}
+}
