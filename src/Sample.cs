@@ -51,7 +51,7 @@ namespace Gst
 		}
 		
 		// Generated from method Gst.Sample.Copy
-		[Gst.Version("1.2")]
+		[Version("1.2")]
 		public Gst.Sample Copy()
 		{
 			var __result = Gst.Internal.Sample.Copy(Handle);
@@ -69,7 +69,7 @@ namespace Gst
 		}
 		
 		// Generated from method Gst.Sample.Get_Buffer_List
-		[Gst.Version("1.6")]
+		[Version("1.6")]
 		public Gst.BufferList? GetBufferList()
 		{
 			var __result = Gst.Internal.Sample.GetBufferList(Handle);
@@ -107,28 +107,28 @@ namespace Gst
 		}
 		
 		// Generated from method Gst.Sample.Set_Buffer
-		[Gst.Version("1.16")]
+		[Version("1.16")]
 		public void SetBuffer(Gst.Buffer buffer)
 		{
 			Gst.Internal.Sample.SetBuffer(Handle, buffer.Handle);
 		}
 		
 		// Generated from method Gst.Sample.Set_Buffer_List
-		[Gst.Version("1.6")]
+		[Version("1.6")]
 		public void SetBufferList(Gst.BufferList bufferList)
 		{
 			Gst.Internal.Sample.SetBufferList(Handle, bufferList.Handle);
 		}
 		
 		// Generated from method Gst.Sample.Set_Caps
-		[Gst.Version("1.16")]
+		[Version("1.16")]
 		public void SetCaps(Gst.Caps caps)
 		{
 			Gst.Internal.Sample.SetCaps(Handle, caps.Handle);
 		}
 		
 		// Generated from method Gst.Sample.Set_Info
-		[Gst.Version("1.16")]
+		[Version("1.16")]
 		public bool SetInfo(Gst.Structure info)
 		{
 			// info goes in as an unowned copy, as in New, and the bool result comes straight from
@@ -138,7 +138,7 @@ namespace Gst
 		}
 		
 		// Generated from method Gst.Sample.Set_Segment
-		[Gst.Version("1.16")]
+		[Version("1.16")]
 		public void SetSegment(Gst.Segment segment)
 		{
 			Gst.Internal.Sample.SetSegment(Handle, segment.Handle);

@@ -177,7 +177,7 @@ namespace Gst
 		}
 		
 		// Generated from method Gst.Segment.Is_Equal
-		[Gst.Version("1.6")]
+		[Version("1.6")]
 		public bool IsEqual(Gst.Segment s1)
 		{
 			var __result = Gst.Internal.Segment.IsEqual(Handle, s1.Handle);
@@ -185,7 +185,7 @@ namespace Gst
 		}
 		
 		// Generated from method Gst.Segment.Offset_Running_Time
-		[Gst.Version("1.2.3")]
+		[Version("1.2.3")]
 		public bool OffsetRunningTime(Gst.Format format, long offset)
 		{
 			// Shifts the running time by a positive or negative offset, and returns false when the
@@ -195,7 +195,7 @@ namespace Gst
 		}
 		
 		// Generated from method Gst.Segment.Position_From_Running_Time
-		[Gst.Version("1.8")]
+		[Version("1.8")]
 		public ulong PositionFromRunningTime(Gst.Format format, ulong runningTime)
 		{
 			var __result = Gst.Internal.Segment.PositionFromRunningTime(Handle, format, runningTime);
@@ -203,7 +203,7 @@ namespace Gst
 		}
 		
 		// Generated from method Gst.Segment.Position_From_Running_Time_Full
-		[Gst.Version("1.8")]
+		[Version("1.8")]
 		public int PositionFromRunningTimeFull(Gst.Format format, ulong runningTime, out ulong position)
 		{
 			// The inverse of ToRunningTimeFull, using the same 1, -1, 0 sign convention for the
@@ -213,7 +213,7 @@ namespace Gst
 		}
 		
 		// Generated from method Gst.Segment.Position_From_Stream_Time
-		[Gst.Version("1.8")]
+		[Version("1.8")]
 		public ulong PositionFromStreamTime(Gst.Format format, ulong streamTime)
 		{
 			var __result = Gst.Internal.Segment.PositionFromStreamTime(Handle, format, streamTime);
@@ -221,7 +221,7 @@ namespace Gst
 		}
 		
 		// Generated from method Gst.Segment.Position_From_Stream_Time_Full
-		[Gst.Version("1.8")]
+		[Version("1.8")]
 		public int PositionFromStreamTimeFull(Gst.Format format, ulong streamTime, out ulong position)
 		{
 			var __result = Gst.Internal.Segment.PositionFromStreamTimeFull(Handle, format, streamTime, out position);
@@ -255,7 +255,7 @@ namespace Gst
 		}
 		
 		// Generated from method Gst.Segment.To_Running_Time_Full
-		[Gst.Version("1.6")]
+		[Version("1.6")]
 		public int ToRunningTimeFull(Gst.Format format, ulong position, out ulong runningTime)
 		{
 			// Returns 1 for a positive result, -1 when the running time would be negative (it
@@ -266,7 +266,7 @@ namespace Gst
 		}
 		
 		// Generated from method Gst.Segment.To_Stream_Time
-		[Gst.Version("1.8")]
+		[Version("1.8")]
 		public ulong ToStreamTime(Gst.Format format, ulong position)
 		{
 			// Stream time counts from Time and scales by the applied rate. With Start 10 s, Time
@@ -276,7 +276,7 @@ namespace Gst
 		}
 		
 		// Generated from method Gst.Segment.To_Stream_Time_Full
-		[Gst.Version("1.8")]
+		[Version("1.8")]
 		public int ToStreamTimeFull(Gst.Format format, ulong position, out ulong streamTime)
 		{
 			var __result = Gst.Internal.Segment.ToStreamTimeFull(Handle, format, position, out streamTime);

@@ -41,7 +41,7 @@ namespace Gst
 		}
 
 		// Generated constructor Gst.SharedTaskPool.new
-		[Gst.Version("1.20")]
+		[Version("1.20")]
 		public static Gst.SharedTaskPool New()
 		{
 		    var instance = Gst.Internal.SharedTaskPool.New();
@@ -96,7 +96,7 @@ namespace Gst
 		}
 		
 		// Generated from method Gst.SharedTaskPool.Get_Max_Threads
-		[Gst.Version("1.20")]
+		[Version("1.20")]
 		public uint GetMaxThreads()
 		{
 			// Reads the current thread cap, which is the value last passed to SetMaxThreads or the
@@ -106,7 +106,7 @@ namespace Gst
 		}
 		
 		// Generated from method Gst.SharedTaskPool.Set_Max_Threads
-		[Gst.Version("1.20")]
+		[Version("1.20")]
 		public void SetMaxThreads(uint maxThreads)
 		{
 			Gst.Internal.SharedTaskPool.SetMaxThreads(Handle.DangerousGetHandle(), maxThreads);

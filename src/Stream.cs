@@ -42,7 +42,7 @@ namespace Gst
 		}
 
 		// Generated constructor Gst.Stream.new
-		[Gst.Version("1.10")]
+		[Version("1.10")]
 		public static Gst.Stream New(string? streamId, Gst.Caps? caps, Gst.StreamType type, Gst.StreamFlags flags)
 		{
 		    // The id is marshalled into a native string that the using declaration releases when
@@ -98,7 +98,7 @@ namespace Gst
 		}
 		
 		// Generated from method Gst.Stream.Get_Caps
-		[Gst.Version("1.10")]
+		[Version("1.10")]
 		public Gst.Caps? GetCaps()
 		{
 			var __result = Gst.Internal.Stream.GetCaps(Handle.DangerousGetHandle());
@@ -108,7 +108,7 @@ namespace Gst
 		}
 		
 		// Generated from method Gst.Stream.Get_Stream_Flags
-		[Gst.Version("1.10")]
+		[Version("1.10")]
 		public Gst.StreamFlags GetStreamFlags()
 		{
 			var __result = Gst.Internal.Stream.GetStreamFlags(Handle.DangerousGetHandle());
@@ -116,7 +116,7 @@ namespace Gst
 		}
 		
 		// Generated from method Gst.Stream.Get_Stream_Id
-		[Gst.Version("1.10")]
+		[Version("1.10")]
 		public unsafe string? GetStreamId()
 		{
 			var __result = Gst.Internal.Stream.GetStreamId(Handle.DangerousGetHandle());
@@ -126,7 +126,7 @@ namespace Gst
 		}
 		
 		// Generated from method Gst.Stream.Get_Stream_Type
-		[Gst.Version("1.10")]
+		[Version("1.10")]
 		public Gst.StreamType GetStreamType()
 		{
 			var __result = Gst.Internal.Stream.GetStreamType(Handle.DangerousGetHandle());
@@ -134,7 +134,7 @@ namespace Gst
 		}
 		
 		// Generated from method Gst.Stream.Get_Tags
-		[Gst.Version("1.10")]
+		[Version("1.10")]
 		public Gst.TagList? GetTags()
 		{
 			var __result = Gst.Internal.Stream.GetTags(Handle.DangerousGetHandle());
@@ -144,7 +144,7 @@ namespace Gst
 		}
 		
 		// Generated from method Gst.Stream.Set_Caps
-		[Gst.Version("1.10")]
+		[Version("1.10")]
 		public void SetCaps(Gst.Caps? caps)
 		{
 			// A null caps argument is sent as a null handle.
@@ -152,21 +152,21 @@ namespace Gst
 		}
 		
 		// Generated from method Gst.Stream.Set_Stream_Flags
-		[Gst.Version("1.10")]
+		[Version("1.10")]
 		public void SetStreamFlags(Gst.StreamFlags flags)
 		{
 			Gst.Internal.Stream.SetStreamFlags(Handle.DangerousGetHandle(), flags);
 		}
 		
 		// Generated from method Gst.Stream.Set_Stream_Type
-		[Gst.Version("1.10")]
+		[Version("1.10")]
 		public void SetStreamType(Gst.StreamType streamType)
 		{
 			Gst.Internal.Stream.SetStreamType(Handle.DangerousGetHandle(), streamType);
 		}
 		
 		// Generated from method Gst.Stream.Set_Tags
-		[Gst.Version("1.10")]
+		[Version("1.10")]
 		public void SetTags(Gst.TagList? tags)
 		{
 			Gst.Internal.Stream.SetTags(Handle.DangerousGetHandle(), tags?.Handle ?? Gst.Internal.TagListUnownedHandle.NullHandle);
