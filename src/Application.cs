@@ -7,6 +7,7 @@ public class Application
     }
     public static void Init()
     {
+        Module.Initialize();
         int argc = 0;
         Internal.Functions.Init(ref argc, new string[]{ });
     }
