@@ -244,7 +244,7 @@ namespace Gst {
 		
 		[Version("1.26")]
 		public static string DebugPrintSegment(Gst.Segment segment) {
-			var rawRet = Gst.Internal.Functions.DebugPrintSegment(segment?.Handle ?? Gst.Internal.SegmentUnownedHandle.NullHandle);
+			var rawRet = Gst.Internal.Functions.DebugPrintSegment(segment?.Handle ?? (Gst.Internal.SegmentHandle) Gst.Internal.SegmentUnownedHandle.NullHandle);
 			var ret = rawRet.ConvertToString();
 			return ret;
 		}
@@ -445,6 +445,7 @@ namespace Gst {
 		
 		
 		public static void Init(ref string[] argv) {
+			Module.Initialize();
 			int argc = argv?.Length ?? 0;
 			var native_argv = GLib.Internal.Utf8StringArraySizedOwnedHandle.Create(argv ?? Array.Empty<string>());
 			Gst.Internal.Functions.Init(ref argc, ref native_argv);
@@ -453,6 +454,7 @@ namespace Gst {
 		}
 		
 		public static bool InitCheck(ref string[] argv) {
+			Module.Initialize();
 			int argc = argv?.Length ?? 0;
 			var native_argv = GLib.Internal.Utf8StringArraySizedOwnedHandle.Create(argv ?? Array.Empty<string>());
 			bool raw_ret = Gst.Internal.Functions.InitCheck(ref argc, ref native_argv, out var error);
@@ -617,7 +619,7 @@ namespace Gst {
 		
 		public static Gst.Element ParseBinFromDescriptionFull(string binDescription, bool ghostUnlinkedPads, Gst.ParseContext context, Gst.ParseFlags flags) {
 			using var native_binDescription = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(binDescription);
-			var rawRet = Gst.Internal.Functions.ParseBinFromDescriptionFull(native_binDescription, ghostUnlinkedPads, context?.Handle ?? Gst.Internal.ParseContextUnownedHandle.NullHandle, flags, out var error);
+			var rawRet = Gst.Internal.Functions.ParseBinFromDescriptionFull(native_binDescription, ghostUnlinkedPads, context?.Handle ?? (Gst.Internal.ParseContextHandle) Gst.Internal.ParseContextUnownedHandle.NullHandle, flags, out var error);
 			if (!error.IsInvalid) throw new GLib.GException(error);
 			var ret = (Gst.Element) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Element>(rawRet, false);
 			return ret;
@@ -639,7 +641,7 @@ namespace Gst {
 		
 		public static Gst.Element ParseLaunchFull(string pipelineDescription, Gst.ParseContext context, Gst.ParseFlags flags) {
 			using var native_pipelineDescription = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(pipelineDescription);
-			var rawRet = Gst.Internal.Functions.ParseLaunchFull(native_pipelineDescription, context?.Handle ?? Gst.Internal.ParseContextUnownedHandle.NullHandle, flags, out var error);
+			var rawRet = Gst.Internal.Functions.ParseLaunchFull(native_pipelineDescription, context?.Handle ?? (Gst.Internal.ParseContextHandle) Gst.Internal.ParseContextUnownedHandle.NullHandle, flags, out var error);
 			if (!error.IsInvalid) throw new GLib.GException(error);
 			var ret = (Gst.Element) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Element>(rawRet, false);
 			return ret;
@@ -655,7 +657,7 @@ namespace Gst {
 		
 		public static Gst.Element ParseLaunchvFull(string[] argv, Gst.ParseContext context, Gst.ParseFlags flags) {
 			var native_argv = GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle.Create(argv);
-			var rawRet = Gst.Internal.Functions.ParseLaunchvFull(native_argv, context?.Handle ?? Gst.Internal.ParseContextUnownedHandle.NullHandle, flags, out var error);
+			var rawRet = Gst.Internal.Functions.ParseLaunchvFull(native_argv, context?.Handle ?? (Gst.Internal.ParseContextHandle) Gst.Internal.ParseContextUnownedHandle.NullHandle, flags, out var error);
 			if (!error.IsInvalid) throw new GLib.GException(error);
 			var ret = (Gst.Element) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Element>(rawRet, false);
 			return ret;
@@ -867,7 +869,7 @@ namespace Gst {
 			var funcNotified = new Gst.Internal.TypeFindFunctionNotifiedHandler(func);
 			using var native_extensions = GLib.Internal.NullableUtf8StringOwnedHandle.Create(extensions);
 			
-			var rawRet = Gst.Internal.Functions.TypeFindRegister(plugin?.Handle.DangerousGetHandle() ?? IntPtr.Zero, native_name, rank, funcNotified.NativeCallback, native_extensions, possibleCaps?.Handle ?? Gst.Internal.CapsUnownedHandle.NullHandle, IntPtr.Zero, funcNotified.DestroyNotify);
+			var rawRet = Gst.Internal.Functions.TypeFindRegister(plugin?.Handle.DangerousGetHandle() ?? IntPtr.Zero, native_name, rank, funcNotified.NativeCallback, native_extensions, possibleCaps?.Handle ?? (Gst.Internal.CapsHandle) Gst.Internal.CapsUnownedHandle.NullHandle, IntPtr.Zero, funcNotified.DestroyNotify);
 			return rawRet;
 		}
 		

@@ -19,8 +19,21 @@ namespace Gst.Internal {
 			SetHandle(ptr);
 		}
 	
+		bool borrowed;
+	
+		/// <summary>
+		/// The message cannot be copied; the handle borrows it for the length of a log call and
+		/// releasing it does nothing.
+		/// </summary>
+		public static DebugMessageOwnedHandle FromUnowned(IntPtr ptr)
+		{
+			return new DebugMessageOwnedHandle(ptr) { borrowed = true };
+		}
+	
 		protected override bool ReleaseHandle()
 		{
+			if (borrowed)
+				return true;
 			throw new System.NotSupportedException("DebugMessage can not be freed");
 		}
 	}

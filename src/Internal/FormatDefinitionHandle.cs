@@ -147,3 +147,65 @@ namespace Gst.Internal {
         }
     }
 }
+
+namespace Gst.Internal
+{
+using System;
+using System.Runtime.InteropServices;
+#nullable enable
+/// <summary>
+/// Base of the native FormatDefinition handles; equality and hashing use the native address only.
+/// </summary>
+public abstract class FormatDefinitionHandle : SafeHandle, IEquatable<FormatDefinitionHandle>
+{
+	public sealed override bool IsInvalid => handle == IntPtr.Zero;
+
+	protected FormatDefinitionHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle)
+	{
+	}
+
+	/// <summary>
+	/// The copies duplicate the plain structure with the GLib allocator.
+	/// </summary>
+	public FormatDefinitionOwnedHandle OwnedCopy()
+	{
+		return new FormatDefinitionOwnedHandle(GLib.Functions.Memdup2(handle, (UIntPtr)Marshal.SizeOf<FormatDefinitionData>()));
+	}
+
+	public FormatDefinitionUnownedHandle UnownedCopy()
+	{
+		return new FormatDefinitionUnownedHandle(GLib.Functions.Memdup2(handle, (UIntPtr)Marshal.SizeOf<FormatDefinitionData>()));
+	}
+
+	public bool Equals(FormatDefinitionHandle? other)
+	{
+		if (other is null) return false;
+		if (ReferenceEquals(this, other)) return true;
+		return handle.Equals(other.handle);
+	}
+
+	public override bool Equals(object? obj)
+	{
+		if (ReferenceEquals(this, obj)) return true;
+		return obj is FormatDefinitionHandle other && Equals(other);
+	}
+
+	public override int GetHashCode()
+	{
+		return handle.GetHashCode();
+	}
+}
+
+/// <summary>
+/// Base of the native FormatDefinition array handles; they define only validity.
+/// </summary>
+public abstract class FormatDefinitionArrayHandle : SafeHandle
+{
+	public sealed override bool IsInvalid => handle == IntPtr.Zero;
+
+	protected FormatDefinitionArrayHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle)
+	{
+	}
+}
+#nullable restore
+}

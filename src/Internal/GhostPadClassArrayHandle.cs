@@ -81,7 +81,7 @@ namespace Gst.Internal {
 		
 			for (int i = 0; i < data.Length; i++) {
 				var ptr = (GhostPadClassData*) data[i].Handle.DangerousGetHandle();
-				Buffer.MemoryCopy(ptr, curPos, structSize, structSize);
+				System.Buffer.MemoryCopy(ptr, curPos, structSize, structSize);
 				curPos++;
 			}
 		

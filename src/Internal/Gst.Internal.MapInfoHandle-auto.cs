@@ -59,13 +59,13 @@ using System.Runtime.InteropServices;
 			Marshal.StructureToPtr<MapInfoData>(ptr, this.handle, false);
 		}
 	
-		public byte[] GetData()
+		public nint GetData()
 		{
 			if (IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
 			return Marshal.PtrToStructure<MapInfoData>(this.handle).Data;
 		}
 		
-		public void SetData(byte[] value)
+		public void SetData(nint value)
 		{
 			if (IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
 			var ptr = Marshal.PtrToStructure<MapInfoData>(this.handle);

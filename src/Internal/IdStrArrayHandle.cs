@@ -74,7 +74,7 @@ namespace Gst.Internal {
 				// Copies raw struct bytes only, so the block shares any string storage with the
 				// source IdStr objects. Release frees the whole block with a plain Free and does
 				// not clear each element.
-				Buffer.MemoryCopy(ptr, curPos, structSize, structSize);
+				System.Buffer.MemoryCopy(ptr, curPos, structSize, structSize);
 				curPos++;
 			}
 		

@@ -135,3 +135,68 @@ public class MetaArrayOwnedHandle : MetaArrayHandle {
 }
 #endregion
 }
+
+namespace Gst.Internal
+{
+using System;
+using System.Runtime.InteropServices;
+#nullable enable
+/// <summary>
+/// Base of the native Meta handles; equality and hashing use the native address only.
+/// </summary>
+public abstract class MetaHandle : SafeHandle, IEquatable<MetaHandle>
+{
+	public sealed override bool IsInvalid => handle == IntPtr.Zero;
+
+	public Gst.MetaFlags GetFlags()
+	{
+		if (IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
+		var data = Marshal.PtrToStructure<MetaData>(handle);
+		return data.Flags;
+	}
+
+	public void SetFlags(Gst.MetaFlags value)
+	{
+		if (IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
+		var data = Marshal.PtrToStructure<MetaData>(handle);
+		data.Flags = value;
+		Marshal.StructureToPtr(data, handle, false);
+	}
+
+	protected MetaHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle)
+	{
+	}
+
+	/// <summary>
+	/// The copies duplicate the plain structure with the GLib allocator.
+	/// </summary>
+	public MetaOwnedHandle OwnedCopy()
+	{
+		return new MetaOwnedHandle(GLib.Functions.Memdup2(handle, (UIntPtr)Marshal.SizeOf<MetaData>()));
+	}
+
+	public MetaUnownedHandle UnownedCopy()
+	{
+		return new MetaUnownedHandle(GLib.Functions.Memdup2(handle, (UIntPtr)Marshal.SizeOf<MetaData>()));
+	}
+
+	public bool Equals(MetaHandle? other)
+	{
+		if (other is null) return false;
+		if (ReferenceEquals(this, other)) return true;
+		return handle.Equals(other.handle);
+	}
+
+	public override bool Equals(object? obj)
+	{
+		if (ReferenceEquals(this, obj)) return true;
+		return obj is MetaHandle other && Equals(other);
+	}
+
+	public override int GetHashCode()
+	{
+		return handle.GetHashCode();
+	}
+}
+#nullable restore
+}

@@ -135,3 +135,68 @@ public class MetaInfoArrayOwnedHandle : MetaInfoArrayHandle {
 }
 #endregion
 }
+
+namespace Gst.Internal
+{
+using System;
+using System.Runtime.InteropServices;
+#nullable enable
+/// <summary>
+/// Base of the native MetaInfo handles; equality and hashing use the native address only.
+/// </summary>
+public abstract class MetaInfoHandle : SafeHandle, IEquatable<MetaInfoHandle>
+{
+	public sealed override bool IsInvalid => handle == IntPtr.Zero;
+
+	public nuint GetSize()
+	{
+		if (IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
+		var data = Marshal.PtrToStructure<MetaInfoData>(handle);
+		return data.Size;
+	}
+
+	public void SetSize(nuint value)
+	{
+		if (IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
+		var data = Marshal.PtrToStructure<MetaInfoData>(handle);
+		data.Size = value;
+		Marshal.StructureToPtr(data, handle, false);
+	}
+
+	protected MetaInfoHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle)
+	{
+	}
+
+	/// <summary>
+	/// The copies duplicate the plain structure with the GLib allocator.
+	/// </summary>
+	public MetaInfoOwnedHandle OwnedCopy()
+	{
+		return new MetaInfoOwnedHandle(GLib.Functions.Memdup2(handle, (UIntPtr)Marshal.SizeOf<MetaInfoData>()));
+	}
+
+	public MetaInfoUnownedHandle UnownedCopy()
+	{
+		return new MetaInfoUnownedHandle(GLib.Functions.Memdup2(handle, (UIntPtr)Marshal.SizeOf<MetaInfoData>()));
+	}
+
+	public bool Equals(MetaInfoHandle? other)
+	{
+		if (other is null) return false;
+		if (ReferenceEquals(this, other)) return true;
+		return handle.Equals(other.handle);
+	}
+
+	public override bool Equals(object? obj)
+	{
+		if (ReferenceEquals(this, obj)) return true;
+		return obj is MetaInfoHandle other && Equals(other);
+	}
+
+	public override int GetHashCode()
+	{
+		return handle.GetHashCode();
+	}
+}
+#nullable restore
+}

@@ -157,7 +157,7 @@ namespace Gst.Internal {
 				var temp = ret;
 				for (int i = 0; i < data.Length; i++) {
 					var val = (MiniObjectData*) data[i].Handle.DangerousGetHandle();
-					Buffer.MemoryCopy(val, temp, elementSize, elementSize);
+					System.Buffer.MemoryCopy(val, temp, elementSize, elementSize);
 					temp++;
 				}
 				return new MiniObjectArrayOwnedHandle ((IntPtr) ret);
@@ -266,4 +266,54 @@ namespace Gst.Internal {
 		}
 	}
 #endregion
+}
+
+namespace Gst.Internal {
+	using System;
+	using System.Runtime.InteropServices;
+
+	/// <summary>
+	/// Raw P/Invoke entry points for gst_mini_object_*.
+	/// </summary>
+	public partial class MiniObject {
+
+		[DllImport("Gst", EntryPoint = "gst_mini_object_add_parent")]
+		[Version("1.16")]
+		public static extern void AddParent(Gst.Internal.MiniObjectHandle @object, Gst.Internal.MiniObjectHandle parent);
+
+		[DllImport("Gst", EntryPoint = "gst_mini_object_copy")]
+		public static extern Gst.Internal.MiniObjectOwnedHandle Copy(Gst.Internal.MiniObjectHandle miniObject);
+
+		[DllImport("Gst", EntryPoint = "gst_mini_object_get_type")]
+		public static extern nuint GetGType();
+
+		[DllImport("Gst", EntryPoint = "gst_mini_object_get_qdata")]
+		public static extern IntPtr GetQdata(Gst.Internal.MiniObjectHandle @object, GLib.Quark quark);
+
+		[DllImport("Gst", EntryPoint = "gst_mini_object_is_writable")]
+		public static extern bool IsWritable(Gst.Internal.MiniObjectHandle miniObject);
+
+		[DllImport("Gst", EntryPoint = "gst_mini_object_lock")]
+		public static extern bool Lock(Gst.Internal.MiniObjectHandle @object, Gst.LockFlags flags);
+
+		[DllImport("Gst", EntryPoint = "gst_mini_object_make_writable")]
+		public static extern Gst.Internal.MiniObjectOwnedHandle MakeWritable(Gst.Internal.MiniObjectHandle miniObject);
+
+		[DllImport("Gst", EntryPoint = "gst_mini_object_ref")]
+		public static extern Gst.Internal.MiniObjectOwnedHandle Ref(Gst.Internal.MiniObjectHandle miniObject);
+
+		[DllImport("Gst", EntryPoint = "gst_mini_object_remove_parent")]
+		[Version("1.16")]
+		public static extern void RemoveParent(Gst.Internal.MiniObjectHandle @object, Gst.Internal.MiniObjectHandle parent);
+
+		[DllImport("Gst", EntryPoint = "gst_mini_object_steal_qdata")]
+		public static extern IntPtr StealQdata(Gst.Internal.MiniObjectHandle @object, GLib.Quark quark);
+
+		[DllImport("Gst", EntryPoint = "gst_mini_object_unlock")]
+		public static extern void Unlock(Gst.Internal.MiniObjectHandle @object, Gst.LockFlags flags);
+
+		[DllImport("Gst", EntryPoint = "gst_mini_object_unref")]
+		public static extern void Unref(Gst.Internal.MiniObjectHandle miniObject);
+
+	}
 }

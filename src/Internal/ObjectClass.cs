@@ -128,7 +128,7 @@ namespace Gst.Internal {
 				var temp = ret;
 				for (int i = 0; i < data.Length; i++) {
 					var val = (ObjectClassData*) data[i].Handle.DangerousGetHandle();
-					Buffer.MemoryCopy(val, temp, elementSize, elementSize);
+					System.Buffer.MemoryCopy(val, temp, elementSize, elementSize);
 					temp++;
 				}
 				return new ObjectClassArrayOwnedHandle ((IntPtr) ret);

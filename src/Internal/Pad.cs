@@ -138,7 +138,7 @@ namespace Gst.Internal {
 			PadClassData* current = (PadClassData*)memory;
 			for (var i = 0; i < data.Length; i++) {
 				var internalData = (PadClassData*)data[i].Handle.DangerousGetHandle();
-				Buffer.MemoryCopy(internalData, current, totalSize, totalSize);
+				System.Buffer.MemoryCopy(internalData, current, totalSize, totalSize);
 				current++;
 			}
 			return new PadClassArrayOwnedHandle ((IntPtr)memory);
@@ -151,4 +151,278 @@ namespace Gst.Internal {
 		}
 	}
 #endregion
+}
+
+namespace Gst.Internal {
+	using System;
+	using System.Runtime.InteropServices;
+
+	/// <summary>
+	/// Raw P/Invoke entry points for gst_pad_*.
+	/// </summary>
+	public partial class Pad {
+
+		[DllImport("Gst", EntryPoint = "gst_pad_activate_mode")]
+		public static extern bool ActivateMode(IntPtr pad, Gst.PadMode mode, bool active);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_add_probe")]
+		public static extern CULong AddProbe(IntPtr pad, Gst.PadProbeType mask, Gst.Internal.PadProbeCallback callback, IntPtr userData, GLib.Internal.DestroyNotify destroyData);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_can_link")]
+		public static extern bool CanLink(IntPtr srcpad, IntPtr sinkpad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_chain")]
+		public static extern Gst.FlowReturn Chain(IntPtr pad, Gst.Internal.BufferHandle buffer);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_chain_list")]
+		public static extern Gst.FlowReturn ChainList(IntPtr pad, Gst.Internal.BufferListHandle list);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_check_reconfigure")]
+		public static extern bool CheckReconfigure(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_create_stream_id")]
+		public static extern GLib.Internal.NonNullableUtf8StringOwnedHandle CreateStreamId(IntPtr pad, IntPtr parent, GLib.Internal.NullableUtf8StringHandle streamId);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_create_stream_id_printf_valist")]
+		public static extern GLib.Internal.NonNullableUtf8StringOwnedHandle CreateStreamIdPrintfValist(IntPtr pad, IntPtr parent, GLib.Internal.NullableUtf8StringHandle streamId, IntPtr varArgs);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_event_default")]
+		public static extern bool EventDefault(IntPtr pad, IntPtr parent, Gst.Internal.EventHandle @event);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_forward")]
+		public static extern bool Forward(IntPtr pad, Gst.Internal.PadForwardFunction forward, IntPtr userData);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_get_allowed_caps")]
+		public static extern Gst.Internal.CapsOwnedHandle GetAllowedCaps(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_get_current_caps")]
+		public static extern Gst.Internal.CapsOwnedHandle GetCurrentCaps(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_get_direction")]
+		public static extern Gst.PadDirection GetDirection(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_get_element_private")]
+		public static extern IntPtr GetElementPrivate(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_get_type")]
+		public static extern nuint GetGType();
+
+		[DllImport("Gst", EntryPoint = "gst_pad_get_last_flow_return")]
+		[Version("1.4")]
+		public static extern Gst.FlowReturn GetLastFlowReturn(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_get_offset")]
+		public static extern long GetOffset(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_get_pad_template")]
+		public static extern IntPtr GetPadTemplate(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_get_pad_template_caps")]
+		public static extern Gst.Internal.CapsOwnedHandle GetPadTemplateCaps(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_get_parent_element")]
+		public static extern IntPtr GetParentElement(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_get_peer")]
+		public static extern IntPtr GetPeer(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_get_single_internal_link")]
+		[Version("1.18")]
+		public static extern IntPtr GetSingleInternalLink(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_get_sticky_event")]
+		public static extern Gst.Internal.EventOwnedHandle GetStickyEvent(IntPtr pad, Gst.EventType eventType, uint idx);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_get_stream")]
+		[Version("1.10")]
+		public static extern IntPtr GetStream(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_get_stream_id")]
+		[Version("1.2")]
+		public static extern GLib.Internal.NullableUtf8StringOwnedHandle GetStreamId(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_get_task_state")]
+		[Version("1.12")]
+		public static extern Gst.TaskState GetTaskState(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_has_current_caps")]
+		public static extern bool HasCurrentCaps(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_is_active")]
+		public static extern bool IsActive(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_is_blocked")]
+		public static extern bool IsBlocked(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_is_blocking")]
+		public static extern bool IsBlocking(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_is_linked")]
+		public static extern bool IsLinked(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_iterate_internal_links")]
+		public static extern Gst.Internal.IteratorOwnedHandle IterateInternalLinks(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_iterate_internal_links_default")]
+		public static extern Gst.Internal.IteratorOwnedHandle IterateInternalLinksDefault(IntPtr pad, IntPtr parent);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_link")]
+		public static extern Gst.PadLinkReturn Link(IntPtr srcpad, IntPtr sinkpad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_link_full")]
+		public static extern Gst.PadLinkReturn LinkFull(IntPtr srcpad, IntPtr sinkpad, Gst.PadLinkCheck flags);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_link_get_name")]
+		[Version("1.4")]
+		public static extern GLib.Internal.NonNullableUtf8StringUnownedHandle LinkGetName(Gst.PadLinkReturn ret);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_link_maybe_ghosting")]
+		[Version("1.10")]
+		public static extern bool LinkMaybeGhosting(IntPtr src, IntPtr sink);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_link_maybe_ghosting_full")]
+		[Version("1.10")]
+		public static extern bool LinkMaybeGhostingFull(IntPtr src, IntPtr sink, Gst.PadLinkCheck flags);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_mark_reconfigure")]
+		public static extern void MarkReconfigure(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_needs_reconfigure")]
+		public static extern bool NeedsReconfigure(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_new")]
+		public static extern IntPtr New(GLib.Internal.NullableUtf8StringHandle name, Gst.PadDirection direction);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_new_from_static_template")]
+		public static extern IntPtr NewFromStaticTemplate(Gst.Internal.StaticPadTemplateHandle templ, GLib.Internal.NonNullableUtf8StringHandle name);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_new_from_template")]
+		public static extern IntPtr NewFromTemplate(IntPtr templ, GLib.Internal.NullableUtf8StringHandle name);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_pause_task")]
+		public static extern bool PauseTask(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_peer_query")]
+		public static extern bool PeerQuery(IntPtr pad, Gst.Internal.QueryHandle query);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_peer_query_accept_caps")]
+		public static extern bool PeerQueryAcceptCaps(IntPtr pad, Gst.Internal.CapsHandle caps);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_peer_query_caps")]
+		public static extern Gst.Internal.CapsOwnedHandle PeerQueryCaps(IntPtr pad, Gst.Internal.CapsHandle filter);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_peer_query_convert")]
+		public static extern bool PeerQueryConvert(IntPtr pad, Gst.Format srcFormat, long srcVal, Gst.Format destFormat, out long destVal);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_peer_query_duration")]
+		public static extern bool PeerQueryDuration(IntPtr pad, Gst.Format format, out long duration);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_peer_query_position")]
+		public static extern bool PeerQueryPosition(IntPtr pad, Gst.Format format, out long cur);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_proxy_query_accept_caps")]
+		public static extern bool ProxyQueryAcceptCaps(IntPtr pad, Gst.Internal.QueryHandle query);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_proxy_query_caps")]
+		public static extern bool ProxyQueryCaps(IntPtr pad, Gst.Internal.QueryHandle query);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_push")]
+		public static extern Gst.FlowReturn Push(IntPtr pad, Gst.Internal.BufferHandle buffer);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_push_event")]
+		public static extern bool PushEvent(IntPtr pad, Gst.Internal.EventHandle @event);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_push_list")]
+		public static extern Gst.FlowReturn PushList(IntPtr pad, Gst.Internal.BufferListHandle list);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_query")]
+		public static extern bool Query(IntPtr pad, Gst.Internal.QueryHandle query);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_query_accept_caps")]
+		public static extern bool QueryAcceptCaps(IntPtr pad, Gst.Internal.CapsHandle caps);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_query_caps")]
+		public static extern Gst.Internal.CapsOwnedHandle QueryCaps(IntPtr pad, Gst.Internal.CapsHandle filter);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_query_convert")]
+		public static extern bool QueryConvert(IntPtr pad, Gst.Format srcFormat, long srcVal, Gst.Format destFormat, out long destVal);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_query_default")]
+		public static extern bool QueryDefault(IntPtr pad, IntPtr parent, Gst.Internal.QueryHandle query);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_query_duration")]
+		public static extern bool QueryDuration(IntPtr pad, Gst.Format format, out long duration);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_query_position")]
+		public static extern bool QueryPosition(IntPtr pad, Gst.Format format, out long cur);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_remove_probe")]
+		public static extern void RemoveProbe(IntPtr pad, CULong id);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_send_event")]
+		public static extern bool SendEvent(IntPtr pad, Gst.Internal.EventHandle @event);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_set_activate_function_full")]
+		public static extern void SetActivateFunctionFull(IntPtr pad, Gst.Internal.PadActivateFunction activate, IntPtr userData, GLib.Internal.DestroyNotify notify);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_set_activatemode_function_full")]
+		public static extern void SetActivatemodeFunctionFull(IntPtr pad, Gst.Internal.PadActivateModeFunction activatemode, IntPtr userData, GLib.Internal.DestroyNotify notify);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_set_active")]
+		public static extern bool SetActive(IntPtr pad, bool active);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_set_chain_function_full")]
+		public static extern void SetChainFunctionFull(IntPtr pad, Gst.Internal.PadChainFunction chain, IntPtr userData, GLib.Internal.DestroyNotify notify);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_set_chain_list_function_full")]
+		public static extern void SetChainListFunctionFull(IntPtr pad, Gst.Internal.PadChainListFunction chainlist, IntPtr userData, GLib.Internal.DestroyNotify notify);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_set_element_private")]
+		public static extern void SetElementPrivate(IntPtr pad, IntPtr priv);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_set_event_full_function_full")]
+		[Version("1.8")]
+		public static extern void SetEventFullFunctionFull(IntPtr pad, Gst.Internal.PadEventFullFunction @event, IntPtr userData, GLib.Internal.DestroyNotify notify);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_set_event_function_full")]
+		public static extern void SetEventFunctionFull(IntPtr pad, Gst.Internal.PadEventFunction @event, IntPtr userData, GLib.Internal.DestroyNotify notify);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_set_getrange_function_full")]
+		public static extern void SetGetrangeFunctionFull(IntPtr pad, Gst.Internal.PadGetRangeFunction get, IntPtr userData, GLib.Internal.DestroyNotify notify);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_set_iterate_internal_links_function_full")]
+		public static extern void SetIterateInternalLinksFunctionFull(IntPtr pad, Gst.Internal.PadIterIntLinkFunction iterintlink, IntPtr userData, GLib.Internal.DestroyNotify notify);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_set_link_function_full")]
+		public static extern void SetLinkFunctionFull(IntPtr pad, Gst.Internal.PadLinkFunction link, IntPtr userData, GLib.Internal.DestroyNotify notify);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_set_offset")]
+		public static extern void SetOffset(IntPtr pad, long offset);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_set_query_function_full")]
+		public static extern void SetQueryFunctionFull(IntPtr pad, Gst.Internal.PadQueryFunction query, IntPtr userData, GLib.Internal.DestroyNotify notify);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_set_unlink_function_full")]
+		public static extern void SetUnlinkFunctionFull(IntPtr pad, Gst.Internal.PadUnlinkFunction unlink, IntPtr userData, GLib.Internal.DestroyNotify notify);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_start_task")]
+		public static extern bool StartTask(IntPtr pad, Gst.Internal.TaskFunction func, IntPtr userData, GLib.Internal.DestroyNotify notify);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_sticky_events_foreach")]
+		public static extern void StickyEventsForeach(IntPtr pad, Gst.Internal.PadStickyEventsForeachFunction foreachFunc, IntPtr userData);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_stop_task")]
+		public static extern bool StopTask(IntPtr pad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_store_sticky_event")]
+		[Version("1.2")]
+		public static extern Gst.FlowReturn StoreStickyEvent(IntPtr pad, Gst.Internal.EventHandle @event);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_unlink")]
+		public static extern bool Unlink(IntPtr srcpad, IntPtr sinkpad);
+
+		[DllImport("Gst", EntryPoint = "gst_pad_use_fixed_caps")]
+		public static extern void UseFixedCaps(IntPtr pad);
+
+	}
 }

@@ -85,7 +85,7 @@ namespace Gst.Internal {
 			var dest = ptr;
 			for (var i = 0; i < data.Length; i++) {
 				var src = (ReferenceTimestampMetaData*) data [i].Handle.DangerousGetHandle ();
-				Buffer.MemoryCopy (src, dest, type_size, type_size);
+				System.Buffer.MemoryCopy (src, dest, type_size, type_size);
 				dest++;
 			}
 
@@ -99,5 +99,21 @@ namespace Gst.Internal {
         		GLib.Functions.Free (handle);
 			return true;
 		}
+	}
+}
+
+namespace Gst.Internal {
+	using System;
+	using System.Runtime.InteropServices;
+
+	/// <summary>
+	/// Raw P/Invoke entry points for gst_reference_timestamp_meta_*.
+	/// </summary>
+	public partial class ReferenceTimestampMeta {
+
+		[DllImport("Gst", EntryPoint = "gst_reference_timestamp_meta_get_info")]
+		[Version("1.14")]
+		public static extern Gst.Internal.MetaInfoUnownedHandle GetInfo();
+
 	}
 }

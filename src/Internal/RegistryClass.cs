@@ -84,7 +84,7 @@ namespace Gst.Internal {
 			var dest = ptr;
 			for (var i = 0; i < data.Length; i++) {
 				var src = (RegistryClassData*) data [i].Handle.DangerousGetHandle ();
-				Buffer.MemoryCopy (src, dest, type_size, type_size);
+				System.Buffer.MemoryCopy (src, dest, type_size, type_size);
 				dest++;
 			}
 

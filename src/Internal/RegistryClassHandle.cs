@@ -77,3 +77,53 @@ namespace Gst.Internal {
 		}
 	}
 }
+
+namespace Gst.Internal
+{
+using System;
+using System.Runtime.InteropServices;
+#nullable enable
+/// <summary>
+/// Base of the native RegistryClass handles; equality and hashing use the native address only.
+/// </summary>
+public abstract class RegistryClassHandle : SafeHandle, IEquatable<RegistryClassHandle>
+{
+	public sealed override bool IsInvalid => handle == IntPtr.Zero;
+
+	protected RegistryClassHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle)
+	{
+	}
+
+	/// <summary>
+	/// The copies duplicate the plain structure with the GLib allocator.
+	/// </summary>
+	public RegistryClassOwnedHandle OwnedCopy()
+	{
+		return new RegistryClassOwnedHandle(GLib.Functions.Memdup2(handle, (UIntPtr)Marshal.SizeOf<RegistryClassData>()));
+	}
+
+	public RegistryClassUnownedHandle UnownedCopy()
+	{
+		return new RegistryClassUnownedHandle(GLib.Functions.Memdup2(handle, (UIntPtr)Marshal.SizeOf<RegistryClassData>()));
+	}
+
+	public bool Equals(RegistryClassHandle? other)
+	{
+		if (other is null) return false;
+		if (ReferenceEquals(this, other)) return true;
+		return handle.Equals(other.handle);
+	}
+
+	public override bool Equals(object? obj)
+	{
+		if (ReferenceEquals(this, obj)) return true;
+		return obj is RegistryClassHandle other && Equals(other);
+	}
+
+	public override int GetHashCode()
+	{
+		return handle.GetHashCode();
+	}
+}
+#nullable restore
+}

@@ -50,3 +50,53 @@ namespace Gst.Internal {
 		}
 	}
 }
+
+namespace Gst.Internal
+{
+using System;
+using System.Runtime.InteropServices;
+#nullable enable
+/// <summary>
+/// Base of the native RegistryPrivate handles; equality and hashing use the native address only.
+/// </summary>
+public abstract class RegistryPrivateHandle : SafeHandle, IEquatable<RegistryPrivateHandle>
+{
+	public sealed override bool IsInvalid => handle == IntPtr.Zero;
+
+	protected RegistryPrivateHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle)
+	{
+	}
+
+	/// <summary>
+	/// The structure is private, so it cannot be copied.
+	/// </summary>
+	public RegistryPrivateOwnedHandle OwnedCopy()
+	{
+		throw new NotSupportedException("Can't create a copy of this handle");
+	}
+
+	public RegistryPrivateUnownedHandle UnownedCopy()
+	{
+		throw new NotSupportedException("Can't create a copy of this handle");
+	}
+
+	public bool Equals(RegistryPrivateHandle? other)
+	{
+		if (other is null) return false;
+		if (ReferenceEquals(this, other)) return true;
+		return handle.Equals(other.handle);
+	}
+
+	public override bool Equals(object? obj)
+	{
+		if (ReferenceEquals(this, obj)) return true;
+		return obj is RegistryPrivateHandle other && Equals(other);
+	}
+
+	public override int GetHashCode()
+	{
+		return handle.GetHashCode();
+	}
+}
+#nullable restore
+}

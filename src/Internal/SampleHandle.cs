@@ -55,3 +55,53 @@ namespace Gst.Internal {
 		}
 	}
 }
+
+namespace Gst.Internal
+{
+using System;
+using System.Runtime.InteropServices;
+#nullable enable
+/// <summary>
+/// Base of the native Sample handles; equality and hashing use the native address only.
+/// </summary>
+public abstract class SampleHandle : SafeHandle, IEquatable<SampleHandle>
+{
+	public sealed override bool IsInvalid => handle == IntPtr.Zero;
+
+	protected SampleHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle)
+	{
+	}
+
+	/// <summary>
+	/// Both copies go through the boxed copy of the Sample GType; only the wrapper differs in who frees it.
+	/// </summary>
+	public SampleOwnedHandle OwnedCopy()
+	{
+		return new SampleOwnedHandle(GObject.Internal.Functions.BoxedCopy((GObject.Type)Gst.Sample.GetGType(), handle));
+	}
+
+	public SampleUnownedHandle UnownedCopy()
+	{
+		return new SampleUnownedHandle(GObject.Internal.Functions.BoxedCopy((GObject.Type)Gst.Sample.GetGType(), handle));
+	}
+
+	public bool Equals(SampleHandle? other)
+	{
+		if (other is null) return false;
+		if (ReferenceEquals(this, other)) return true;
+		return handle.Equals(other.handle);
+	}
+
+	public override bool Equals(object? obj)
+	{
+		if (ReferenceEquals(this, obj)) return true;
+		return obj is SampleHandle other && Equals(other);
+	}
+
+	public override int GetHashCode()
+	{
+		return handle.GetHashCode();
+	}
+}
+#nullable restore
+}

@@ -314,3 +314,19 @@ public abstract partial class StaticPadTemplateHandle(bool ownsHandle) : global:
         return handle.GetHashCode();
     }
 }
+
+/// <summary>
+/// Raw P/Invoke entry points for gst_static_pad_template_*.
+/// </summary>
+public partial class StaticPadTemplate {
+
+	[global::System.Runtime.InteropServices.DllImport("Gst", EntryPoint = "gst_static_pad_template_get")]
+	public static extern global::System.IntPtr Get(Gst.Internal.StaticPadTemplateHandle padTemplate);
+
+	[global::System.Runtime.InteropServices.DllImport("Gst", EntryPoint = "gst_static_pad_template_get_caps")]
+	public static extern Gst.Internal.CapsOwnedHandle GetCaps(Gst.Internal.StaticPadTemplateHandle templ);
+
+	[global::System.Runtime.InteropServices.DllImport("Gst", EntryPoint = "gst_static_pad_template_get_type")]
+	public static extern nuint GetGType();
+
+}

@@ -128,7 +128,7 @@ namespace Gst.Internal {
 			var nativeDataPtr = nativeData;
 			for (var i = 0; i < data.Length; i++) {
 				var structPtr = (TaskPoolClassData*)data [i].Handle.DangerousGetHandle ();
-				Buffer.MemoryCopy (structPtr, nativeDataPtr, structureSize, structureSize);
+				System.Buffer.MemoryCopy (structPtr, nativeDataPtr, structureSize, structureSize);
 
 				nativeDataPtr++;
 			}

@@ -69,3 +69,53 @@ namespace Gst.Internal {
 	}
 }
 #endregion
+
+namespace Gst.Internal
+{
+using System;
+using System.Runtime.InteropServices;
+#nullable enable
+/// <summary>
+/// Base of the native TimedValue handles; equality and hashing use the native address only.
+/// </summary>
+public abstract class TimedValueHandle : SafeHandle, IEquatable<TimedValueHandle>
+{
+	public sealed override bool IsInvalid => handle == IntPtr.Zero;
+
+	protected TimedValueHandle(bool ownsHandle) : base(IntPtr.Zero, ownsHandle)
+	{
+	}
+
+	/// <summary>
+	/// The copies duplicate the plain structure with the GLib allocator.
+	/// </summary>
+	public TimedValueOwnedHandle OwnedCopy()
+	{
+		return new TimedValueOwnedHandle(GLib.Functions.Memdup2(handle, (UIntPtr)Marshal.SizeOf<TimedValueData>()));
+	}
+
+	public TimedValueUnownedHandle UnownedCopy()
+	{
+		return new TimedValueUnownedHandle(GLib.Functions.Memdup2(handle, (UIntPtr)Marshal.SizeOf<TimedValueData>()));
+	}
+
+	public bool Equals(TimedValueHandle? other)
+	{
+		if (other is null) return false;
+		if (ReferenceEquals(this, other)) return true;
+		return handle.Equals(other.handle);
+	}
+
+	public override bool Equals(object? obj)
+	{
+		if (ReferenceEquals(this, obj)) return true;
+		return obj is TimedValueHandle other && Equals(other);
+	}
+
+	public override int GetHashCode()
+	{
+		return handle.GetHashCode();
+	}
+}
+#nullable restore
+}

@@ -1,0 +1,73 @@
+namespace Gst;
+
+/// <summary>
+/// Memory is usually created by allocators with a gst_allocator_alloc()
+/// method call.
+/// </summary>
+[GObject.Handle<Gst.Internal.AllocatorHandle>]
+public class Allocator : Gst.Object, GObject.GTypeProvider, GObject.InstanceFactory
+{
+	protected internal Allocator(Gst.Internal.AllocatorHandle handle)
+		: base(handle)
+	{
+	}
+
+	[global::System.Obsolete("Regular C# constructors on native classes will be removed in a future version. Use NewWithProperties instead.")]
+	public Allocator(params GObject.ConstructArgument[] constructArguments)
+		: this(CreateLegacy(constructArguments))
+	{
+	}
+
+	[global::System.Obsolete("This constructor is a workaround to keep legacy APIs alive. Do not use it.")]
+	protected Allocator(GObject.CreationData data): base(data)
+	{
+	}
+
+	public static new Allocator NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
+
+	public static new Allocator NewFromPointer(nint ptr, bool ownsHandle) => (Allocator)GObject.Internal.InstanceWrapper.WrapHandle<Allocator>(ptr, ownsHandle);
+
+	/// <summary>
+	/// The toggle ref is registered first, then the new reference is sunk and released. This leaves
+	/// the toggle reference as the only one keeping the native object alive.
+	/// </summary>
+	private static new Allocator CreateInstance(nint ptr)
+	{
+		var instance = new Allocator(new Gst.Internal.AllocatorHandle(ptr));
+		GObject.Internal.InstanceCache.AddToggleRef(instance);
+		GObject.Internal.Object.RefSink(ptr);
+		GObject.Internal.Object.Unref(ptr);
+		return instance;
+	}
+
+	private static GObject.CreationData CreateLegacy(GObject.ConstructArgument[] arguments)
+	{
+		var handle = new Gst.Internal.AllocatorHandle(GObject.Internal.Object.NewWithProperties(GetGType(), arguments));
+
+		return new GObject.CreationData
+		{
+			Handle = handle,
+			Setup = obj =>
+			{
+				// Same ref sequence as CreateInstance, deferred until the managed object exists.
+				GObject.Internal.InstanceCache.AddToggleRef(obj);
+				var ptr = obj.Handle.DangerousGetHandle();
+				GObject.Internal.Object.RefSink(ptr);
+				GObject.Internal.Object.Unref(ptr);
+			}
+		};
+	}
+
+	public static new GObject.Type GetGType()
+	{
+		return new GObject.Type(Gst.Internal.Allocator.GetGType());
+	}
+
+	static object GObject.InstanceFactory.Create(IntPtr ptr, bool ownsHandle)
+	{
+		// No ref or unref here: the pointer's reference is taken over as it is.
+		var instance = new Allocator(new Gst.Internal.AllocatorHandle(ptr));
+		GObject.Internal.InstanceCache.AddToggleRef(instance);
+		return instance;
+	}
+}

@@ -1,0 +1,73 @@
+namespace Gst;
+
+/// <summary>
+/// The #GstBus is an object responsible for delivering #GstMessage packets in
+/// a first-in first-out way from the streaming threads to the application.
+/// </summary>
+[GObject.Handle<Gst.Internal.BusHandle>]
+public class Bus : Gst.Object, GObject.GTypeProvider, GObject.InstanceFactory
+{
+	protected internal Bus(Gst.Internal.BusHandle handle)
+		: base(handle)
+	{
+	}
+
+	[global::System.Obsolete("Regular C# constructors on native classes will be removed in a future version. Use NewWithProperties instead.")]
+	public Bus(params GObject.ConstructArgument[] constructArguments)
+		: this(CreateLegacy(constructArguments))
+	{
+	}
+
+	[global::System.Obsolete("This constructor is a workaround to keep legacy APIs alive. Do not use it.")]
+	protected Bus(GObject.CreationData data): base(data)
+	{
+	}
+
+	public static new Bus NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
+
+	public static new Bus NewFromPointer(nint ptr, bool ownsHandle) => (Bus)GObject.Internal.InstanceWrapper.WrapHandle<Bus>(ptr, ownsHandle);
+
+	/// <summary>
+	/// The toggle ref is registered first, then the new reference is sunk and released. This leaves
+	/// the toggle reference as the only one keeping the native object alive.
+	/// </summary>
+	private static new Bus CreateInstance(nint ptr)
+	{
+		var instance = new Bus(new Gst.Internal.BusHandle(ptr));
+		GObject.Internal.InstanceCache.AddToggleRef(instance);
+		GObject.Internal.Object.RefSink(ptr);
+		GObject.Internal.Object.Unref(ptr);
+		return instance;
+	}
+
+	private static GObject.CreationData CreateLegacy(GObject.ConstructArgument[] arguments)
+	{
+		var handle = new Gst.Internal.BusHandle(GObject.Internal.Object.NewWithProperties(GetGType(), arguments));
+
+		return new GObject.CreationData
+		{
+			Handle = handle,
+			Setup = obj =>
+			{
+				// Same ref sequence as CreateInstance, deferred until the managed object exists.
+				GObject.Internal.InstanceCache.AddToggleRef(obj);
+				var ptr = obj.Handle.DangerousGetHandle();
+				GObject.Internal.Object.RefSink(ptr);
+				GObject.Internal.Object.Unref(ptr);
+			}
+		};
+	}
+
+	public static new GObject.Type GetGType()
+	{
+		return new GObject.Type(Gst.Internal.Bus.GetGType());
+	}
+
+	static object GObject.InstanceFactory.Create(IntPtr ptr, bool ownsHandle)
+	{
+		// No ref or unref here: the pointer's reference is taken over as it is.
+		var instance = new Bus(new Gst.Internal.BusHandle(ptr));
+		GObject.Internal.InstanceCache.AddToggleRef(instance);
+		return instance;
+	}
+}

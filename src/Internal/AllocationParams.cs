@@ -1,0 +1,13 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Gst.Internal {
+	/// <summary>
+	/// Raw P/Invoke entry points for GstAllocationParams.
+	/// </summary>
+	public class AllocationParams {
+
+		[DllImport ("Gst", EntryPoint = "gst_allocation_params_get_type")]
+		public static extern nuint GetGType ();
+	}
+}

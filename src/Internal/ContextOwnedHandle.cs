@@ -1,0 +1,34 @@
+using System;
+
+namespace Gst.Internal
+{
+	/// <summary>
+	/// Owns one context reference and drops it through the boxed free on release.
+	/// </summary>
+	public class ContextOwnedHandle : ContextHandle
+	{
+		internal ContextOwnedHandle () : base (true)
+		{
+		}
+
+		public ContextOwnedHandle (IntPtr ptr) : base (true)
+		{
+			SetHandle (ptr);
+		}
+
+		public static ContextOwnedHandle FromUnowned (IntPtr ptr)
+		{
+			return new ContextOwnedHandle (GObject.Internal.Functions.BoxedCopy ((GObject.Type)Gst.Context.GetGType (), ptr));
+		}
+
+		internal void SetMemoryPressure ()
+		{
+		}
+
+		protected override bool ReleaseHandle ()
+		{
+			GObject.Internal.Functions.BoxedFree ((GObject.Type)Gst.Context.GetGType (), handle);
+			return true;
+		}
+	}
+}

@@ -1,0 +1,31 @@
+/*
+ * Native forms of the GstMeta callbacks: the function pointer types that the DllImport
+ * declarations take and return, with the C argument types (pointers as IntPtr). The managed
+ * forms are the delegates of the same name in Gst; the adapters (*Handler) convert between them.
+ */
+using System;
+using System.Runtime.InteropServices;
+
+namespace Gst.Internal {
+
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	public delegate void MetaClearFunction(IntPtr buffer, IntPtr meta);
+
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	public delegate void MetaFreeFunction(IntPtr meta, IntPtr buffer);
+
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	public delegate bool MetaInitFunction(IntPtr meta, IntPtr @params, IntPtr buffer);
+
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	public delegate bool MetaTransformFunction(IntPtr transbuf, IntPtr meta, IntPtr buffer, GLib.Quark type, IntPtr data);
+
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	public delegate bool CustomMetaTransformFunction(IntPtr transbuf, IntPtr meta, IntPtr buffer, GLib.Quark type, IntPtr data, IntPtr userData);
+
+	/// <summary>
+	/// meta is the GstMeta ** that the function may clear to remove the meta.
+	/// </summary>
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	public delegate bool BufferForeachMetaFunc(nint buffer, out nint meta, nint userData);
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Runtime.InteropServices;
+
+#nullable enable
+
+namespace Gst.Internal;
+
+/// <summary>
+/// Owns a native Segment and releases it on dispose.
+/// </summary>
+public class SegmentOwnedHandle : SegmentHandle
+{
+	internal SegmentOwnedHandle() : base(true)
+	{
+	}
+
+	public SegmentOwnedHandle(IntPtr ptr) : base(true)
+	{
+		SetHandle(ptr);
+	}
+
+	public static SegmentOwnedHandle FromUnowned(IntPtr ptr)
+	{
+		return new SegmentOwnedHandle(GObject.Internal.Functions.BoxedCopy((GObject.Type)Gst.Segment.GetGType(), ptr));
+	}
+
+	internal void SetMemoryPressure()
+	{
+	}
+
+	protected override bool ReleaseHandle()
+	{
+		GObject.Internal.Functions.BoxedFree((GObject.Type)Gst.Segment.GetGType(), handle);
+		return true;
+	}
+}

@@ -1,0 +1,36 @@
+using System;
+using System.Runtime.InteropServices;
+
+#nullable enable
+
+namespace Gst.Internal;
+
+/// <summary>
+/// Owns a native Structure and releases it on dispose.
+/// </summary>
+public class StructureOwnedHandle : StructureHandle
+{
+	internal StructureOwnedHandle() : base(true)
+	{
+	}
+
+	public StructureOwnedHandle(IntPtr ptr) : base(true)
+	{
+		SetHandle(ptr);
+	}
+
+	public static StructureOwnedHandle FromUnowned(IntPtr ptr)
+	{
+		return new StructureOwnedHandle(GObject.Internal.Functions.BoxedCopy((GObject.Type)Gst.Structure.GetGType(), ptr));
+	}
+
+	internal void SetMemoryPressure()
+	{
+	}
+
+	protected override bool ReleaseHandle()
+	{
+		GObject.Internal.Functions.BoxedFree((GObject.Type)Gst.Structure.GetGType(), handle);
+		return true;
+	}
+}

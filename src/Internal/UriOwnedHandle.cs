@@ -1,0 +1,36 @@
+using System;
+using System.Runtime.InteropServices;
+
+#nullable enable
+
+namespace Gst.Internal;
+
+/// <summary>
+/// Owns a native Uri and releases it on dispose.
+/// </summary>
+public class UriOwnedHandle : UriHandle
+{
+	internal UriOwnedHandle() : base(true)
+	{
+	}
+
+	public UriOwnedHandle(IntPtr ptr) : base(true)
+	{
+		SetHandle(ptr);
+	}
+
+	public static UriOwnedHandle FromUnowned(IntPtr ptr)
+	{
+		return new UriOwnedHandle(GObject.Internal.Functions.BoxedCopy((GObject.Type)Gst.Uri.GetGType(), ptr));
+	}
+
+	internal void SetMemoryPressure()
+	{
+	}
+
+	protected override bool ReleaseHandle()
+	{
+		GObject.Internal.Functions.BoxedFree((GObject.Type)Gst.Uri.GetGType(), handle);
+		return true;
+	}
+}

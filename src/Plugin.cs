@@ -1,0 +1,74 @@
+namespace Gst;
+
+/// <summary>
+/// GStreamer is extensible, so #GstElement instances can be loaded at runtime.
+/// A plugin system can provide one or more of the basic GStreamer
+/// #GstPluginFeature subclasses.
+/// </summary>
+[GObject.Handle<Gst.Internal.PluginHandle>]
+public class Plugin : Gst.Object, GObject.GTypeProvider, GObject.InstanceFactory
+{
+	protected internal Plugin(Gst.Internal.PluginHandle handle)
+		: base(handle)
+	{
+	}
+
+	[global::System.Obsolete("Regular C# constructors on native classes will be removed in a future version. Use NewWithProperties instead.")]
+	public Plugin(params GObject.ConstructArgument[] constructArguments)
+		: this(CreateLegacy(constructArguments))
+	{
+	}
+
+	[global::System.Obsolete("This constructor is a workaround to keep legacy APIs alive. Do not use it.")]
+	protected Plugin(GObject.CreationData data): base(data)
+	{
+	}
+
+	public static new Plugin NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
+
+	public static new Plugin NewFromPointer(nint ptr, bool ownsHandle) => (Plugin)GObject.Internal.InstanceWrapper.WrapHandle<Plugin>(ptr, ownsHandle);
+
+	/// <summary>
+	/// The toggle ref is registered first, then the new reference is sunk and released. This leaves
+	/// the toggle reference as the only one keeping the native object alive.
+	/// </summary>
+	private static new Plugin CreateInstance(nint ptr)
+	{
+		var instance = new Plugin(new Gst.Internal.PluginHandle(ptr));
+		GObject.Internal.InstanceCache.AddToggleRef(instance);
+		GObject.Internal.Object.RefSink(ptr);
+		GObject.Internal.Object.Unref(ptr);
+		return instance;
+	}
+
+	private static GObject.CreationData CreateLegacy(GObject.ConstructArgument[] arguments)
+	{
+		var handle = new Gst.Internal.PluginHandle(GObject.Internal.Object.NewWithProperties(GetGType(), arguments));
+
+		return new GObject.CreationData
+		{
+			Handle = handle,
+			Setup = obj =>
+			{
+				// Same ref sequence as CreateInstance, deferred until the managed object exists.
+				GObject.Internal.InstanceCache.AddToggleRef(obj);
+				var ptr = obj.Handle.DangerousGetHandle();
+				GObject.Internal.Object.RefSink(ptr);
+				GObject.Internal.Object.Unref(ptr);
+			}
+		};
+	}
+
+	public static new GObject.Type GetGType()
+	{
+		return new GObject.Type(Gst.Internal.Plugin.GetGType());
+	}
+
+	static object GObject.InstanceFactory.Create(IntPtr ptr, bool ownsHandle)
+	{
+		// No ref or unref here: the pointer's reference is taken over as it is.
+		var instance = new Plugin(new Gst.Internal.PluginHandle(ptr));
+		GObject.Internal.InstanceCache.AddToggleRef(instance);
+		return instance;
+	}
+}

@@ -1,0 +1,72 @@
+namespace Gst;
+
+/// <summary>
+/// This is a base class for anything that can be added to a #GstPlugin.
+/// </summary>
+[GObject.Handle<Gst.Internal.PluginFeatureHandle>]
+public class PluginFeature : Gst.Object, GObject.GTypeProvider, GObject.InstanceFactory
+{
+	protected internal PluginFeature(Gst.Internal.PluginFeatureHandle handle)
+		: base(handle)
+	{
+	}
+
+	[global::System.Obsolete("Regular C# constructors on native classes will be removed in a future version. Use NewWithProperties instead.")]
+	public PluginFeature(params GObject.ConstructArgument[] constructArguments)
+		: this(CreateLegacy(constructArguments))
+	{
+	}
+
+	[global::System.Obsolete("This constructor is a workaround to keep legacy APIs alive. Do not use it.")]
+	protected PluginFeature(GObject.CreationData data): base(data)
+	{
+	}
+
+	public static new PluginFeature NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
+
+	public static new PluginFeature NewFromPointer(nint ptr, bool ownsHandle) => (PluginFeature)GObject.Internal.InstanceWrapper.WrapHandle<PluginFeature>(ptr, ownsHandle);
+
+	/// <summary>
+	/// The toggle ref is registered first, then the new reference is sunk and released. This leaves
+	/// the toggle reference as the only one keeping the native object alive.
+	/// </summary>
+	private static new PluginFeature CreateInstance(nint ptr)
+	{
+		var instance = new PluginFeature(new Gst.Internal.PluginFeatureHandle(ptr));
+		GObject.Internal.InstanceCache.AddToggleRef(instance);
+		GObject.Internal.Object.RefSink(ptr);
+		GObject.Internal.Object.Unref(ptr);
+		return instance;
+	}
+
+	private static GObject.CreationData CreateLegacy(GObject.ConstructArgument[] arguments)
+	{
+		var handle = new Gst.Internal.PluginFeatureHandle(GObject.Internal.Object.NewWithProperties(GetGType(), arguments));
+
+		return new GObject.CreationData
+		{
+			Handle = handle,
+			Setup = obj =>
+			{
+				// Same ref sequence as CreateInstance, deferred until the managed object exists.
+				GObject.Internal.InstanceCache.AddToggleRef(obj);
+				var ptr = obj.Handle.DangerousGetHandle();
+				GObject.Internal.Object.RefSink(ptr);
+				GObject.Internal.Object.Unref(ptr);
+			}
+		};
+	}
+
+	public static new GObject.Type GetGType()
+	{
+		return new GObject.Type(Gst.Internal.PluginFeature.GetGType());
+	}
+
+	static object GObject.InstanceFactory.Create(IntPtr ptr, bool ownsHandle)
+	{
+		// No ref or unref here: the pointer's reference is taken over as it is.
+		var instance = new PluginFeature(new Gst.Internal.PluginFeatureHandle(ptr));
+		GObject.Internal.InstanceCache.AddToggleRef(instance);
+		return instance;
+	}
+}

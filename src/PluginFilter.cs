@@ -1,0 +1,11 @@
+/*
+ * Managed form of the GstPluginFilter callback. Its adapters in Gst.Internal turn the native
+ * arguments into these managed ones; the native user data pointer is not passed on.
+ */
+namespace Gst;
+
+/// <summary>
+/// A function that can be used with e.g. gst_registry_plugin_filter() to get a list of plugins
+/// that match certain criteria.
+/// </summary>
+public delegate bool PluginFilter(Gst.Plugin plugin);

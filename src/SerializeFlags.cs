@@ -1,0 +1,19 @@
+/*
+ * Managed form of GstSerializeFlags; the values are the C values, so it is passed to and from native
+ * code as it is.
+ */
+namespace Gst;
+
+[Version("1.20")]
+[System.Flags]
+public enum SerializeFlags : uint
+{
+	/// <summary>
+	/// No special flags specified.
+	/// </summary>
+	None = 0,
+	/// <summary>
+	/// Serialize using the old format for nested structures.
+	/// </summary>
+	BackwardCompat = 1
+}

@@ -1,0 +1,72 @@
+namespace Gst;
+
+/// <summary>
+/// This object provides an abstraction for creating threads.
+/// </summary>
+[GObject.Handle<Gst.Internal.TaskPoolHandle>]
+public class TaskPool : Gst.Object, GObject.GTypeProvider, GObject.InstanceFactory
+{
+	protected internal TaskPool(Gst.Internal.TaskPoolHandle handle)
+		: base(handle)
+	{
+	}
+
+	[global::System.Obsolete("Regular C# constructors on native classes will be removed in a future version. Use NewWithProperties instead.")]
+	public TaskPool(params GObject.ConstructArgument[] constructArguments)
+		: this(CreateLegacy(constructArguments))
+	{
+	}
+
+	[global::System.Obsolete("This constructor is a workaround to keep legacy APIs alive. Do not use it.")]
+	protected TaskPool(GObject.CreationData data): base(data)
+	{
+	}
+
+	public static new TaskPool NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
+
+	public static new TaskPool NewFromPointer(nint ptr, bool ownsHandle) => (TaskPool)GObject.Internal.InstanceWrapper.WrapHandle<TaskPool>(ptr, ownsHandle);
+
+	/// <summary>
+	/// The toggle ref is registered first, then the new reference is sunk and released. This leaves
+	/// the toggle reference as the only one keeping the native object alive.
+	/// </summary>
+	private static new TaskPool CreateInstance(nint ptr)
+	{
+		var instance = new TaskPool(new Gst.Internal.TaskPoolHandle(ptr));
+		GObject.Internal.InstanceCache.AddToggleRef(instance);
+		GObject.Internal.Object.RefSink(ptr);
+		GObject.Internal.Object.Unref(ptr);
+		return instance;
+	}
+
+	private static GObject.CreationData CreateLegacy(GObject.ConstructArgument[] arguments)
+	{
+		var handle = new Gst.Internal.TaskPoolHandle(GObject.Internal.Object.NewWithProperties(GetGType(), arguments));
+
+		return new GObject.CreationData
+		{
+			Handle = handle,
+			Setup = obj =>
+			{
+				// Same ref sequence as CreateInstance, deferred until the managed object exists.
+				GObject.Internal.InstanceCache.AddToggleRef(obj);
+				var ptr = obj.Handle.DangerousGetHandle();
+				GObject.Internal.Object.RefSink(ptr);
+				GObject.Internal.Object.Unref(ptr);
+			}
+		};
+	}
+
+	public static new GObject.Type GetGType()
+	{
+		return new GObject.Type(Gst.Internal.TaskPool.GetGType());
+	}
+
+	static object GObject.InstanceFactory.Create(IntPtr ptr, bool ownsHandle)
+	{
+		// No ref or unref here: the pointer's reference is taken over as it is.
+		var instance = new TaskPool(new Gst.Internal.TaskPoolHandle(ptr));
+		GObject.Internal.InstanceCache.AddToggleRef(instance);
+		return instance;
+	}
+}
