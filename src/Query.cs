@@ -147,7 +147,7 @@ public sealed class Query : GLib.BoxedRecord, GObject.GTypeProvider, GObject.Ins
 	{
 		var apiHandle = api;
 		// A null params is passed as a null structure handle.
-		var paramsHandle = @params?.Handle ?? Gst.Internal.StructureUnownedHandle.NullHandle;
+		var paramsHandle = (Gst.Internal.StructureHandle?) @params?.Handle ?? Gst.Internal.StructureUnownedHandle.NullHandle;
 		Gst.Internal.Query.AddAllocationMeta(Handle, apiHandle, paramsHandle);
 	}
 
@@ -463,7 +463,7 @@ public sealed class Query : GLib.BoxedRecord, GObject.GTypeProvider, GObject.Ins
 	[Version("1.2")]
 	public void SetContext(Gst.Context? context)
 	{
-		var contextHandle = context?.Handle ?? Gst.Internal.ContextUnownedHandle.NullHandle;
+		var contextHandle = (Gst.Internal.ContextHandle?) context?.Handle ?? Gst.Internal.ContextUnownedHandle.NullHandle;
 		Gst.Internal.Query.SetContext(Handle, contextHandle);
 	}
 

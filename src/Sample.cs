@@ -39,7 +39,7 @@ namespace Gst
 			// Null arguments become null handles. info is passed as UnownedCopy() rather than its
 			// own handle because the native constructor takes the structure as owned, so the
 			// caller's Structure wrapper keeps its handle.
-			var __result = Gst.Internal.Sample.New(buffer?.Handle ?? Gst.Internal.BufferUnownedHandle.NullHandle, caps?.Handle ?? Gst.Internal.CapsUnownedHandle.NullHandle, segment?.Handle ?? Gst.Internal.SegmentUnownedHandle.NullHandle, info?.Handle.UnownedCopy() ?? Gst.Internal.StructureUnownedHandle.NullHandle);
+			var __result = Gst.Internal.Sample.New(buffer?.Handle ?? Gst.Internal.BufferUnownedHandle.NullHandle, caps?.Handle ?? Gst.Internal.CapsUnownedHandle.NullHandle, (Gst.Internal.SegmentHandle?) segment?.Handle ?? Gst.Internal.SegmentUnownedHandle.NullHandle, info?.Handle.UnownedCopy() ?? Gst.Internal.StructureUnownedHandle.NullHandle);
 			return new Sample(__result);
 		}
 		

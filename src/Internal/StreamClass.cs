@@ -47,7 +47,7 @@ public abstract partial class StreamClassHandle(bool ownsHandle) : global::Syste
     /// <type name="GObject.ObjectClass" c:type="GObjectClass"/>
     /// </property>
     /// </gir>
-    public global::GObject.Internal.ObjectClassData GetParentClass()
+    public ObjectClassData GetParentClass()
     {
         // The call throws on a disposed handle or a zero pointer, before anything is read from
         // native memory.

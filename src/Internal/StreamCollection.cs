@@ -16,7 +16,7 @@ public abstract partial class StreamCollectionClassHandle(bool ownsHandle) : glo
         }
     }
 
-    public global::GObject.Internal.ObjectClassData GetParentClass()
+    public ObjectClassData GetParentClass()
     {
         if (IsClosed || IsInvalid)
             throw new global::System.InvalidOperationException("Handle is closed or invalid");
