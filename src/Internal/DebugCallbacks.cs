@@ -11,6 +11,11 @@ namespace Gst.Internal {
 	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
 	public delegate void DebugFuncPtr();
 
+	/// <summary>
+	/// file and function are the const gchar * strings of the log call. They are plain pointers
+	/// because the runtime cannot hand a SafeHandle (such as a string handle) to managed code in a
+	/// call that comes from native code.
+	/// </summary>
 	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-	public delegate void LogFunction(IntPtr category, Gst.DebugLevel level, GLib.Internal.NonNullableUtf8StringHandle file, GLib.Internal.NonNullableUtf8StringHandle function, int line, IntPtr @object, IntPtr message, IntPtr userData);
+	public delegate void LogFunction(IntPtr category, Gst.DebugLevel level, IntPtr file, IntPtr function, int line, IntPtr @object, IntPtr message, IntPtr userData);
 }

@@ -31,6 +31,5 @@ public class DeviceProviderPrivateOwnedHandle : DeviceProviderPrivateHandle
 	protected override bool ReleaseHandle()
 	{
 		throw new NotSupportedException("Can't free this handle");
-		return true;
 	}
 }

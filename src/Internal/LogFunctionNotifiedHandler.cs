@@ -21,11 +21,11 @@ namespace Gst.Internal {
 			}
 			// Pinned until native code calls DestroyNotify.
 			gch = GCHandle.Alloc (this);
-			NativeCallback = (IntPtr category, Gst.DebugLevel level, GLib.Internal.NonNullableUtf8StringHandle file, GLib.Internal.NonNullableUtf8StringHandle function, int line, IntPtr @object, IntPtr message, IntPtr userData) => {
+			NativeCallback = (IntPtr category, Gst.DebugLevel level, IntPtr file, IntPtr function, int line, IntPtr @object, IntPtr message, IntPtr userData) => {
 				try {
 					Gst.DebugCategory arg1 = new Gst.DebugCategory (new DebugCategoryUnownedHandle (category).Copy ());
-					string arg3 = file.ConvertToString ();
-					string arg4 = function.ConvertToString ();
+					string arg3 = Marshal.PtrToStringUTF8 (file);
+					string arg4 = Marshal.PtrToStringUTF8 (function);
 					// The object is NULL for messages that are not about an object.
 					GObject.Object arg6 = (GObject.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object> (@object, false);
 					Gst.DebugMessage arg8 = new Gst.DebugMessage (DebugMessageOwnedHandle.FromUnowned (message));

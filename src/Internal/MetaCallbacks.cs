@@ -24,6 +24,13 @@ namespace Gst.Internal {
 	public delegate bool CustomMetaTransformFunction(IntPtr transbuf, IntPtr meta, IntPtr buffer, GLib.Quark type, IntPtr data, IntPtr userData);
 
 	/// <summary>
+	/// GstAllocationMetaParamsAggregator (1.26): aggregates the allocation meta parameters params0
+	/// and params1 into a new GstStructure returned through aggregatedParams (GstStructure **).
+	/// </summary>
+	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+	public delegate bool AllocationMetaParamsAggregator(out IntPtr aggregatedParams, IntPtr params0, IntPtr params1);
+
+	/// <summary>
 	/// meta is the GstMeta ** that the function may clear to remove the meta.
 	/// </summary>
 	[UnmanagedFunctionPointer(CallingConvention.Cdecl)]

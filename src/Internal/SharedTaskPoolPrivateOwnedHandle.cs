@@ -31,6 +31,5 @@ public class SharedTaskPoolPrivateOwnedHandle : SharedTaskPoolPrivateHandle
 	protected override bool ReleaseHandle()
 	{
 		throw new NotSupportedException("Can't free this handle");
-		return true;
 	}
 }
