@@ -34,14 +34,14 @@ namespace Gst.Internal {
 		{
 			managedCallback = managed;
 			gch = GCHandle.Alloc (this);
-			NativeCallback = (IntPtr category, DebugLevel level, GLib.Internal.NonNullableUtf8StringHandle file, GLib.Internal.NonNullableUtf8StringHandle function, int line, IntPtr @object, IntPtr message, IntPtr userData) => {
+			NativeCallback = (IntPtr category, DebugLevel level, IntPtr file, IntPtr function, int line, IntPtr @object, IntPtr message, IntPtr userData) => {
 				try {
 					// The category pointer is wrapped as unowned and then copied, so the managed
 					// DebugCategory gets its own handle rather than the caller's.
 					Gst.DebugCategory arg1 = new Gst.DebugCategory(new DebugCategoryUnownedHandle(category).Copy());
-					string arg3 = file.ConvertToString ();
-					string arg4 = function.ConvertToString ();
-					GObject.Object arg6 = (GObject.Object) GObject.Internal.InstanceWrapper.WrapHandle<GObject.Object>(@object, false);
+					string arg3 = Marshal.PtrToStringUTF8 (file);
+					string arg4 = Marshal.PtrToStringUTF8 (function);
+					GObject.Object arg6 = (GObject.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(@object, false);
 					Gst.DebugMessage arg8 = new Gst.DebugMessage(DebugMessageOwnedHandle.FromUnowned(message));
 					// level and line pass through unchanged, and userData is never forwarded to
 					// the managed callback.
@@ -75,12 +75,12 @@ namespace Gst.Internal {
 		public LogFunctionCallHandler (Gst.LogFunction managed)
 		{
 			managedCallback = managed;
-			NativeCallback = (IntPtr category, DebugLevel level, GLib.Internal.NonNullableUtf8StringHandle file, GLib.Internal.NonNullableUtf8StringHandle function, int line, IntPtr @object, IntPtr message, IntPtr userData) => {
+			NativeCallback = (IntPtr category, DebugLevel level, IntPtr file, IntPtr function, int line, IntPtr @object, IntPtr message, IntPtr userData) => {
 				try {
 					Gst.DebugCategory arg1 = new Gst.DebugCategory(new DebugCategoryUnownedHandle(category).Copy());
-					string arg3 = file.ConvertToString ();
-					string arg4 = function.ConvertToString ();
-					GObject.Object arg6 = (GObject.Object) GObject.Internal.InstanceWrapper.WrapHandle<GObject.Object>(@object, false);
+					string arg3 = Marshal.PtrToStringUTF8 (file);
+					string arg4 = Marshal.PtrToStringUTF8 (function);
+					GObject.Object arg6 = (GObject.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(@object, false);
 					Gst.DebugMessage arg8 = new Gst.DebugMessage(DebugMessageOwnedHandle.FromUnowned(message));
 					managedCallback (arg1, level, arg3, arg4, line, arg6, arg8);
 				} catch (Exception e) {
@@ -106,12 +106,12 @@ namespace Gst.Internal {
 			managedCallback = managed;
 			// This handle is never freed, so the adapter lives for the rest of the process.
 			gch = GCHandle.Alloc (this);
-			NativeCallback = (IntPtr category, DebugLevel level, GLib.Internal.NonNullableUtf8StringHandle file, GLib.Internal.NonNullableUtf8StringHandle function, int line, IntPtr @object, IntPtr message, IntPtr userData) => {
+			NativeCallback = (IntPtr category, DebugLevel level, IntPtr file, IntPtr function, int line, IntPtr @object, IntPtr message, IntPtr userData) => {
 				try {
 					Gst.DebugCategory arg1 = new Gst.DebugCategory(new DebugCategoryUnownedHandle(category).Copy());
-					string arg3 = file.ConvertToString ();
-					string arg4 = function.ConvertToString ();
-					GObject.Object arg6 = (GObject.Object) GObject.Internal.InstanceWrapper.WrapHandle<GObject.Object>(@object, false);
+					string arg3 = Marshal.PtrToStringUTF8 (file);
+					string arg4 = Marshal.PtrToStringUTF8 (function);
+					GObject.Object arg6 = (GObject.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(@object, false);
 					Gst.DebugMessage arg8 = new Gst.DebugMessage(DebugMessageOwnedHandle.FromUnowned(message));
 					managedCallback (arg1, level, arg3, arg4, line, arg6, arg8);
 				} catch (Exception e) {
