@@ -513,7 +513,7 @@ namespace Gst {
 		[Version("1.2")]
 		public static string[] MetaApiTypeGetTags(GObject.Type api) {
 			var rawRet = Gst.Internal.Functions.MetaApiTypeGetTags(api);
-			var ret = rawRet.ConvertToStringArray() ?? throw new Exception("Unexpected null value");
+			var ret = rawRet.ConvertToStringArray() ?? Array.Empty<string>();
 			return ret;
 		}
 		
