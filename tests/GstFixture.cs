@@ -1,4 +1,4 @@
-using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 namespace Gst.Tests;
@@ -13,7 +13,7 @@ public static class GstFixture
     private static readonly object Lock = new();
     private static bool Started;
 
-    public static readonly string StandInDir = FindStandInDir();
+    public static readonly string StandInDir = StandInDirBesideSources();
 
     public static void Init()
     {
@@ -29,16 +29,9 @@ public static class GstFixture
         }
     }
 
-    private static string FindStandInDir()
-    {
-        for (var dir = new DirectoryInfo(AppContext.BaseDirectory); dir != null; dir = dir.Parent)
-        {
-            var candidate = Path.Combine(dir.FullName, "stubs", "gst", "build");
-            if (File.Exists(Path.Combine(candidate, "libgst-standin.so")))
-                return candidate;
-        }
-        throw new FileNotFoundException("stubs/gst/build/libgst-standin.so was not built");
-    }
+    // stubs/gst/build of this checkout, wherever the tests were built to.
+    private static string StandInDirBesideSources([CallerFilePath] string thisFile = "")
+        => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(thisFile)!, "..", "stubs", "gst", "build"));
 
     [DllImport("libc")]
     private static extern int setenv(string name, string value, int overwrite);
