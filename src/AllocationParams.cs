@@ -25,6 +25,13 @@ public sealed class AllocationParams : GLib.BoxedRecord, GObject.GTypeProvider, 
 	static object GObject.InstanceFactory.Create(nint handle, bool ownsHandle)
 		=> new AllocationParams(ownsHandle ? new Gst.Internal.AllocationParamsOwnedHandle(handle) : Gst.Internal.AllocationParamsOwnedHandle.FromUnowned(handle));
 
+	/// <summary>
+	/// Create a new #GstAllocationParams on the heap, initialized with
+	/// gst_allocation_params_init().
+	/// </summary>
+	[Version("1.20")]
+	public static AllocationParams New() => new AllocationParams(Gst.Internal.AllocationParams.New());
+
 	public static GObject.Type GetGType() => (GObject.Type)Gst.Internal.AllocationParams.GetGType();
 
 	nint GLib.BoxedRecord.GetHandle() => Handle.DangerousGetHandle();

@@ -153,7 +153,8 @@ public sealed class Context : GLib.BoxedRecord, GObject.GTypeProvider, GObject.I
     public Gst.Structure WritableStructure()
     {
         var transferFullResult = Gst.Internal.Context.WritableStructure(Handle);
-        return new Gst.Structure(transferFullResult.OwnedCopy());
+        // The context's own structure (not a copy), so that what is written into it stays there.
+        return new Gst.Structure(new Gst.Internal.StructureParentOwnedHandle(transferFullResult.DangerousGetHandle()));
     }
 
     /// <summary>

@@ -114,6 +114,8 @@ public class ControlBinding : Gst.Object, GObject.GTypeProvider, GObject.Instanc
         // With timestamp 0, interval 10 and three values, the entries correspond to times 0, 10
         // and 20.
         var result = Gst.Internal.ControlBinding.GetGValueArray((this.Handle as Gst.Internal.ControlBindingHandle)!.DangerousGetHandle(), timestamp, interval, (uint)values.Length, valuesOwnedHandle);
+        // The native side fills the copy, so the filled values are handed back in the caller's array.
+        valuesOwnedHandle.ToArray().CopyTo(values, 0);
         return result;
     }
 

@@ -20,9 +20,9 @@ public sealed class CustomMeta
     {
         var meta = Handle;
 
-        // The structure is copied into an owned handle, so the returned Structure stays valid on
-        // its own and changing it does not touch the meta.
-        var structureRet = Gst.Internal.CustomMeta.GetStructure(meta).OwnedCopy();
+        // The meta's own structure (not a copy), so that what is written into it stays on the
+        // meta; the buffer must outlive it.
+        var structureRet = new Gst.Internal.StructureParentOwnedHandle(Gst.Internal.CustomMeta.GetStructure(meta).DangerousGetHandle());
 
         return new Structure(structureRet);
     }

@@ -155,9 +155,8 @@ public class DeviceMonitor : Object, GObject.GTypeProvider, GObject.InstanceFact
 
         var __result = Gst.Internal.DeviceMonitor.GetProviders(devicemonitor);
 
-        // A null array from native code is treated as unexpected and raises an exception instead
-        // of returning an empty array.
-        return __result.ConvertToStringArray() ?? throw new global::System.Exception("Unexpected null value");
+        // Native code returns NULL when nothing is monitored, which is an empty array here.
+        return __result.ConvertToStringArray() ?? global::System.Array.Empty<string>();
     }
 
     /// <summary>Get whether the device monitor is configured to show all devices regardless of their state. By default, devices that are unavailable (for example because their probing failed, or the backing library is not installed) are hidden. With <paramref name="show_all"/> set to TRUE, these devices will be returned as well.</summary>

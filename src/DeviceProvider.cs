@@ -169,7 +169,8 @@ partial class DeviceProvider
 	public string[] GetHiddenProviders()
 	{
 		var __result = Gst.Internal.DeviceProvider.GetHiddenProviders(((GObject.Object) this).Handle.DangerousGetHandle());
-		return __result.ConvertToStringArray() ?? throw new Exception("Unexpected null value");
+		// NULL when nothing is hidden, which is an empty array here.
+		return __result.ConvertToStringArray() ?? Array.Empty<string>();
 	}
 
 	/// <summary>

@@ -111,8 +111,12 @@ namespace Gst {
 			return ret;
 		}
 		
+		// The handlers of the added log functions, so that removing one passes the function pointer that was added.
+		private static readonly System.Collections.Generic.Dictionary<Gst.LogFunction, Gst.Internal.LogFunctionNotifiedHandler> LogFunctionHandlers = new();
+
 		public static void DebugAddLogFunction(Gst.LogFunction func) {
 			var funcNotified = new Gst.Internal.LogFunctionNotifiedHandler(func);
+			lock (LogFunctionHandlers) LogFunctionHandlers[func] = funcNotified;
 			Gst.Internal.Functions.DebugAddLogFunction(funcNotified.NativeCallback, IntPtr.Zero, funcNotified.DestroyNotify);
 		}
 		
@@ -254,8 +258,10 @@ namespace Gst {
 		}
 		
 		public static uint DebugRemoveLogFunction(Gst.LogFunction func) {
+			Gst.Internal.LogFunctionNotifiedHandler? funcAdded;
+			lock (LogFunctionHandlers) LogFunctionHandlers.Remove(func, out funcAdded);
 			var funcCall = new Gst.Internal.LogFunctionCallHandler(func);
-			uint raw_ret = Gst.Internal.Functions.DebugRemoveLogFunction(funcCall.NativeCallback);
+			uint raw_ret = Gst.Internal.Functions.DebugRemoveLogFunction(funcAdded?.NativeCallback ?? funcCall.NativeCallback);
 			uint ret = raw_ret;
 			return ret;
 		}
@@ -570,6 +576,9 @@ namespace Gst {
 			var ret = new Gst.MetaInfo(rawRet.Copy());
 			return ret;
 		}
+		
+		[Version("1.4")]
+		public static string PadLinkGetName(Gst.PadLinkReturn ret) => Gst.Internal.Pad.LinkGetName(ret).ConvertToString();
 		
 		public static string PadModeGetName(Gst.PadMode mode) {
 			var rawRet = Gst.Internal.Functions.PadModeGetName(mode);
@@ -1102,8 +1111,7 @@ namespace Gst {
 		}
 		
 		
-		public static void UtilSetValueFromString(out GObject.Value value, string valueStr) {
-			value = new GObject.Value();
+		public static void UtilSetValueFromString(GObject.Value value, string valueStr) {
 			using var native_valueStr = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(valueStr);
 			Gst.Internal.Functions.UtilSetValueFromString(value.Handle, native_valueStr);
 		}
@@ -1180,8 +1188,7 @@ namespace Gst {
 		}
 		
 		
-		public static bool ValueDeserialize(out GObject.Value dest, string src) {
-			dest = new GObject.Value();
+		public static bool ValueDeserialize(GObject.Value dest, string src) {
 			using var native_src = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(src);
 			bool raw_ret = Gst.Internal.Functions.ValueDeserialize(dest.Handle, native_src);
 			bool ret = raw_ret;
@@ -1189,8 +1196,7 @@ namespace Gst {
 		}
 		
 		[Version("1.20")]
-		public static bool ValueDeserializeWithPspec(out GObject.Value dest, string src, GObject.ParamSpec pspec) {
-			dest = new GObject.Value();
+		public static bool ValueDeserializeWithPspec(GObject.Value dest, string src, GObject.ParamSpec pspec) {
 			using var native_src = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(src);
 			bool raw_ret = Gst.Internal.Functions.ValueDeserializeWithPspec(dest.Handle, native_src, pspec?.Handle ?? IntPtr.Zero);
 			bool ret = raw_ret;

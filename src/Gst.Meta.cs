@@ -51,9 +51,8 @@ namespace Gst {
 			// to a managed array below.
 			var resultAsNativeUnmanaged = Gst.Internal.Meta.ApiTypeGetTags(api);
 			var resultAsNative = (GLib.Internal.Utf8StringArrayNullTerminatedHandle)resultAsNativeUnmanaged;
-			// A null conversion result is treated as an error instead of being returned as an
-			// empty array.
-			var result = resultAsNative.ConvertToStringArray() ?? throw new Exception("Unexpected null value");
+			// Native code returns NULL for an API without tags, which is an empty array here.
+			var result = resultAsNative.ConvertToStringArray() ?? Array.Empty<string>();
 			return result;
 		}
 

@@ -226,6 +226,8 @@ namespace Gst {
 			var nValuesAsNative = (uint) values.Length;
 			var valuesAsNativeArrayOwnedHandle = GObject.Internal.ValueArray2OwnedHandle.Create(values);
 			var result = Internal.Object.GetGValueArray(selfAsNative, propertyNameAsNativeOwnedHandle, timestamp, interval, nValuesAsNative, valuesAsNativeArrayOwnedHandle);
+			// The native side fills the copy, so the filled values are handed back in the caller's array.
+			valuesAsNativeArrayOwnedHandle.ToArray().CopyTo(values, 0);
 			return result;
 		}
 

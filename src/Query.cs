@@ -47,9 +47,9 @@ public sealed class Query : GLib.BoxedRecord, GObject.GTypeProvider, GObject.Ins
 
 	public static Gst.Query NewCaps(Gst.Caps? filter)
 	{
-		// The parameter is declared nullable, yet filter.Handle is read without a null check, so
-		// passing null throws NullReferenceException before any native call.
-		return new Gst.Query(Gst.Internal.Query.NewCaps(filter.Handle));
+		// A null filter is passed to native code as a null handle, as for NewAllocation.
+		var filterHandle = filter?.Handle ?? Gst.Internal.CapsUnownedHandle.NullHandle;
+		return new Gst.Query(Gst.Internal.Query.NewCaps(filterHandle));
 	}
 
 	[Version("1.2")]
@@ -236,6 +236,16 @@ public sealed class Query : GLib.BoxedRecord, GObject.GTypeProvider, GObject.Ins
 	}
 
 	/// <summary>
+	/// The caps are the query's own, taken with a reference of their own.
+	/// </summary>
+	public void ParseAcceptCaps(
+		[global::System.Diagnostics.CodeAnalysis.NotNull] out Gst.Caps caps)
+	{
+		Gst.Internal.Query.ParseAcceptCaps(Handle, out var capsPtr);
+		caps = new Caps(capsPtr.OwnedCopy());
+	}
+
+	/// <summary>
 	/// The NotNull attributes on these value-type outs have no effect on value types. They only
 	/// mirror the nullable annotations.
 	/// </summary>
@@ -243,6 +253,14 @@ public sealed class Query : GLib.BoxedRecord, GObject.GTypeProvider, GObject.Ins
 		[global::System.Diagnostics.CodeAnalysis.NotNull] out bool result)
 	{
 		Gst.Internal.Query.ParseAcceptCapsResult(Handle, out result);
+	}
+
+	public void ParseAllocation(
+		[global::System.Diagnostics.CodeAnalysis.MaybeNull] out Gst.Caps? caps,
+		[global::System.Diagnostics.CodeAnalysis.NotNull] out bool needPool)
+	{
+		Gst.Internal.Query.ParseAllocation(Handle, out var capsPtr, out needPool);
+		caps = capsPtr.IsInvalid ? default : new Caps(capsPtr.OwnedCopy());
 	}
 
 	[Version("1.16")]
@@ -275,6 +293,20 @@ public sealed class Query : GLib.BoxedRecord, GObject.GTypeProvider, GObject.Ins
 		[global::System.Diagnostics.CodeAnalysis.NotNull] out long bufferingLeft)
 	{
 		Gst.Internal.Query.ParseBufferingStats(Handle, out mode, out avgIn, out avgOut, out bufferingLeft);
+	}
+
+	public void ParseCaps(
+		[global::System.Diagnostics.CodeAnalysis.MaybeNull] out Gst.Caps? filter)
+	{
+		Gst.Internal.Query.ParseCaps(Handle, out var filterPtr);
+		filter = filterPtr.IsInvalid ? default : new Caps(filterPtr.OwnedCopy());
+	}
+
+	public void ParseCapsResult(
+		[global::System.Diagnostics.CodeAnalysis.MaybeNull] out Gst.Caps? caps)
+	{
+		Gst.Internal.Query.ParseCapsResult(Handle, out var capsPtr);
+		caps = capsPtr.IsInvalid ? default : new Caps(capsPtr.OwnedCopy());
 	}
 
 	[Version("1.2")]
@@ -332,6 +364,39 @@ public sealed class Query : GLib.BoxedRecord, GObject.GTypeProvider, GObject.Ins
 		Gst.Internal.Query.ParseNFormats(Handle, out nFormats);
 	}
 
+	/// <summary>
+	/// Returns the API of the meta at index; params receives a copy of its parameters, or null.
+	/// </summary>
+	public GObject.Type ParseNthAllocationMeta(uint index,
+		[global::System.Diagnostics.CodeAnalysis.MaybeNull] out Gst.Structure? @params)
+	{
+		var api = Gst.Internal.Query.ParseNthAllocationMeta(Handle, index, out var paramsPtr);
+		@params = paramsPtr.IsInvalid ? default : new Structure(paramsPtr.OwnedCopy());
+		return api;
+	}
+
+	/// <summary>
+	/// params is allocated here and filled in by native code (caller-allocates).
+	/// </summary>
+	public void ParseNthAllocationParam(uint index,
+		[global::System.Diagnostics.CodeAnalysis.MaybeNull] out Gst.Allocator? allocator,
+		[global::System.Diagnostics.CodeAnalysis.NotNull] out Gst.AllocationParams @params)
+	{
+		@params = Gst.AllocationParams.New();
+		Gst.Internal.Query.ParseNthAllocationParam(Handle, index, out var allocatorPtr, @params.Handle);
+		allocator = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Allocator>(allocatorPtr, true);
+	}
+
+	public void ParseNthAllocationPool(uint index,
+		[global::System.Diagnostics.CodeAnalysis.MaybeNull] out Gst.BufferPool? pool,
+		[global::System.Diagnostics.CodeAnalysis.NotNull] out uint size,
+		[global::System.Diagnostics.CodeAnalysis.NotNull] out uint minBuffers,
+		[global::System.Diagnostics.CodeAnalysis.NotNull] out uint maxBuffers)
+	{
+		Gst.Internal.Query.ParseNthAllocationPool(Handle, index, out var poolPtr, out size, out minBuffers, out maxBuffers);
+		pool = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.BufferPool>(poolPtr, true);
+	}
+
 	public bool ParseNthBufferingRange(uint index, out long start, out long stop)
 	{
 		return Gst.Internal.Query.ParseNthBufferingRange(Handle, index, out start, out stop);
@@ -352,6 +417,15 @@ public sealed class Query : GLib.BoxedRecord, GObject.GTypeProvider, GObject.Ins
 		[global::System.Diagnostics.CodeAnalysis.NotNull] out long cur)
 	{
 		Gst.Internal.Query.ParsePosition(Handle, out format, out cur);
+	}
+
+	public void ParseScheduling(
+		[global::System.Diagnostics.CodeAnalysis.NotNull] out Gst.SchedulingFlags flags,
+		[global::System.Diagnostics.CodeAnalysis.NotNull] out int minsize,
+		[global::System.Diagnostics.CodeAnalysis.NotNull] out int maxsize,
+		[global::System.Diagnostics.CodeAnalysis.NotNull] out int align)
+	{
+		Gst.Internal.Query.ParseScheduling(Handle, out flags, out minsize, out maxsize, out align);
 	}
 
 	public void ParseSeeking(
@@ -477,6 +551,11 @@ public sealed class Query : GLib.BoxedRecord, GObject.GTypeProvider, GObject.Ins
 		Gst.Internal.Query.SetDuration(Handle, format, duration);
 	}
 
+	public void SetFormatsv(Gst.Format[] formats)
+	{
+		Gst.Internal.Query.SetFormatsv(Handle, formats.Length, formats);
+	}
+
 	public void SetLatency(bool live, Gst.ClockTime minLatency, Gst.ClockTime maxLatency)
 	{
 		Gst.Internal.Query.SetLatency(Handle, live, minLatency, maxLatency);
@@ -550,9 +629,9 @@ public sealed class Query : GLib.BoxedRecord, GObject.GTypeProvider, GObject.Ins
 
 	public Gst.Structure WritableStructure()
 	{
-		// An owned copy is made of the returned writable structure, so the Structure outlives the
-		// query handle.
-		return new Structure(Gst.Internal.Query.WritableStructure(Handle).OwnedCopy());
+		// The query's own structure (not a copy), so that what is written into it stays there; the
+		// query must outlive it.
+		return new Structure(new Gst.Internal.StructureParentOwnedHandle(Gst.Internal.Query.WritableStructure(Handle).DangerousGetHandle()));
 	}
 
 	IntPtr GLib.BoxedRecord.GetHandle() => Handle.DangerousGetHandle();

@@ -7,6 +7,10 @@ namespace Gst.Internal {
 	/// </summary>
 	public class AllocationParams {
 
+		[DllImport ("Gst", EntryPoint = "gst_allocation_params_new")]
+		[Version ("1.20")]
+		public static extern AllocationParamsOwnedHandle New ();
+
 		[DllImport ("Gst", EntryPoint = "gst_allocation_params_get_type")]
 		public static extern nuint GetGType ();
 	}

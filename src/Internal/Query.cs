@@ -112,8 +112,14 @@ namespace Gst.Internal {
 		[DllImport("Gst", EntryPoint = "gst_query_new_uri")]
 		public static extern Gst.Internal.QueryOwnedHandle NewUri();
 
+		[DllImport("Gst", EntryPoint = "gst_query_parse_accept_caps")]
+		public static extern void ParseAcceptCaps(Gst.Internal.QueryHandle query, out Gst.Internal.CapsUnownedHandle caps);
+
 		[DllImport("Gst", EntryPoint = "gst_query_parse_accept_caps_result")]
 		public static extern void ParseAcceptCapsResult(Gst.Internal.QueryHandle query, out bool result);
+
+		[DllImport("Gst", EntryPoint = "gst_query_parse_allocation")]
+		public static extern void ParseAllocation(Gst.Internal.QueryHandle query, out Gst.Internal.CapsUnownedHandle caps, out bool needPool);
 
 		[DllImport("Gst", EntryPoint = "gst_query_parse_bitrate")]
 		[Version("1.16")]
@@ -127,6 +133,12 @@ namespace Gst.Internal {
 
 		[DllImport("Gst", EntryPoint = "gst_query_parse_buffering_stats")]
 		public static extern void ParseBufferingStats(Gst.Internal.QueryHandle query, out Gst.BufferingMode mode, out int avgIn, out int avgOut, out long bufferingLeft);
+
+		[DllImport("Gst", EntryPoint = "gst_query_parse_caps")]
+		public static extern void ParseCaps(Gst.Internal.QueryHandle query, out Gst.Internal.CapsUnownedHandle filter);
+
+		[DllImport("Gst", EntryPoint = "gst_query_parse_caps_result")]
+		public static extern void ParseCapsResult(Gst.Internal.QueryHandle query, out Gst.Internal.CapsUnownedHandle caps);
 
 		[DllImport("Gst", EntryPoint = "gst_query_parse_context")]
 		[Version("1.2")]
@@ -148,6 +160,15 @@ namespace Gst.Internal {
 		[DllImport("Gst", EntryPoint = "gst_query_parse_n_formats")]
 		public static extern void ParseNFormats(Gst.Internal.QueryHandle query, out uint nFormats);
 
+		[DllImport("Gst", EntryPoint = "gst_query_parse_nth_allocation_meta")]
+		public static extern nuint ParseNthAllocationMeta(Gst.Internal.QueryHandle query, uint index, out Gst.Internal.StructureUnownedHandle @params);
+
+		[DllImport("Gst", EntryPoint = "gst_query_parse_nth_allocation_param")]
+		public static extern void ParseNthAllocationParam(Gst.Internal.QueryHandle query, uint index, out IntPtr allocator, Gst.Internal.AllocationParamsHandle @params);
+
+		[DllImport("Gst", EntryPoint = "gst_query_parse_nth_allocation_pool")]
+		public static extern void ParseNthAllocationPool(Gst.Internal.QueryHandle query, uint index, out IntPtr pool, out uint size, out uint minBuffers, out uint maxBuffers);
+
 		[DllImport("Gst", EntryPoint = "gst_query_parse_nth_buffering_range")]
 		public static extern bool ParseNthBufferingRange(Gst.Internal.QueryHandle query, uint index, out long start, out long stop);
 
@@ -159,6 +180,9 @@ namespace Gst.Internal {
 
 		[DllImport("Gst", EntryPoint = "gst_query_parse_position")]
 		public static extern void ParsePosition(Gst.Internal.QueryHandle query, out Gst.Format format, out long cur);
+
+		[DllImport("Gst", EntryPoint = "gst_query_parse_scheduling")]
+		public static extern void ParseScheduling(Gst.Internal.QueryHandle query, out Gst.SchedulingFlags flags, out int minsize, out int maxsize, out int align);
 
 		[DllImport("Gst", EntryPoint = "gst_query_parse_seeking")]
 		public static extern void ParseSeeking(Gst.Internal.QueryHandle query, out Gst.Format format, out bool seekable, out long segmentStart, out long segmentEnd);
@@ -223,6 +247,9 @@ namespace Gst.Internal {
 
 		[DllImport("Gst", EntryPoint = "gst_query_set_duration")]
 		public static extern void SetDuration(Gst.Internal.QueryHandle query, Gst.Format format, long duration);
+
+		[DllImport("Gst", EntryPoint = "gst_query_set_formatsv")]
+		public static extern void SetFormatsv(Gst.Internal.QueryHandle query, int nFormats, Gst.Format[] formats);
 
 		[DllImport("Gst", EntryPoint = "gst_query_set_latency")]
 		public static extern void SetLatency(Gst.Internal.QueryHandle query, bool live, Gst.ClockTime minLatency, Gst.ClockTime maxLatency);

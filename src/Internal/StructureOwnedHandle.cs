@@ -34,3 +34,16 @@ public class StructureOwnedHandle : StructureHandle
 		return true;
 	}
 }
+
+/// <summary>
+/// The structure of a parent (a context, a query, ...) given out for writing: calls reach the
+/// parent's own structure, and nothing is freed on release; the parent must outlive it.
+/// </summary>
+public class StructureParentOwnedHandle : StructureOwnedHandle
+{
+	public StructureParentOwnedHandle(IntPtr ptr) : base(ptr)
+	{
+	}
+
+	protected override bool ReleaseHandle() => true;
+}

@@ -22,6 +22,7 @@ internal static class Native
 	[DllImport(Lib, EntryPoint = "g_error_free")] internal static extern void ErrorFree(IntPtr error);
 	[DllImport(Lib, EntryPoint = "g_list_length")] internal static extern uint ListLength(IntPtr list);
 	[DllImport(Lib, EntryPoint = "g_list_free")] internal static extern void ListFree(IntPtr list);
+	[DllImport(Lib, EntryPoint = "g_list_append")] internal static extern IntPtr ListAppend(IntPtr list, IntPtr data);
 	[DllImport(Lib, EntryPoint = "g_hash_table_size")] internal static extern uint HashTableSize(IntPtr table);
 	[DllImport(Lib, EntryPoint = "g_hash_table_lookup")] internal static extern IntPtr HashTableLookup(IntPtr table, IntPtr key);
 	[DllImport(Lib, EntryPoint = "g_hash_table_unref")] internal static extern void HashTableUnref(IntPtr table);
@@ -340,6 +341,19 @@ public class ListOwnedHandle : ListHandle
 	public ListOwnedHandle() : base(true) { }
 	public ListOwnedHandle(IntPtr ptr) : base(true) { SetHandle(ptr); }
 	protected override bool ReleaseHandle() { Native.ListFree(handle); return true; }
+}
+
+/// <summary>Owns a list of strings from g_malloc: the strings are freed with the cells.</summary>
+public class StringListOwnedHandle : ListOwnedHandle
+{
+	public StringListOwnedHandle(IntPtr ptr) : base(ptr) { }
+
+	protected override bool ReleaseHandle()
+	{
+		for (var node = handle; node != IntPtr.Zero; node = Marshal.ReadIntPtr(node, IntPtr.Size))
+			Native.Free(Marshal.ReadIntPtr(node));
+		return base.ReleaseHandle();
+	}
 }
 
 public class ListUnownedHandle : ListHandle

@@ -140,6 +140,15 @@ public sealed class List
 		Handle = handle;
 	}
 
+	/// <summary>A new list of copies of the strings, in order (a GList of utf8 for a native call).</summary>
+	public static List FromStrings(params string[] items)
+	{
+		var list = IntPtr.Zero;
+		foreach (var item in items)
+			list = Native.ListAppend(list, Native.StringToPtr(item));
+		return new List(new StringListOwnedHandle(list));
+	}
+
 	/// <summary>The number of elements.</summary>
 	public uint Length() => Handle.IsInvalid ? 0 : Native.ListLength(Handle.DangerousGetHandle());
 

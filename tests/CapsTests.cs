@@ -1,0 +1,87 @@
+using System.Runtime.InteropServices;
+using Gst.Internal;
+
+namespace Gst.Tests;
+
+// Job 23: caps, features and formats from text.
+public class CapsTests
+{
+    public CapsTests() => GstFixture.Init();
+
+    private static FormatDefinitionData Details(Format format)
+        => Marshal.PtrToStructure<FormatDefinitionData>(Functions.FormatGetDetails(format)!.Handle.DangerousGetHandle());
+
+    [Fact]
+    public void CapsAndFeaturesParseAndPrintBack()
+    {
+        var caps = Functions.CapsFromString("video/x-raw(memory:GLMemory), format=(string)I420, width=(int)[ 16, 4096 ]");
+        Assert.Equal("video/x-raw(memory:GLMemory), format=(string)I420, width=(int)[ 16, 4096 ]", caps.ToString());
+
+        var features = Functions.CapsFeaturesFromString("memory:GLMemory, meta:GstVideoOverlayComposition");
+        var value = new GObject.Value(CapsFeatures.GetGType());
+        Functions.ValueSetCapsFeatures(value, features);
+        // GStreamer prints features in a value as an escaped string, which reads back the same.
+        var text = Functions.ValueSerialize(value);
+        Assert.Equal("\"memory:GLMemory\\,\\ meta:GstVideoOverlayComposition\"", text);
+        var back = new GObject.Value(CapsFeatures.GetGType());
+        Assert.True(Functions.ValueDeserialize(back, text));
+        Assert.Equal(text, Functions.ValueSerialize(back));
+        Assert.True(Functions.IsCapsFeatures(Functions.ValueGetCapsFeatures(value).Handle.DangerousGetHandle()));
+        Assert.False(Functions.IsCapsFeatures(caps.Handle.DangerousGetHandle()));
+    }
+
+    [Fact]
+    public void MalformedTextGivesNull()
+    {
+        Assert.Null(Functions.CapsFromString("video/x-raw, width=(int)"));
+        Assert.Null(Functions.CapsFromString("video/x-raw, width=(int)[ 1,"));
+        Assert.Null(Functions.CapsFeaturesFromString("memory:GLMemory,, meta:"));
+        Assert.Equal("EMPTY", Functions.CapsFromString("EMPTY").ToString());
+        Assert.Equal("ANY", Functions.CapsFromString("ANY").ToString());
+    }
+
+    [Fact]
+    public void StaticCapsBuildCapsFromTheirString()
+    {
+        var staticCaps = new StaticCaps { String = "audio/x-raw, rate=(int)48000, channels=(int)2" };
+        var caps = staticCaps.Get();
+        Assert.Equal("audio/x-raw, rate=(int)48000, channels=(int)2", caps!.ToString());
+        // Get hands out the caps it built the first time.
+        Assert.Equal(caps.Handle.DangerousGetHandle(), staticCaps.Get()!.Handle.DangerousGetHandle());
+        Assert.Equal(caps.Handle.DangerousGetHandle(), staticCaps.Handle.GetCaps());
+    }
+
+    [Fact]
+    public void RegisteredFormatIsFoundByNickDetailsAndDefinitions()
+    {
+        var format = Functions.FormatRegister("jf-frames", "Frames counted by job 23");
+        Assert.True((int) format > (int) Format.Percent);
+        Assert.Equal(format, Functions.FormatRegister("jf-frames", "again"));
+        Assert.Equal(format, Functions.FormatGetByNick("jf-frames"));
+        Assert.Equal("jf-frames", Functions.FormatGetName(format));
+        Assert.Equal("jf-frames", Functions.FormatToQuark(format).ToString());
+
+        var details = Details(format);
+        Assert.Equal(format, details.Value);
+        Assert.Equal("jf-frames", Marshal.PtrToStringUTF8(details.Nick));
+        Assert.Equal("Frames counted by job 23", Marshal.PtrToStringUTF8(details.Description));
+
+        var nicks = new List<string>();
+        var it = Functions.FormatIterateDefinitions();
+        using var item = new GObject.Value();
+        while (Gst.Internal.Iterator.Next(it.Handle, item.Handle) == Gst.Internal.IteratorResult.Ok)
+            nicks.Add(Marshal.PtrToStringUTF8(Marshal.PtrToStructure<FormatDefinitionData>(item.GetPointer()).Nick)!);
+        Assert.Equal(new[] { "default", "bytes", "time", "buffers", "percent" }, nicks.Take(5));
+        Assert.Contains("jf-frames", nicks);
+    }
+
+    [Fact]
+    public void BuiltInAndUnknownFormats()
+    {
+        Assert.Equal(Format.Time, Functions.FormatGetByNick("time"));
+        Assert.Equal("Time", Marshal.PtrToStringUTF8(Details(Format.Time).Description));
+        Assert.Equal(Format.Undefined, Functions.FormatGetByNick("no-such-format"));
+        Assert.Null(Functions.FormatGetName((Format) 9999));
+        Assert.Null(Functions.FormatGetDetails((Format) 9999));
+    }
+}

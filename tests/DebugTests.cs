@@ -1,0 +1,99 @@
+using System.Runtime.InteropServices;
+
+namespace Gst.Tests;
+
+// Job 20: debug logging, in a category of the test's own (made as GST_DEBUG_CATEGORY_INIT does).
+public class DebugTests
+{
+    public DebugTests() => GstFixture.Init();
+
+    [DllImport("libgstreamer-1.0.so.0")]
+    private static extern IntPtr _gst_debug_category_new(string name, uint color, string description);
+
+    // Registered categories live as long as the process.
+    private static DebugCategory? category;
+    private static DebugCategory Category => category ??= new DebugCategory(
+        new Internal.DebugCategoryOwnedHandle(_gst_debug_category_new("jetest", 0, "job 20 test category")));
+
+    private static void Log(DebugLevel level, string text)
+        => Functions.DebugLogLiteral(Category, level, "DebugTests.cs", "Log", 42, null!, text);
+
+    [Fact]
+    public void LogFunctionGetsMessagesAtTheThresholdUntilRemoved()
+    {
+        var seen = new List<(string Category, DebugLevel Level, string File, int Line, string Text)>();
+        LogFunction func = (cat, level, file, function, line, _, message) =>
+        {
+            if (cat.GetName() == "jetest")
+                lock (seen) seen.Add((cat.GetName(), level, file, line, message.Get()));
+        };
+        Functions.DebugSetThresholdForName("jetest", DebugLevel.Info);
+        Functions.DebugAddLogFunction(func);
+        try
+        {
+            Log(DebugLevel.Warning, "kept");
+            Log(DebugLevel.Debug, "dropped");
+        }
+        finally
+        {
+            Assert.Equal(1u, Functions.DebugRemoveLogFunction(func));
+        }
+        Log(DebugLevel.Warning, "after removal");
+        Functions.DebugUnsetThresholdForName("jetest");
+        Assert.Equal(new[] { ("jetest", DebugLevel.Warning, "DebugTests.cs", 42, "kept") }, seen);
+        Assert.Equal(0u, Functions.DebugRemoveLogFunction(func));
+    }
+
+    [Fact]
+    public void ThresholdsFromNamesAndStrings()
+    {
+        Functions.DebugSetThresholdFromString("jetest:LOG", false);
+        Assert.Equal(DebugLevel.Log, Category.GetThreshold());
+        Functions.DebugSetThresholdFromString("nosuchcat:2,jetest:3", false);
+        Assert.Equal(DebugLevel.Fixme, Category.GetThreshold());
+        Functions.DebugSetThresholdForName("jet*", DebugLevel.Error);
+        Assert.Equal(DebugLevel.Error, Category.GetThreshold());
+        // Unsetting a name drops its pattern only: the one set from the string applies again.
+        Functions.DebugUnsetThresholdForName("jet*");
+        Assert.Equal(DebugLevel.Fixme, Category.GetThreshold());
+        Functions.DebugUnsetThresholdForName("jetest");
+        Assert.Equal(Functions.DebugGetDefaultThreshold(), Category.GetThreshold());
+        Assert.Equal("jetest", Category.GetName());
+        Assert.Equal("job 20 test category", Category.GetDescription());
+    }
+
+    [Fact]
+    public void RingBufferLoggerKeepsTheLoggedLines()
+    {
+        Functions.DebugSetThresholdForName("jetest", DebugLevel.Warning);
+        Functions.DebugAddRingBufferLogger(64 * 1024, 60);
+        try
+        {
+            Log(DebugLevel.Error, "into the ring");
+            Log(DebugLevel.Info, "not into the ring");
+            var logs = string.Concat(Functions.DebugRingBufferLoggerGetLogs());
+            Assert.Contains("into the ring", logs);
+            Assert.Contains("jetest", logs);
+            Assert.DoesNotContain("not into the ring", logs);
+        }
+        finally
+        {
+            Functions.DebugRemoveRingBufferLogger();
+            Functions.DebugUnsetThresholdForName("jetest");
+        }
+    }
+
+    [Fact]
+    public void LevelNamesAndPrintedObjects()
+    {
+        Assert.Equal("|ERROR  |WARN   |MEMDUMP|", string.Join("|", new[] { DebugLevel.None, DebugLevel.Error, DebugLevel.Warning, DebugLevel.Memdump, (DebugLevel) 42 }.Select(l => Functions.DebugLevelGetName(l))));
+
+        var element = Functions.ParseLaunch("fakesink name=printed");
+        Assert.Contains("printed", Functions.DebugPrintObject(element.Handle.DangerousGetHandle()));
+        Assert.Equal("(NULL)", Functions.DebugPrintObject(IntPtr.Zero));
+        var segment = Segment.New();
+        segment.Init(Format.Time);
+        Assert.StartsWith("time segment start=0:00:00.000000000", Functions.DebugPrintSegment(segment));
+        Assert.Equal("(NULL)", Functions.DebugPrintSegment(null!));
+    }
+}
