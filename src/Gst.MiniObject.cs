@@ -153,6 +153,27 @@ namespace Gst {
 			Gst.Internal.MiniObject.RemoveParent(selfOwnedHandle, parentOwnedHandle);
 		}
 
+		/// <summary>This sets an opaque, named pointer on a miniobject.
+		/// The name is specified through a #GQuark (retrieved e.g. via
+		/// g_quark_from_static_string()), and the pointer
+		/// can be gotten back via <see cref="Gst.MiniObject.GetQdata"/>.
+		/// Setting a previously set user data pointer, overrides (frees)
+		/// the old pointer set, using <c>NULL</c> as pointer essentially
+		/// removes the data stored.
+		/// 
+		/// <paramref name="destroy"/> may be specified which is called with <paramref name="data"/> as argument
+		/// when this mini object is disposed, or the data is being overwritten by
+		/// a call to <see cref="Gst.MiniObject.SetQdata"/> with the same <paramref name="quark"/>.</summary>
+		/// <param name="quark">A #GQuark, naming the user data pointer</param>
+		/// <param name="data">An opaque user data pointer</param>
+		/// <param name="destroy">Function to invoke with <paramref name="data"/> as argument, when <paramref name="data"/>
+		///           needs to be freed; it must stay alive until then</param>
+		public void SetQdata(GLib.Quark quark, nint data, GLib.Internal.DestroyNotify? destroy) 
+		{
+			var miniObjectOwnedHandle = Handle;
+			Gst.Internal.MiniObject.SetQdata(miniObjectOwnedHandle, quark, data, destroy);
+		}
+
 		/// <summary>This function gets back user data pointers stored via
 		/// qdata and removes the data from this mini object
 		/// without executing the destroy function</summary>

@@ -649,8 +649,11 @@ namespace Gst
             var result = Gst.Internal.Structure.Serialize(Handle, flags);
             return result.ConvertToString();
         }
+        /// <summary>
+        /// Null when flags hold Strict and a value cannot be serialized.
+        /// </summary>
         [Version("1.24")]
-        public string SerializeFull(Gst.SerializeFlags flags)
+        public string? SerializeFull(Gst.SerializeFlags flags)
         {
         
             var result = Gst.Internal.Structure.SerializeFull(Handle, flags);
@@ -743,11 +746,7 @@ namespace Gst
             
             Gst.Internal.Structure.TakeValueStaticStr(Handle, fieldnameOwnedHandle, value.Handle.UnownedCopy());
         }
-        /// <summary>
-        /// This hides rather than overrides object.ToString, so calls through an object reference
-        /// do not reach the native formatting.
-        /// </summary>
-        public string ToString()
+        public override string ToString()
         {
         
             var result = Gst.Internal.Structure.ToString(Handle);

@@ -15,5 +15,11 @@ public enum SerializeFlags : uint
 	/// <summary>
 	/// Serialize using the old format for nested structures.
 	/// </summary>
-	BackwardCompat = 1
+	BackwardCompat = 1,
+	/// <summary>
+	/// Serialization fails if a value cannot be serialized instead of using
+	/// placeholder "NULL" value (e.g. pointers, objects).
+	/// </summary>
+	[Version("1.24")]
+	Strict = 2
 }

@@ -96,4 +96,34 @@ public class DebugTests
         Assert.StartsWith("time segment start=0:00:00.000000000", Functions.DebugPrintSegment(segment));
         Assert.Equal("(NULL)", Functions.DebugPrintSegment(null!));
     }
+
+    [Fact]
+    public void LineOfAMessageAboutAnObjectColoursAndStackTrace()
+    {
+        var element = Functions.ParseLaunch("fakesink name=about");
+        (GObject.Object? Object, string Line) seen = default;
+        LogFunction func = (cat, level, file, function, line, obj, message) =>
+        {
+            if (cat.GetName() == "jetest")
+                seen = (obj, Functions.DebugLogGetLine(cat, level, file, function, line, obj, message));
+        };
+        Functions.DebugSetThresholdForName("jetest", DebugLevel.Info);
+        Functions.DebugAddLogFunction(func);
+        Functions.DebugLogLiteral(Category, DebugLevel.Info, "file.c", "fn", 7, element, "about it");
+        Functions.DebugRemoveLogFunction(func);
+        Functions.DebugUnsetThresholdForName("jetest");
+        Assert.Same(element, seen.Object);
+        Assert.Matches(@"INFO +jetest file\.c:7:fn:<about> about it", seen.Line);
+
+        var mode = Functions.DebugGetColorMode();
+        Functions.DebugSetColorModeFromString("off");
+        Assert.Equal(DebugColorMode.Off, Functions.DebugGetColorMode());
+        Assert.False(Functions.DebugIsColored());
+        Functions.DebugSetColorModeFromString("on");
+        Assert.Equal(DebugColorMode.On, Functions.DebugGetColorMode());
+        Functions.DebugSetColorMode(mode);
+        // Red (1), bold (0x100) and underlined (0x200).
+        Assert.Equal("\x1b[00m|\x1b[00;01;04;31m", Functions.DebugConstructTermColor(0) + "|" + Functions.DebugConstructTermColor(1 | 0x0100 | 0x0200));
+        Assert.Equal("X", Functions.DebugGetStackTrace(StackTraceFlags.None));
+    }
 }

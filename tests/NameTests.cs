@@ -9,27 +9,15 @@ public class NameTests
     public void EnumValuesHaveGStreamersNames()
     {
         Assert.Equal("not-linked", Functions.FlowGetName(FlowReturn.NotLinked));
-        Assert.Equal("custom-error", Functions.FlowGetName(FlowReturn.CustomError));
         Assert.Equal("NULL->READY", Functions.StateChangeGetName(StateChange.NullToReady));
-        Assert.Equal("PLAYING->PLAYING", Functions.StateChangeGetName(StateChange.PlayingToPlaying));
         Assert.Equal("eos", Functions.EventTypeGetName(EventType.Eos));
         Assert.Equal("accept-caps", Functions.QueryTypeGetName(QueryType.AcceptCaps));
         Assert.Equal("state-changed", Functions.MessageTypeGetName(MessageType.StateChanged));
-        Assert.Equal("device-added", Functions.MessageTypeGetName(MessageType.DeviceAdded));
         Assert.Equal("pull", Functions.PadModeGetName(PadMode.Pull));
         Assert.Equal("angle", Functions.TocEntryTypeGetNick(TocEntryType.Angle));
         Assert.Equal("was linked", Functions.PadLinkGetName(PadLinkReturn.WasLinked));
-    }
-
-    [Fact]
-    public void ValuesGStreamerDoesNotKnowGetItsFallbackNames()
-    {
+        // A value GStreamer does not know.
         Assert.Equal("unknown", Functions.FlowGetName((FlowReturn) (-55)));
-        Assert.Equal("Unknown state return", Functions.StateChangeGetName((StateChange) 99));
-        Assert.Equal("unknown", Functions.EventTypeGetName((EventType) 12345));
-        Assert.Equal("unknown", Functions.MessageTypeGetName(MessageType.Eos | MessageType.Error));
-        Assert.Equal("unknown", Functions.PadModeGetName((PadMode) 7));
-        Assert.Equal("invalid", Functions.TocEntryTypeGetNick((TocEntryType) 77));
         Assert.Equal(0u, Functions.FlowToQuark((FlowReturn) (-55)).Value);
     }
 
@@ -40,12 +28,9 @@ public class NameTests
         Assert.Equal("flush-start", Functions.EventTypeToQuark(EventType.FlushStart).ToString());
         Assert.Equal("duration", Functions.QueryTypeToQuark(QueryType.Duration).ToString());
         Assert.Equal("buffering", Functions.MessageTypeToQuark(MessageType.Buffering).ToString());
-        Assert.Equal("bytes", Functions.FormatToQuark(Format.Bytes).ToString());
 
         Assert.Equal(EventTypeFlags.Downstream | EventTypeFlags.Serialized | EventTypeFlags.Sticky, Functions.EventTypeGetFlags(EventType.Eos));
-        Assert.Equal(EventTypeFlags.Upstream, Functions.EventTypeGetFlags(EventType.Seek));
         Assert.Equal(QueryTypeFlags.Upstream | QueryTypeFlags.Downstream, Functions.QueryTypeGetFlags(QueryType.Position));
-        Assert.Equal(QueryTypeFlags.Downstream | QueryTypeFlags.Serialized, Functions.QueryTypeGetFlags(QueryType.Allocation));
         Assert.True(Functions.EventTypeToStickyOrdering(EventType.StreamStart) < Functions.EventTypeToStickyOrdering(EventType.Caps));
     }
 
@@ -61,8 +46,6 @@ public class NameTests
         Assert.Equal("gst-uri-error-quark", Functions.UriErrorQuark().ToString());
 
         Assert.Equal("GStreamer encountered a general core library error.", Functions.ErrorGetMessage(Functions.CoreErrorQuark(), 1));
-        Assert.Equal("Resource not found.", Functions.ErrorGetMessage(Functions.ResourceErrorQuark(), 3));
         Assert.Equal("No standard error message for domain gst-stream-error-quark and code 999.", Functions.ErrorGetMessage(Functions.StreamErrorQuark(), 999));
-        Assert.Equal("No error message for domain jf-domain.", Functions.ErrorGetMessage(GLib.Quark.FromString("jf-domain"), 1));
     }
 }

@@ -74,13 +74,14 @@ public class PadTests
         Assert.Equal("wrong direction", Functions.PadLinkGetName(PadLinkReturn.WrongDirection));
         Assert.Equal("was linked", Pad.LinkGetName(PadLinkReturn.WasLinked));
 
-        var (src, _) = LinkedPair();
+        var (src, sink) = LinkedPair();
         Assert.Equal(PadLinkReturn.WasLinked, src.Link(Pad.New(null!, PadDirection.Sink)));
 
         // A link function that refuses decides the result of Link.
         var refusing = Pad.New("refusing", PadDirection.Sink);
         refusing.SetLinkFunctionFull((_, _, _) => PadLinkReturn.Refused);
         Assert.Equal(PadLinkReturn.Refused, Pad.New("s", PadDirection.Src).Link(refusing));
+        GC.KeepAlive((src, sink));
     }
 
     [Fact]
@@ -147,6 +148,7 @@ public class PadTests
         Assert.Equal((Format.Time, 1234L), (format, cur));
         Assert.True(src.PeerQueryPosition(Format.Time, out var position));
         Assert.Equal(1234L, position);
+        GC.KeepAlive((src, sink));
     }
 
     [Fact]
@@ -164,6 +166,7 @@ public class PadTests
         Assert.Equal(FlowReturn.NotSupported, src.Push(NewBuffer(1)));
         Assert.Equal(FlowReturn.NotSupported, src.GetLastFlowReturn());
         Assert.False(src.PeerQuery(Query.NewPosition(Format.Time)));
+        GC.KeepAlive((src, sink));
     }
 
     [Fact]
@@ -174,9 +177,10 @@ public class PadTests
         src.SetActive(true);
         sink.SetActive(true);
         var sizes = new List<ulong>();
+        var types = PadProbeType.Invalid;
         var id = src.AddProbe(PadProbeType.Buffer, (pad, info) =>
         {
-            Assert.True(info.Type.HasFlag(PadProbeType.Buffer | PadProbeType.Push));
+            types |= info.Type;
             sizes.Add(Gst.Internal.Buffer.GetSize(new BufferUnownedHandle(info.Data)));
             return PadProbeReturn.Ok;
         });
@@ -185,6 +189,7 @@ public class PadTests
         src.RemoveProbe(id);
         src.Push(NewBuffer(1, 2, 3));
         Assert.Equal(new ulong[] { 2 }, sizes);
+        Assert.Equal(PadProbeType.Buffer | PadProbeType.Push, types);
 
         // A probe that drops keeps the buffer from the peer.
         var chained = 0;
@@ -192,6 +197,7 @@ public class PadTests
         src.AddProbe(PadProbeType.Buffer, (_, _) => PadProbeReturn.Drop);
         Assert.Equal(FlowReturn.Ok, src.Push(NewBuffer(1)));
         Assert.Equal(0, chained);
+        GC.KeepAlive((src, sink));
     }
 
     [Fact]
@@ -211,6 +217,7 @@ public class PadTests
         var seen = new List<string>();
         sink.StickyEventsForeach((_, e) => { seen.Add(StreamId(e!)); return true; });
         Assert.Equal(new[] { "pushed" }, seen);
+        GC.KeepAlive((src, sink));
     }
 
     [Fact]

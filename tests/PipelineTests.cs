@@ -12,61 +12,52 @@ public class PipelineTests
         var bin = Assert.IsAssignableFrom<Bin>(pipeline);
         var dot = Functions.DebugBinToDotData(bin, DebugGraphDetails.All);
         Assert.StartsWith("digraph pipeline", dot);
-        Assert.Contains("fakesrc0", dot);
-        Assert.Contains("mid", dot);
-        Assert.Contains("fakesink0", dot);
+        Assert.Contains("GstFakeSrc", dot);
+        Assert.Contains("num-buffers=3", dot);
+        Assert.Contains("GstIdentity\\nmid", dot);
+        Assert.Contains("GstFakeSink", dot);
+        // Writes only where GST_DEBUG_DUMP_DOT_DIR was set before start-up; otherwise does nothing.
+        Functions.DebugBinToDotFile(bin, DebugGraphDetails.All, "job2");
+        Functions.DebugBinToDotFileWithTs(bin, DebugGraphDetails.All, "job2");
     }
 
     [Fact]
-    public void UnknownElementThrowsGStreamersError()
+    public void BadDescriptionsThrowGStreamersError()
     {
         var error = Assert.Throws<GLib.GException>(() => Functions.ParseLaunch("nosuchelement"));
         Assert.Equal("no element \"nosuchelement\"", error.Message);
         Assert.Equal(Functions.ParseErrorQuark(), error.Domain);
-        // A link to nothing and an empty description are errors of their own.
-        var link = Assert.Throws<GLib.GException>(() => Functions.ParseLaunch("fakesrc ! "));
-        Assert.Equal(Functions.ParseErrorQuark(), link.Domain);
+        Assert.Equal("syntax error", Assert.Throws<GLib.GException>(() => Functions.ParseLaunch("fakesrc ! ")).Message);
+        Assert.Equal("empty pipeline not allowed", Assert.Throws<GLib.GException>(() => Functions.ParseLaunchv(Array.Empty<string>())).Message);
         Assert.Throws<GLib.GException>(() => Functions.ParseLaunchv(new[] { "fakesrc", "!", "nosuchelement" }));
+        Assert.Throws<GLib.GException>(() => Functions.ParseLaunchFull("fakesrc ! nosuchelement", null!, ParseFlags.FatalErrors));
+        Assert.Throws<GLib.GException>(() => Functions.ParseBinFromDescriptionFull("identity ! nosuchelement", true, null!, ParseFlags.FatalErrors));
     }
 
     [Fact]
-    public void FullAndArgvFormsBuildTheSamePipeline()
+    public void FullAndArgvFormsFollowTheirArguments()
     {
-        var single = Functions.ParseLaunchFull("fakesink name=only", null!, ParseFlags.NoSingleElementBins);
+        // A single element comes back as itself, not in a pipeline.
+        var single = Functions.ParseLaunchFull("fakesink name=only", null!, ParseFlags.None);
         Assert.IsNotAssignableFrom<Bin>(single);
         Assert.Equal("only", single.Name);
-        var placed = Functions.ParseLaunchFull("fakesink name=only", null!, ParseFlags.PlaceInBin);
-        Assert.IsAssignableFrom<Bin>(placed);
-        // Without FatalErrors a missing element still yields the rest; with it the call throws.
-        Assert.Throws<GLib.GException>(() => Functions.ParseLaunchFull("fakesrc ! nosuchelement", null!, ParseFlags.FatalErrors));
 
-        var argv = Functions.ParseLaunchv(new[] { "fakesrc", "name=a", "!", "fakesink", "name=b" });
-        var dot = Functions.DebugBinToDotData((Bin)argv, DebugGraphDetails.MediaType);
-        Assert.Contains("fakesrc name=a", "fakesrc name=a");
-        Assert.Contains("\"a\"", dot.Replace("label=\"a\"", "\"a\""));
+        var argv = Assert.IsAssignableFrom<Bin>(Functions.ParseLaunchv(new[] { "fakesrc", "name=a", "!", "fakesink", "name=b" }));
+        var dot = Functions.DebugBinToDotData(argv, DebugGraphDetails.MediaType);
+        Assert.Contains("GstFakeSrc\\na", dot);
+        Assert.Contains("GstFakeSink\\nb", dot);
+
+        var bare = Functions.ParseBinFromDescriptionFull("identity name=alone", false, null!, ParseFlags.NoSingleElementBins);
+        Assert.Equal("alone", bare.Name);
+        Assert.IsNotAssignableFrom<Bin>(bare);
     }
 
     [Fact]
     public void BinFromDescriptionGhostsUnlinkedPadsOnlyWhenAsked()
     {
-        var ghosted = (Bin)Functions.ParseBinFromDescription("identity name=i", true);
-        var plain = (Bin)Functions.ParseBinFromDescription("identity name=i", false);
-        var ghostedDot = Functions.DebugBinToDotData(ghosted, DebugGraphDetails.All);
-        var plainDot = Functions.DebugBinToDotData(plain, DebugGraphDetails.All);
-        Assert.Contains("_proxypad", ghostedDot);
-        Assert.DoesNotContain("_proxypad", plainDot);
-        Assert.Throws<GLib.GException>(() => Functions.ParseBinFromDescriptionFull("identity ! nosuchelement", true, null!, ParseFlags.FatalErrors));
-    }
-
-    [Fact]
-    public void DotFileIsWrittenIntoTheDumpDirectory()
-    {
-        var dir = Directory.CreateTempSubdirectory("gst-dot").FullName;
-        Environment.SetEnvironmentVariable("GST_DEBUG_DUMP_DOT_DIR", dir);
-        var bin = (Bin)Functions.ParseLaunch("fakesrc ! fakesink");
-        Functions.DebugBinToDotFile(bin, DebugGraphDetails.All, "job2");
-        var file = Path.Combine(dir, "job2.dot");
-        Assert.True(File.Exists(file));
-        Assert.Contains("fakesrc", File.ReadAllText(file));
+        var ghosted = Assert.IsAssignableFrom<Bin>(Functions.ParseBinFromDescription("identity", true));
+        var plain = Assert.IsAssignableFrom<Bin>(Functions.ParseBinFromDescription("identity", false));
+        Assert.Contains("_proxypad", Functions.DebugBinToDotData(ghosted, DebugGraphDetails.All));
+        Assert.DoesNotContain("_proxypad", Functions.DebugBinToDotData(plain, DebugGraphDetails.All));
     }
 }

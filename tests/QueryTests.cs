@@ -172,7 +172,7 @@ public class QueryTests
         query.RemoveNthAllocationParam(0);
         Assert.Equal(0u, query.GetNAllocationParams());
 
-        var api = GObject.Type.FromName("GstParentBufferMetaAPI");
+        var api = Functions.ParentBufferMetaApiGetType();
         query.AddAllocationMeta(api, Structure.NewFromString("p, a=(int)1"));
         Assert.Equal(1u, query.GetNAllocationMetas());
         Assert.True(query.FindAllocationMeta(api, out var index));
@@ -190,7 +190,12 @@ public class QueryTests
         query.SetPosition(Format.Time, 7);
         Assert.Equal("GstQueryPosition, format=(GstFormat)time, current=(gint64)7;", query.GetStructure()!.ToString());
         var custom = Query.NewCustom(QueryType.Custom, Structure.NewFromString("mine, a=(int)1"));
-        custom.WritableStructure().SetValue("b", new GObject.Value(2));
+        Assert.Equal(QueryType.Custom, custom.Type);
+        var writable = custom.WritableStructure();
+        writable.SetValue("b", new GObject.Value(2));
         Assert.Equal("mine, a=(int)1, b=(int)2;", custom.GetStructure()!.ToString());
+        Assert.True(writable.IsWritable());
+        using var second = custom.Ref();
+        Assert.False(writable.IsWritable());
     }
 }

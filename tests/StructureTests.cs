@@ -13,151 +13,140 @@ public class StructureTests
         var s = Structure.FromString(Text, out var end);
         Assert.NotNull(s);
         Assert.Equal("", end);
-        Assert.Equal("video", s.GetName());
         Assert.True(s.HasName("video"));
         Assert.True(s.GetInt("width", out var width));
         Assert.Equal(640, width);
         Assert.True(s.GetFraction("framerate", out var num, out var den));
         Assert.Equal((30, 1), (num, den));
         Assert.Equal("cam", s.GetString("name"));
-        Assert.Equal("video, width=(int)640, framerate=(fraction)30/1, name=(string)cam;", s.ToString());
+        Assert.Equal(Text + ";", s.ToString());
+        Assert.Equal(Text + ";", $"{s}");
+        Assert.Equal(Text + ";", s.Serialize(SerializeFlags.None));
     }
 
     [Fact]
-    public void Scratch()
+    public void FieldsAreSetRemovedVisitedAndMapped()
     {
         var s = Structure.NewFromString(Text)!;
-        Assert.Equal(3, s.NFields());
-        Assert.Equal("framerate", s.NthFieldName(1));
         s.SetValue("live", new GObject.Value(true));
-        Assert.True(s.GetBoolean("live", out var live) && live);
         s.SetValue("gain", new GObject.Value(1.5));
+        Assert.True(s.GetBoolean("live", out var live) && live);
         Assert.True(s.GetDouble("gain", out var gain));
         Assert.Equal(1.5, gain);
-        Assert.Equal(640, s.GetValue("width").GetInt());
-        Assert.Null(s.GetValue("nope"));
-        Assert.Null(s.GetString("width"));
-        Assert.False(s.GetInt("name", out _));
         s.RemoveField("gain");
         Assert.False(s.HasField("gain"));
         Assert.Equal(4, s.NFields());
+        Assert.Equal("framerate", s.NthFieldName(1));
 
         var names = new List<string>();
-        Assert.True(s.Foreach((q, v) => { names.Add(q.ToString()); return true; }));
-        Assert.Equal(new[] { "width", "framerate", "name", "live" }, names);
-        Assert.False(s.Foreach((q, v) => false));
+        Assert.True(s.Foreach((field, _) => { names.Add(field.ToString()); return true; }));
+        Assert.Equal(["width", "framerate", "name", "live"], names);
+        Assert.False(s.Foreach((_, _) => false));
 
-        Assert.True(s.MapInPlace((q, v) => { if (q.ToString() == "width") v.Set(320); return true; }));
-        Assert.True(s.GetInt("width", out var w));
-        Assert.Equal(320, w);
-        s.FilterAndMapInPlace((q, v) => q.ToString() != "live");
-        Assert.False(s.HasField("live"));
-
-        Assert.Equal("video, width=(int)320, framerate=(fraction)30/1, name=(string)cam;", s.Serialize(SerializeFlags.None));
-        Assert.Equal("video, width=(int)320, framerate=(fraction)30/1, name=(string)cam;", s.SerializeFull(SerializeFlags.None));
-
-        var a = Structure.NewFromString("video, width=(int)640")!;
-        var b = Structure.NewFromString("video, width=(int)640")!;
-        Assert.True(a.IsEqual(b));
-        var range = Structure.NewFromString("video, width=(int)[ 1, 1000 ], height=(int)480")!;
-        Assert.True(a.IsSubset(Structure.NewFromString("video, width=(int)[ 1, 1000 ]")!));
-        Assert.False(range.IsSubset(a));
-        var i = a.Intersect(range);
-        Assert.NotNull(i);
-        Assert.Equal("video, width=(int)640, height=(int)480;", i!.ToString());
-        Assert.Null(a.Intersect(Structure.NewFromString("video, width=(int)[ 700, 1000 ]")!));
-
-        Assert.Null(Structure.NewFromString("video, width=(int)"));
-        Assert.Null(Structure.FromString("1video", out _));
-        Assert.Null(Structure.NewFromString(""));
+        Assert.True(s.MapInPlace((field, value) => { if (field.ToString() == "width") value.Set(320); return true; }));
+        s.FilterAndMapInPlace((field, _) => field.ToString() != "live");
+        Assert.Equal("video, width=(int)320, framerate=(fraction)30/1, name=(string)cam;", s.ToString());
     }
 
     [Fact]
-    public void ScratchIdStr()
+    public void MissingFieldsWrongTypesAndMalformedTextGiveNullOrFalse()
     {
         var s = Structure.NewFromString(Text)!;
-        var id = s.IdStrNthFieldName(0);
-        Assert.True(s.IdStrHasField(id));
-        Assert.Equal(640, s.IdStrGetValue(id).GetInt());
-        Assert.Equal(GObject.Type.Int, s.IdStrGetFieldType(id));
-        Assert.True(s.IdStrHasFieldTyped(id, GObject.Type.Int));
-        var name = s.GetNameIdStr();
-        var e = Structure.NewIdStrEmpty(name);
+        Assert.Null(s.GetValue("nope"));
+        Assert.Null(s.GetString("width"));
+        Assert.False(s.GetInt("name", out _));
+        Assert.False(s.GetFraction("width", out _, out _));
+        Assert.Null(Structure.NewFromString("video, width=(int)"));
+        Assert.Null(Structure.NewFromString(""));
+        Assert.Null(Structure.FromString("1video", out _));
+    }
+
+    [Fact]
+    public void OtherTypedGettersReadTheirFields()
+    {
+        var s = Structure.NewFromString("x, a=(uint)7, b=(gint64)-5, c=(guint64)9, t=(guint64)1000, "
+            + "f=(GstFlagSet)00000003:0000000f, d=(datetime)2020-01-02T03:04:05Z, e=(GstFormat)time")!;
+        Assert.Equal(GObject.Type.UInt, s.GetFieldType("a"));
+        Assert.True(s.GetUint("a", out var a) && a == 7);
+        Assert.True(s.GetInt64("b", out var b) && b == -5);
+        Assert.True(s.GetUint64("c", out var c) && c == 9);
+        Assert.True(s.GetClockTime("t", out var t) && t == 1000);
+        Assert.True(s.GetFlagset("f", out var flags, out var mask));
+        Assert.Equal((3u, 15u), (flags, mask));
+        Assert.True(s.GetDateTime("d", out _));
+        Assert.True(s.GetEnum("e", GObject.Type.FromName("GstFormat"), out var e));
+        Assert.Equal((int)Format.Time, e);
+    }
+
+    [Fact]
+    public void EqualitySubsetAndIntersectionAnswerAsGStreamer()
+    {
+        var a = Structure.NewFromString("video, width=(int)640")!;
+        var range = Structure.NewFromString("video, width=(int)[ 1, 1000 ], height=(int)480")!;
+        Assert.True(a.IsEqual(Structure.NewFromString("video, width=(int)640")!));
+        Assert.False(a.IsEqual(Structure.NewFromString("video, width=(int)641")!));
+        Assert.True(a.IsSubset(Structure.NewFromString("video, width=(int)[ 1, 1000 ]")!));
+        Assert.False(range.IsSubset(a));
+        Assert.Equal("video, width=(int)640, height=(int)480;", a.Intersect(range)!.ToString());
+        var disjoint = Structure.NewFromString("video, width=(int)[ 700, 1000 ]")!;
+        Assert.Null(a.Intersect(disjoint));
+        Assert.False(a.CanIntersect(disjoint));
+    }
+
+    [Fact]
+    public void FixateChoosesTheNearestValues()
+    {
+        var s = Structure.NewFromString("v, w=(int)[1,100], r=(fraction)[1/1, 60/1], s={a,b}, bo={true,false}, d=(double)[1.0,5.0], x=(int)[3,9]")!;
+        Assert.True(s.FixateFieldNearestInt("w", 50));
+        Assert.True(s.FixateFieldNearestFraction("r", 30, 1));
+        Assert.True(s.FixateFieldString("s", "b"));
+        Assert.True(s.FixateFieldBoolean("bo", false));
+        Assert.True(s.FixateFieldNearestDouble("d", 2.5));
+        Assert.False(s.FixateField("nope"));
+        s.Fixate();
+        Assert.Equal("v, w=(int)50, r=(fraction)30/1, s=(string)b, bo=(boolean)false, d=(double)2.5, x=(int)3;", s.ToString());
+    }
+
+    [Fact]
+    public void IdStrAndStaticStrFormsReachTheSameFields()
+    {
+        var s = Structure.NewFromString(Text)!;
+        var width = s.IdStrNthFieldName(0);
+        Assert.True(s.IdStrHasField(width));
+        Assert.True(s.IdStrHasFieldTyped(width, GObject.Type.Int));
+        Assert.Equal(GObject.Type.Int, s.IdStrGetFieldType(width));
+        Assert.Equal(640, s.IdStrGetValue(width).GetInt());
+
+        var e = Structure.NewIdStrEmpty(s.GetNameIdStr());
         Assert.Equal("video", e.GetName());
-        e.IdStrSetValue(id, new GObject.Value(5));
-        Assert.True(e.GetInt("width", out var w) && w == 5);
-        e.IdStrRemoveField(id);
-        Assert.Equal(0, e.NFields());
+        e.IdStrSetValue(width, new GObject.Value(5));
+        e.IdStrTakeValue(s.IdStrNthFieldName(2), new GObject.Value("x"));
+        Assert.Equal("video, width=(int)5, name=(string)x;", e.ToString());
+        e.IdStrRemoveField(width);
+        Assert.False(e.HasField("width"));
+
         var names = new List<string>();
-        s.ForeachIdStr((f, v) => { names.Add(Structure.NewIdStrEmpty(f).GetName()); return true; });
-        Assert.Equal(new[] { "width", "framerate", "name" }, names);
-        s.MapInPlaceIdStr((f, v) => true);
-        s.FilterAndMapInPlaceIdStr((f, v) => !f.Equals(id));
+        Assert.True(s.ForeachIdStr((field, _) => { names.Add(Structure.NewIdStrEmpty(field).GetName()); return true; }));
+        Assert.Equal(["width", "framerate", "name"], names);
+        Assert.True(s.MapInPlaceIdStr((field, value) => { if (value.Type == GObject.Type.Int) value.Set(1); return true; }));
+        s.FilterAndMapInPlaceIdStr((field, _) => Structure.NewIdStrEmpty(field).GetName() != "name");
+        Assert.Equal("video, width=(int)1, framerate=(fraction)30/1;", s.ToString());
 
         var st = Structure.NewStaticStrEmpty("audio");
         st.SetValueStaticStr("rate", new GObject.Value(48000));
-        st.SetNameStaticStr("audio2");
-        Assert.Equal("audio2, rate=(int)48000;", st.ToString());
         st.TakeValueStaticStr("channels", new GObject.Value(2));
+        st.SetNameStaticStr("sound");
+        Assert.Equal("sound, rate=(int)48000, channels=(int)2;", st.ToString());
         Assert.True(st.IsWritable());
     }
-}
-public class StructureScratch
-{
-    public StructureScratch() => GstFixture.Init();
 
     [Fact]
-    public void More()
+    public void StrictSerializationRefusesAPointer()
     {
-        var s = Structure.NewFromString("x, a=(uint)7, b=(gint64)-5, c=(guint64)9, t=(guint64)1000, f=(GstFlagSet)00000003:0000000f, d=(datetime)2020-01-02T03:04:05Z, e=(GstFormat)time")!;
-        Assert.Equal(GObject.Type.UInt, s.GetFieldType("a"));
-        Assert.True(s.GetUint("a", out var a)); Assert.Equal(7u, a);
-        Assert.True(s.GetInt64("b", out var b)); Assert.Equal(-5, b);
-        Assert.True(s.GetUint64("c", out var c)); Assert.Equal(9ul, c);
-        Assert.True(s.GetClockTime("t", out var t)); Assert.Equal(1000ul, (ulong)t);
-        Assert.True(s.GetFlagset("f", out var ff, out var fm)); Assert.Equal((3u, 15u), (ff, fm));
-        Assert.True(s.GetDateTime("d", out var dt)); 
-        Assert.True(s.GetEnum("e", GObject.Type.FromName("GstFormat"), out var e)); Assert.Equal(3, e);
-        var copy = s.Copy();
-        Assert.True(copy.IsEqual(s));
-        copy.SetName("y");
-        Assert.Equal("x", s.GetName());
-        Assert.Equal(GLib.Quark.FromString("y"), copy.GetNameId());
-        copy.RemoveAllFields();
-        Assert.Equal(0, copy.NFields());
-        copy.TakeValue("z", new GObject.Value(3));
-        Assert.True(copy.GetInt("z", out var z) && z == 3);
-        copy.IdTakeValue(GLib.Quark.FromString("w"), new GObject.Value(4));
-        Assert.Equal(4, copy.IdGetValue(GLib.Quark.FromString("w")).GetInt());
-        copy.IdSetValue(GLib.Quark.FromString("w"), new GObject.Value(6));
-        Assert.True(copy.IdHasField(GLib.Quark.FromString("w")));
-        Assert.True(copy.IdHasFieldTyped(GLib.Quark.FromString("w"), GObject.Type.Int));
-        Assert.Equal("y, z=(int)3, w=(int)6;", copy.ToString());
-        var n = Structure.NewIdEmpty(GLib.Quark.FromString("q"));
-        Assert.Equal("q", n.GetName());
-        var arr = GObject.ValueArray.New(2);
-        arr.Append(new GObject.Value(1)); arr.Append(new GObject.Value(2));
-        n.SetArray("arr", arr);
-        n.SetList("lst", arr);
-        Assert.Equal("q, arr=(int)< 1, 2 >, lst=(int){ 1, 2 };", n.ToString());
-        var fx = Structure.NewFromString("v, w=(int)[1,100], r=(fraction)[1/1, 60/1], s={a,b}, bo={true,false}, d=(double)[1.0,5.0]")!;
-        Assert.True(fx.FixateFieldNearestInt("w", 50));
-        Assert.True(fx.FixateFieldNearestFraction("r", 30, 1));
-        Assert.True(fx.FixateFieldString("s", "b"));
-        Assert.True(fx.FixateFieldBoolean("bo", false));
-        Assert.True(fx.FixateFieldNearestDouble("d", 2.5));
-        Assert.Equal("v, w=(int)50, r=(fraction)30/1, s=(string)b, bo=(boolean)false, d=(double)2.5;", fx.ToString());
-        Assert.False(fx.FixateField("nope"));
-        var fy = Structure.NewFromString("v, w=(int)[1,100]")!;
-        fy.Fixate();
-        Assert.Equal("v, w=(int)1;", fy.ToString());
-        Assert.True(fy.CanIntersect(Structure.NewFromString("v, w=(int)1")!));
-        Assert.False(fy.CanIntersect(Structure.NewFromString("v, w=(int)2")!));
-        var ids = Structure.NewIdStrEmpty(s.GetNameIdStr());
-        ids.SetNameIdStr(copy.GetNameIdStr());
-        Assert.Equal("y", ids.GetName());
-        ids.IdStrTakeValue(s.IdStrNthFieldName(0), new GObject.Value(8u));
-        Assert.Equal("y, a=(uint)8;", ids.ToString());
-        Assert.Equal("x, a=(uint)7", Structure.NewFromString("x, a=(uint)7")!.Serialize(SerializeFlags.BackwardCompat).TrimEnd(';'));
+        var s = Structure.NewEmpty("o");
+        s.SetValue("p", new GObject.Value(GObject.Type.Pointer));
+        Assert.Equal("o, p=(gpointer)NULL;", s.SerializeFull(SerializeFlags.None));
+        Assert.Null(s.SerializeFull(SerializeFlags.Strict));
+        Assert.Equal("x, a=(int)1;", Structure.NewFromString("x, a=(int)1")!.SerializeFull(SerializeFlags.Strict));
     }
 }

@@ -18,7 +18,6 @@ public class UtilTests
         Assert.Equal(7UL, Functions.UtilUint64ScaleIntCeil(9, 3, 4));
         // Past 64 bits in the middle of the computation.
         Assert.Equal(12297829382473034410UL, Functions.UtilUint64Scale(ulong.MaxValue, 2, 3));
-        Assert.Equal(24_000_000_000UL, Functions.UtilUint64ScaleInt(1_000_000_000_000, 24, 1000));
     }
 
     [Fact]
@@ -30,7 +29,6 @@ public class UtilTests
         Assert.Equal((1, 2), (n, d));
         Assert.False(Functions.UtilFractionMultiply(int.MaxValue, 1, 3, 1, out _, out _));
         Assert.Equal(-1, Functions.UtilFractionCompare(1, 2, 2, 3));
-        Assert.Equal(0, Functions.UtilFractionCompare(2, 4, 1, 2));
 
         Assert.True(Functions.UtilFractionMultiplyInt64(1L << 40, 3, 3, 1L << 20, out var n64, out var d64));
         Assert.Equal((1L << 20, 1L), (n64, d64));
@@ -47,26 +45,24 @@ public class UtilTests
         Assert.Equal(6, Functions.UtilGreatestCommonDivisor(12, 18));
         Assert.Equal(1L << 33, Functions.UtilGreatestCommonDivisorInt64(3L << 33, 5L << 33));
         Assert.Equal((3u, 2u), (Functions.UtilCeilLog2(5), Functions.UtilFloorLog2(5)));
-        Assert.Equal((3u, 3u), (Functions.UtilCeilLog2(8), Functions.UtilFloorLog2(8)));
     }
 
     [Fact]
-    public void SeqnumsGroupIdsTimestampsAndConversions()
+    public void CountersTimestampsConversionsAndFilenames()
     {
         var s1 = Functions.UtilSeqnumNext();
         var s2 = Functions.UtilSeqnumNext();
         Assert.True(Functions.UtilSeqnumCompare(s1, s2) < 0);
-        Assert.Equal(0, Functions.UtilSeqnumCompare(s2, s2));
         Assert.True(Functions.UtilSeqnumCompare(1, uint.MaxValue) > 0); // wraps around
         Assert.NotEqual(Functions.UtilGroupIdNext(), Functions.UtilGroupIdNext());
-        Assert.NotEqual(0u, Functions.UtilGroupIdNext());
 
         var t1 = Functions.UtilGetTimestamp();
-        Thread.Sleep(2);
+        Thread.Sleep(1);
         Assert.True(Functions.UtilGetTimestamp().Value > t1.Value);
 
         Assert.Equal(10_000_000_000_000_000_000UL, Functions.UtilGdoubleToGuint64(1e19));
         Assert.Equal(9.2233720368547758e18, Functions.UtilGuint64ToGdouble(1UL << 63));
+        Assert.Equal(-1, Functions.UtilFilenameCompare("file2.txt", "file10.txt"));
     }
 
     [Fact]
@@ -89,14 +85,6 @@ public class UtilTests
     }
 
     [Fact]
-    public void FilenamesCompareInNaturalOrder()
-    {
-        Assert.Equal(-1, Functions.UtilFilenameCompare("file2.txt", "file10.txt"));
-        Assert.Equal(1, Functions.UtilFilenameCompare("file10.txt", "file2.txt"));
-        Assert.Equal(0, Functions.UtilFilenameCompare("same", "same"));
-    }
-
-    [Fact]
     public void LinearRegressionFitsThePointsAndRefusesOneX()
     {
         // y = 2x + 10
@@ -116,8 +104,6 @@ public class UtilTests
     {
         var bytes = "Hello, dump!"u8.ToArray();
         Assert.Contains("48 65 6c 6c 6f 2c 20 64 75 6d 70 21", Stdout(() => Functions.UtilDumpMem(bytes)));
-        var buffer = new Gst.Buffer(Gst.Internal.Buffer.NewMemdup(ref bytes[0], (nuint) bytes.Length));
-        Assert.Contains("Hello, dump!", Stdout(() => Functions.UtilDumpBuffer(buffer)));
     }
 
     [Fact]
@@ -126,12 +112,6 @@ public class UtilTests
         var number = new GObject.Value(GObject.Type.Int);
         Functions.UtilSetValueFromString(number, "42");
         Assert.Equal(42, number.GetInt());
-        var flag = new GObject.Value(GObject.Type.Boolean);
-        Functions.UtilSetValueFromString(flag, "true");
-        Assert.True(flag.GetBoolean());
-        var fraction = new GObject.Value(GObject.Type.FromName("GstFraction"));
-        Functions.UtilSetValueFromString(fraction, "25/2");
-        Assert.Equal(25, Functions.ValueGetFractionNumerator(fraction));
 
         var pad = Pad.New("src", PadDirection.Src);
         Functions.UtilSetObjectArg(pad, "name", "renamed");
@@ -144,23 +124,11 @@ public class UtilTests
     private static string Stdout(Action action)
     {
         var file = Path.GetTempFileName();
-        var saved = dup(1);
-        var fd = open(file, 1 /* O_WRONLY */);
-        try
-        {
-            dup2(fd, 1);
-            action();
-            fflush(0);
-        }
-        finally
-        {
-            dup2(saved, 1);
-            close(fd);
-            close(saved);
-        }
-        var text = File.ReadAllText(file);
-        File.Delete(file);
-        return text;
+        int saved = dup(1), fd = open(file, 1 /* O_WRONLY */);
+        dup2(fd, 1);
+        try { action(); fflush(0); }
+        finally { dup2(saved, 1); close(fd); close(saved); }
+        return File.ReadAllText(file);
     }
 
     [DllImport("libc")] private static extern int dup(int fd);

@@ -18,15 +18,27 @@ public class MetaInfoUnownedHandle : MetaInfoHandle {
 		SetHandle (ptr);
 	}
 
+	/// <summary>
+	/// A meta info is allocated and kept by GStreamer, which stores more than MetaInfoData behind
+	/// it and knows infos by address, so the owned handle refers to the info itself, not a copy.
+	/// </summary>
 	public MetaInfoOwnedHandle Copy ()
 	{
-		int size = Marshal.SizeOf<MetaInfoData> ();
-		return new MetaInfoOwnedHandle (GLib.Functions.Memdup2 (handle, (UIntPtr) size));
+		return new MetaInfoRegisteredHandle (handle);
 	}
 	protected override bool ReleaseHandle ()
 	{
 		throw new Exception ("UnownedHandle must not be freed");
 	}
+}
+
+/// <summary>A meta info kept by GStreamer: nothing is freed on release.</summary>
+public class MetaInfoRegisteredHandle : MetaInfoOwnedHandle {
+	public MetaInfoRegisteredHandle (IntPtr ptr) : base (ptr)
+	{
+	}
+
+	protected override bool ReleaseHandle () => true;
 }
 
 public class MetaInfoOwnedHandle : MetaInfoHandle {

@@ -306,6 +306,9 @@ namespace Gst.Internal {
 		[Version("1.16")]
 		public static extern void RemoveParent(Gst.Internal.MiniObjectHandle @object, Gst.Internal.MiniObjectHandle parent);
 
+		[DllImport("Gst", EntryPoint = "gst_mini_object_set_qdata")]
+		public static extern void SetQdata(Gst.Internal.MiniObjectHandle @object, GLib.Quark quark, IntPtr data, GLib.Internal.DestroyNotify? destroy);
+
 		[DllImport("Gst", EntryPoint = "gst_mini_object_steal_qdata")]
 		public static extern IntPtr StealQdata(Gst.Internal.MiniObjectHandle @object, GLib.Quark quark);
 

@@ -264,7 +264,7 @@ namespace Gst.Internal {
 
 		[DllImport("Gst", EntryPoint = "gst_structure_serialize_full")]
 		[Version("1.24")]
-		public static extern GLib.Internal.NonNullableUtf8StringOwnedHandle SerializeFull(Gst.Internal.StructureHandle structure, Gst.SerializeFlags flags);
+		public static extern GLib.Internal.NullableUtf8StringOwnedHandle SerializeFull(Gst.Internal.StructureHandle structure, Gst.SerializeFlags flags);
 
 		[DllImport("Gst", EntryPoint = "gst_structure_set_array")]
 		[Version("1.12")]

@@ -803,7 +803,9 @@ gst_meta_info_new (GType api, const gchar * impl, gsize size)
   if (type == G_TYPE_INVALID)
     return NULL;
 
-  info = g_new0 (StandinMetaInfo, 1);
+  /* 1.22 reads its own private fields (the custom flag at byte 72) behind its 48-byte
+   * GstMetaInfo; they are zeroed here, so the info is not custom. */
+  info = g_malloc0 (sizeof (StandinMetaInfo) + 4 * sizeof (gpointer));
   info->api = api;
   info->type = type;
   info->size = size;
