@@ -124,6 +124,6 @@ public class DebugTests
         Functions.DebugSetColorMode(mode);
         // Red (1), bold (0x100) and underlined (0x200).
         Assert.Equal("\x1b[00m|\x1b[00;01;04;31m", Functions.DebugConstructTermColor(0) + "|" + Functions.DebugConstructTermColor(1 | 0x0100 | 0x0200));
-        Assert.Equal("X", Functions.DebugGetStackTrace(StackTraceFlags.None));
+        Assert.Contains("libgstreamer-1.0.so", Functions.DebugGetStackTrace(StackTraceFlags.None));
     }
 }

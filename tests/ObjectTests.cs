@@ -88,7 +88,7 @@ public class ObjectTests
             g_set_printerr_handler(oldPrintErr);
         }
         Assert.Equal(3, printed.Count);
-        Assert.Equal("XX", string.Join("|", printed));
+        Assert.Equal("/GstBin:outer/GstBin:child: message-forward = false\n", printed[0]);
         Assert.Contains("broken input", printed[1]);
         Assert.Contains("more detail", printed[2]);
         GC.KeepAlive(print);
