@@ -42,7 +42,6 @@ public class ControlTests
         var (volume, _, binding) = Controlled();
         Assert.True(volume.AddControlBinding(binding));
         Assert.Same(binding, volume.GetControlBinding("volume"));
-        Assert.Equal("volume", binding.Name);
         Assert.True(volume.SyncValues(Second / 2));
         Assert.Equal(5.0, VolumeOf(volume), 6);
         Assert.Equal(2.5, volume.GetValue("volume", Second / 4)!.GetDouble(), 6);

@@ -65,11 +65,13 @@ public class ObjectTests
         var outer = NewBin("outer");
         var child = NewBin("child");
         Assert.True(child.SetParent(outer));
-        var seen = new List<(Gst.Object, string)>();
-        outer.OnDeepNotify += (_, a) => seen.Add((a.PropObject, a.Prop.Name));
+        var seen = new List<(Gst.Object Source, GObject.ParamSpec Prop)>();
+        outer.OnDeepNotify += (_, a) => seen.Add((a.PropObject, a.Prop));
         using (var on = new GObject.Value(true))
             child.SetProperty("message-forward", on);
-        Assert.Equal(new[] { ((Gst.Object) child, "message-forward") }, seen);
+        Assert.Single(seen);
+        Assert.Same(child, seen[0].Source);
+        Assert.Equal("message-forward", seen[0].Prop.Name);
 
         var printed = new List<string>();
         PrintFunc print = text => printed.Add(text);
@@ -77,9 +79,8 @@ public class ObjectTests
         var oldPrintErr = g_set_printerr_handler(print);
         try
         {
-            var pspec = seen.Count > 0 ? CapturePspec(outer, child) : throw new Exception("no deep-notify");
-            Gst.Object.DefaultDeepNotify(outer, child, pspec, null);
-            Gst.Object.DefaultDeepNotify(outer, child, pspec, ["message-forward"]);
+            Gst.Object.DefaultDeepNotify(outer, child, seen[0].Prop, null);
+            Gst.Object.DefaultDeepNotify(outer, child, seen[0].Prop, ["message-forward"]);
             child.DefaultError(new GLib.Error(GLib.Quark.FromString("jd-domain"), 3, "broken input"), "more detail");
         }
         finally
@@ -88,19 +89,10 @@ public class ObjectTests
             g_set_printerr_handler(oldPrintErr);
         }
         Assert.Equal(3, printed.Count);
-        Assert.Equal("/GstBin:outer/GstBin:child: message-forward = false\n", printed[0]);
+        Assert.Equal("/GstBin:outer/GstBin:child: message-forward = true\n", printed[0]);
         Assert.Contains("broken input", printed[1]);
         Assert.Contains("more detail", printed[2]);
         GC.KeepAlive(print);
-    }
-
-    private static GObject.ParamSpec CapturePspec(Bin outer, Bin child)
-    {
-        GObject.ParamSpec? pspec = null;
-        outer.OnDeepNotify += (_, a) => pspec ??= a.Prop;
-        using (var off = new GObject.Value(false))
-            child.SetProperty("message-forward", off);
-        return pspec!;
     }
 
     [UnmanagedFunctionPointer(CallingConvention.Cdecl)]

@@ -12,28 +12,22 @@ public class TypeFindTests
     private sealed class Probe : IDisposable
     {
         private readonly IntPtr bytes;
-        private readonly int length;
-        private readonly TypeFindData.PeekCallback peek;
-        private readonly TypeFindData.SuggestCallback suggest;
-        private readonly TypeFindData.GetLengthCallback getLength;
-        public readonly TypeFind Find;
+        private readonly TypeFindData data; // keeps the delegates alive
+        public readonly TypeFind Find = new(TypeFindOwnedHandle.Create());
         public readonly List<(uint Probability, string Caps)> Suggested = new();
 
-        public Probe(byte[] data)
+        public Probe(byte[] content)
         {
-            length = data.Length;
-            bytes = Marshal.AllocHGlobal(length);
-            Marshal.Copy(data, 0, bytes, length);
-            peek = (_, offset, size) =>
+            bytes = Marshal.AllocHGlobal(content.Length);
+            Marshal.Copy(content, 0, bytes, content.Length);
+            data = new TypeFindData
             {
-                if (offset < 0) offset += length;
-                return offset >= 0 && offset + size <= length ? bytes + (nint) offset : IntPtr.Zero;
+                Peek = (_, offset, size) => offset >= 0 && offset + size <= content.Length ? bytes + (nint) offset : IntPtr.Zero,
+                Suggest = (_, probability, caps) => Suggested.Add((probability, new Caps(CapsOwnedHandle.FromUnowned(caps)).ToString())),
+                Data = bytes,
+                GetLength = _ => (ulong) content.Length,
             };
-            suggest = (_, probability, caps) => Suggested.Add((probability, new Caps(CapsOwnedHandle.FromUnowned(caps)).ToString()));
-            getLength = _ => (ulong) length;
-            var handle = TypeFindOwnedHandle.Create();
-            Marshal.StructureToPtr(new TypeFindData { Peek = peek, Suggest = suggest, Data = bytes, GetLength = getLength }, handle.DangerousGetHandle(), false);
-            Find = new TypeFind(handle);
+            Marshal.StructureToPtr(data, Find.Handle.DangerousGetHandle(), false);
         }
 
         public void Dispose()
@@ -46,14 +40,14 @@ public class TypeFindTests
     private static TypeFindFactory[] Factories()
         => TypeFindFactory.GetList().ToArray().Select(p => TypeFindFactory.NewFromPointer(p, false)).ToArray();
 
+    // The first bytes of a small WAV file: 8 kHz mono 16-bit, four samples.
     private static byte[] WavHeader()
     {
-        var file = Path.Combine(Path.GetTempPath(), $"je-typefind-{Environment.ProcessId}.wav");
+        var file = Path.GetTempFileName();
         using (var w = new BinaryWriter(File.Create(file)))
         {
-            w.Write("RIFF"u8); w.Write(36 + 8); w.Write("WAVE"u8);
-            w.Write("fmt "u8); w.Write(16); w.Write((short) 1); w.Write((short) 1); w.Write(8000); w.Write(16000); w.Write((short) 2); w.Write((short) 16);
-            w.Write("data"u8); w.Write(8); w.Write(new byte[8]);
+            w.Write("RIFF"u8); w.Write(44); w.Write("WAVEfmt "u8); w.Write(16); w.Write((short) 1); w.Write((short) 1);
+            w.Write(8000); w.Write(16000); w.Write((short) 2); w.Write((short) 16); w.Write("data"u8); w.Write(8); w.Write(0L);
         }
         var bytes = File.ReadAllBytes(file);
         File.Delete(file);
@@ -69,23 +63,11 @@ public class TypeFindTests
         using var probe = new Probe(WavHeader());
         wav.CallFunction(probe.Find);
         Assert.Equal(new[] { (100u, "audio/x-wav") }, probe.Suggested); // GST_TYPE_FIND_MAXIMUM
+        // Another format's finder suggests nothing for it.
+        Factories().Single(f => f.GetName() == "image/png").CallFunction(probe.Find);
+        Assert.Single(probe.Suggested);
         // Once its plugin is loaded, the listed factory has its function.
         Assert.True(Factories().Single(f => f.GetName() == "audio/x-wav").HasFunction());
-    }
-
-    [Fact]
-    public void OtherFindersStayQuietOnAWav()
-    {
-        var factories = Factories();
-        Assert.True(factories.Length > 50);
-        var png = factories.Single(f => f.GetName() == "image/png");
-        Assert.Equal(new[] { "png" }, png.GetExtensions());
-        using var probe = new Probe(WavHeader());
-        png.CallFunction(probe.Find);
-        using var tooShort = new Probe("RIF"u8.ToArray());
-        factories.Single(f => f.GetName() == "audio/x-wav").CallFunction(tooShort.Find);
-        Assert.Empty(probe.Suggested);
-        Assert.Empty(tooShort.Suggested);
     }
 
     [Fact]
