@@ -23,10 +23,7 @@ internal static class Native
 	[DllImport(Lib, EntryPoint = "g_list_length")] internal static extern uint ListLength(IntPtr list);
 	[DllImport(Lib, EntryPoint = "g_list_free")] internal static extern void ListFree(IntPtr list);
 	[DllImport(Lib, EntryPoint = "g_list_append")] internal static extern IntPtr ListAppend(IntPtr list, IntPtr data);
-	[DllImport(Lib, EntryPoint = "g_hash_table_size")] internal static extern uint HashTableSize(IntPtr table);
-	[DllImport(Lib, EntryPoint = "g_hash_table_lookup")] internal static extern IntPtr HashTableLookup(IntPtr table, IntPtr key);
 	[DllImport(Lib, EntryPoint = "g_hash_table_unref")] internal static extern void HashTableUnref(IntPtr table);
-	[DllImport(Lib, EntryPoint = "g_date_time_new_utc")] internal static extern DateTimeOwnedHandle DateTimeNewUtc(int year, int month, int day, int hour, int minute, double seconds);
 	[DllImport(Lib, EntryPoint = "g_date_time_ref")] internal static extern IntPtr DateTimeRef(IntPtr datetime);
 	[DllImport(Lib, EntryPoint = "g_date_time_unref")] internal static extern void DateTimeUnref(IntPtr datetime);
 	[DllImport(Lib, EntryPoint = "g_date_time_get_year")] internal static extern int DateTimeGetYear(DateTimeHandle datetime);

@@ -171,16 +171,6 @@ public sealed class HashTable
 	{
 		Handle = handle;
 	}
-
-	/// <summary>The number of entries.</summary>
-	public uint Size() => Handle.IsInvalid ? 0 : Native.HashTableSize(Handle.DangerousGetHandle());
-
-	/// <summary>Looks up the value of a table with string keys and string values.</summary>
-	public string? LookupString(string key)
-	{
-		using var keyHandle = NonNullableUtf8StringOwnedHandle.Create(key);
-		return Marshal.PtrToStringUTF8(Native.HashTableLookup(Handle.DangerousGetHandle(), keyHandle.DangerousGetHandle()));
-	}
 }
 
 /// <summary>A GDateTime.</summary>
@@ -191,12 +181,6 @@ public sealed class DateTime
 	public DateTime(DateTimeOwnedHandle handle)
 	{
 		Handle = handle;
-	}
-
-	public static DateTime? NewUtc(int year, int month, int day, int hour, int minute, double seconds)
-	{
-		var handle = Native.DateTimeNewUtc(year, month, day, hour, minute, seconds);
-		return handle.IsInvalid ? null : new DateTime(handle);
 	}
 
 	public int GetYear() => Native.DateTimeGetYear(Handle);

@@ -73,7 +73,6 @@ internal static unsafe class Native
 	[DllImport(Lib, EntryPoint = "g_value_set_gtype")] internal static extern void ValueSetGtype(ValueHandle value, nuint v);
 
 	[DllImport(Lib, EntryPoint = "g_value_array_get_type")] internal static extern nuint ValueArrayGetType();
-	[DllImport(Lib, EntryPoint = "g_value_array_new")] internal static extern ValueArrayOwnedHandle ValueArrayNew(uint nPrealloced);
 	[DllImport(Lib, EntryPoint = "g_value_array_append")] internal static extern IntPtr ValueArrayAppend(ValueArrayHandle valueArray, ValueHandle value);
 
 	[DllImport(Lib, EntryPoint = "g_boxed_copy")] internal static extern IntPtr BoxedCopy(nuint boxedType, IntPtr srcBoxed);
@@ -82,7 +81,6 @@ internal static unsafe class Native
 	[DllImport(Lib, EntryPoint = "g_param_spec_ref_sink")] internal static extern IntPtr ParamSpecRefSink(IntPtr pspec);
 	[DllImport(Lib, EntryPoint = "g_param_spec_unref")] internal static extern void ParamSpecUnref(IntPtr pspec);
 	[DllImport(Lib, EntryPoint = "g_param_spec_get_nick")] internal static extern IntPtr ParamSpecGetNick(IntPtr pspec);
-	[DllImport(Lib, EntryPoint = "g_param_spec_get_blurb")] internal static extern IntPtr ParamSpecGetBlurb(IntPtr pspec);
 
 	[DllImport(Lib, EntryPoint = "g_closure_new_simple")] internal static extern IntPtr ClosureNewSimple(uint sizeofClosure, IntPtr data);
 	[DllImport(Lib, EntryPoint = "g_closure_ref")] internal static extern IntPtr ClosureRef(IntPtr closure);

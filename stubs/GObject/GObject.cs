@@ -193,7 +193,6 @@ public sealed class ValueArray : GLib.BoxedRecord, GTypeProvider, InstanceFactor
 		Handle = handle;
 	}
 
-	public static ValueArray New(uint nPrealloced) => new(Internal.Native.ValueArrayNew(nPrealloced));
 
 	public static Type GetGType() => new(Internal.Native.ValueArrayGetType());
 
@@ -360,7 +359,6 @@ public class ParamSpec : Fundamental
 
 	public string Name => Marshal.PtrToStringUTF8(Data.Name) ?? string.Empty;
 	public string? Nick => Marshal.PtrToStringUTF8(Internal.Native.ParamSpecGetNick(Handle));
-	public string? Blurb => Marshal.PtrToStringUTF8(Internal.Native.ParamSpecGetBlurb(Handle));
 	public ParamFlags Flags => Data.Flags;
 	public Type ValueType => new(Data.ValueType);
 	public Type OwnerType => new(Data.OwnerType);
