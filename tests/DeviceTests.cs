@@ -82,6 +82,12 @@ public class DeviceTests
         Assert.Same(provider, DeviceProviderFactory.GetByName("standindeviceprovider"));
         Assert.Same(factory, provider.GetFactory());
         Assert.Equal("gst-standin", provider.GetMetadata("author"));
+
+        // The provider's class, read from its instance as GST_DEVICE_PROVIDER_GET_CLASS does.
+        var providerClass = new DeviceProviderClass(Gst.Internal.DeviceProviderClassOwnedHandle.FromUnowned(
+            System.Runtime.InteropServices.Marshal.ReadIntPtr(provider.Handle.DangerousGetHandle())));
+        Assert.Equal("Stand-in Device Provider", providerClass.GetMetadata("long-name"));
+        Assert.Null(providerClass.GetMetadata("no-such-key"));
     }
 
     [Fact]
