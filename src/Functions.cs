@@ -577,9 +577,6 @@ namespace Gst {
 			return ret;
 		}
 		
-		[Version("1.4")]
-		public static string PadLinkGetName(Gst.PadLinkReturn ret) => Gst.Internal.Pad.LinkGetName(ret).ConvertToString();
-		
 		public static string PadModeGetName(Gst.PadMode mode) {
 			var rawRet = Gst.Internal.Functions.PadModeGetName(mode);
 			var ret = rawRet.ConvertToString();
@@ -628,7 +625,7 @@ namespace Gst {
 		
 		public static Gst.Element ParseBinFromDescriptionFull(string binDescription, bool ghostUnlinkedPads, Gst.ParseContext context, Gst.ParseFlags flags) {
 			using var native_binDescription = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(binDescription);
-			var rawRet = Gst.Internal.Functions.ParseBinFromDescriptionFull(native_binDescription, ghostUnlinkedPads, context?.Handle ?? (Gst.Internal.ParseContextHandle) Gst.Internal.ParseContextUnownedHandle.NullHandle, flags, out var error);
+			var rawRet = Gst.Internal.Functions.ParseBinFromDescriptionFull(native_binDescription, ghostUnlinkedPads, context?.Handle ?? Gst.Internal.ParseContextUnownedHandle.NullHandle, flags, out var error);
 			if (!error.IsInvalid) throw new GLib.GException(error);
 			var ret = (Gst.Element) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Element>(rawRet, false);
 			return ret;
@@ -650,7 +647,7 @@ namespace Gst {
 		
 		public static Gst.Element ParseLaunchFull(string pipelineDescription, Gst.ParseContext context, Gst.ParseFlags flags) {
 			using var native_pipelineDescription = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(pipelineDescription);
-			var rawRet = Gst.Internal.Functions.ParseLaunchFull(native_pipelineDescription, context?.Handle ?? (Gst.Internal.ParseContextHandle) Gst.Internal.ParseContextUnownedHandle.NullHandle, flags, out var error);
+			var rawRet = Gst.Internal.Functions.ParseLaunchFull(native_pipelineDescription, context?.Handle ?? Gst.Internal.ParseContextUnownedHandle.NullHandle, flags, out var error);
 			if (!error.IsInvalid) throw new GLib.GException(error);
 			var ret = (Gst.Element) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Element>(rawRet, false);
 			return ret;
@@ -666,7 +663,7 @@ namespace Gst {
 		
 		public static Gst.Element ParseLaunchvFull(string[] argv, Gst.ParseContext context, Gst.ParseFlags flags) {
 			var native_argv = GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle.Create(argv);
-			var rawRet = Gst.Internal.Functions.ParseLaunchvFull(native_argv, context?.Handle ?? (Gst.Internal.ParseContextHandle) Gst.Internal.ParseContextUnownedHandle.NullHandle, flags, out var error);
+			var rawRet = Gst.Internal.Functions.ParseLaunchvFull(native_argv, context?.Handle ?? Gst.Internal.ParseContextUnownedHandle.NullHandle, flags, out var error);
 			if (!error.IsInvalid) throw new GLib.GException(error);
 			var ret = (Gst.Element) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Element>(rawRet, false);
 			return ret;
@@ -878,7 +875,7 @@ namespace Gst {
 			var funcNotified = new Gst.Internal.TypeFindFunctionNotifiedHandler(func);
 			using var native_extensions = GLib.Internal.NullableUtf8StringOwnedHandle.Create(extensions);
 			
-			var rawRet = Gst.Internal.Functions.TypeFindRegister(plugin?.Handle.DangerousGetHandle() ?? IntPtr.Zero, native_name, rank, funcNotified.NativeCallback, native_extensions, possibleCaps?.Handle ?? (Gst.Internal.CapsHandle) Gst.Internal.CapsUnownedHandle.NullHandle, IntPtr.Zero, funcNotified.DestroyNotify);
+			var rawRet = Gst.Internal.Functions.TypeFindRegister(plugin?.Handle.DangerousGetHandle() ?? IntPtr.Zero, native_name, rank, funcNotified.NativeCallback, native_extensions, possibleCaps?.Handle ?? Gst.Internal.CapsUnownedHandle.NullHandle, IntPtr.Zero, funcNotified.DestroyNotify);
 			return rawRet;
 		}
 		

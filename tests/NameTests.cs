@@ -15,7 +15,7 @@ public class NameTests
         Assert.Equal("state-changed", Functions.MessageTypeGetName(MessageType.StateChanged));
         Assert.Equal("pull", Functions.PadModeGetName(PadMode.Pull));
         Assert.Equal("angle", Functions.TocEntryTypeGetNick(TocEntryType.Angle));
-        Assert.Equal("was linked", Functions.PadLinkGetName(PadLinkReturn.WasLinked));
+        Assert.Equal("was linked", Pad.LinkGetName(PadLinkReturn.WasLinked));
         // A value GStreamer does not know.
         Assert.Equal("unknown", Functions.FlowGetName((FlowReturn) (-55)));
         Assert.Equal(0u, Functions.FlowToQuark((FlowReturn) (-55)).Value);

@@ -71,8 +71,6 @@ public class PadTests
         var a = Pad.New("a", PadDirection.Src);
         var b = Pad.New("b", PadDirection.Src);
         Assert.Equal(PadLinkReturn.WrongDirection, a.Link(b));
-        Assert.Equal("wrong direction", Functions.PadLinkGetName(PadLinkReturn.WrongDirection));
-        Assert.Equal("was linked", Pad.LinkGetName(PadLinkReturn.WasLinked));
 
         var (src, sink) = LinkedPair();
         Assert.Equal(PadLinkReturn.WasLinked, src.Link(Pad.New(null!, PadDirection.Sink)));

@@ -164,11 +164,14 @@ public class QueryTests
         Assert.Null(parsedPool);
         Assert.Equal((256u, 1u, 1u), (size, min, max));
 
-        query.AddAllocationParam(null, AllocationParams.New());
+        // GstAllocationParams has no accessors here: its align field (a gsize after the flags) is set and read in native memory.
+        var given = AllocationParams.New();
+        System.Runtime.InteropServices.Marshal.WriteInt64(given.Handle.DangerousGetHandle(), 8, 63);
+        query.AddAllocationParam(null, given);
         Assert.Equal(1u, query.GetNAllocationParams());
         query.ParseNthAllocationParam(0, out var allocator, out var parameters);
         Assert.Null(allocator);
-        Assert.NotNull(parameters);
+        Assert.Equal(63, System.Runtime.InteropServices.Marshal.ReadInt64(parameters.Handle.DangerousGetHandle(), 8));
         query.RemoveNthAllocationParam(0);
         Assert.Equal(0u, query.GetNAllocationParams());
 

@@ -44,7 +44,7 @@ public abstract partial class StreamClassHandle(bool ownsHandle) : global::Syste
     /// </exception>
     /// <gir>
     /// <property name="parent_class" writable="1" transfer-ownership="none">
-    /// <type name="GObject.ObjectClass" c:type="GObjectClass"/>
+    /// <type name="ObjectClass" c:type="GstObjectClass"/>
     /// </property>
     /// </gir>
     public ObjectClassData GetParentClass()

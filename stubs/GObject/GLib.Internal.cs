@@ -35,7 +35,6 @@ internal static class Native
 	[DllImport(Lib, EntryPoint = "g_thread_ref")] internal static extern IntPtr ThreadRef(IntPtr thread);
 	[DllImport(Lib, EntryPoint = "g_thread_unref")] internal static extern void ThreadUnref(IntPtr thread);
 	[DllImport(Lib, EntryPoint = "g_option_group_unref")] internal static extern void OptionGroupUnref(IntPtr group);
-	[DllImport(Lib, EntryPoint = "g_bytes_unref")] internal static extern void BytesUnref(IntPtr bytes);
 
 	/// <summary>Copies a string into memory from g_malloc, NUL-terminated; null gives NULL.</summary>
 	internal static IntPtr StringToPtr(string? str)
@@ -54,7 +53,6 @@ internal static class Native
 public static class StringHelper
 {
 	public static IntPtr StringToPtrUtf8(string? str) => Native.StringToPtr(str);
-	public static string? PtrToStringUtf8(IntPtr ptr) => Marshal.PtrToStringUTF8(ptr);
 }
 
 public delegate void DestroyNotify(IntPtr data);
@@ -156,14 +154,6 @@ public abstract class NullablePlatformStringHandle : PointerHandle
 	public string? ConvertToString() => handle == IntPtr.Zero ? null : Marshal.PtrToStringUTF8(handle);
 }
 
-public class NullablePlatformStringOwnedHandle : NullablePlatformStringHandle
-{
-	public NullablePlatformStringOwnedHandle() : base(true) { }
-	public NullablePlatformStringOwnedHandle(IntPtr ptr) : base(true) { SetHandle(ptr); }
-	public static NullablePlatformStringOwnedHandle Create(string? str) => new(Native.StringToPtr(str));
-	protected override bool ReleaseHandle() { Native.Free(handle); return true; }
-}
-
 public class NullablePlatformStringUnownedHandle : NullablePlatformStringHandle
 {
 	public NullablePlatformStringUnownedHandle() : base(false) { }
@@ -188,13 +178,6 @@ public class NonNullablePlatformStringOwnedHandle : NonNullablePlatformStringHan
 	public NonNullablePlatformStringOwnedHandle(IntPtr ptr) : base(true) { SetHandle(ptr); }
 	public static NonNullablePlatformStringOwnedHandle Create(string str) => new(Native.StringToPtr(str ?? throw new ArgumentNullException(nameof(str))));
 	protected override bool ReleaseHandle() { Native.Free(handle); return true; }
-}
-
-public class NonNullablePlatformStringUnownedHandle : NonNullablePlatformStringHandle
-{
-	public NonNullablePlatformStringUnownedHandle() : base(false) { }
-	public NonNullablePlatformStringUnownedHandle(IntPtr ptr) : base(false) { SetHandle(ptr); }
-	protected override bool ReleaseHandle() => true;
 }
 
 // ---- UTF-8 string arrays
@@ -290,13 +273,6 @@ public class Utf8StringArraySizedOwnedHandle : Utf8StringArraySizedHandle
 	}
 }
 
-public class Utf8StringArraySizedUnownedHandle : Utf8StringArraySizedHandle
-{
-	public Utf8StringArraySizedUnownedHandle() : base(false) { }
-	public Utf8StringArraySizedUnownedHandle(IntPtr ptr, int size) : base(false) { SetHandle(ptr); Size = size; }
-	protected override bool ReleaseHandle() => true;
-}
-
 // ---- GError
 
 public abstract class ErrorHandle : PointerHandle
@@ -305,7 +281,6 @@ public abstract class ErrorHandle : PointerHandle
 
 	// GError: { GQuark domain; gint code; gchar *message; }
 	public Quark GetDomain() => new((uint) Marshal.ReadInt32(handle));
-	public int GetCode() => Marshal.ReadInt32(handle, 4);
 	public string GetMessage() => Marshal.PtrToStringUTF8(Marshal.ReadIntPtr(handle, 8)) ?? string.Empty;
 }
 
@@ -428,13 +403,6 @@ public class ThreadOwnedHandle : ThreadHandle
 	protected override bool ReleaseHandle() { Native.ThreadUnref(handle); return true; }
 }
 
-public class ThreadUnownedHandle : ThreadHandle
-{
-	public ThreadUnownedHandle() : base(false) { }
-	public ThreadUnownedHandle(IntPtr ptr) : base(false) { SetHandle(ptr); }
-	protected override bool ReleaseHandle() => true;
-}
-
 // ---- GOptionGroup
 
 public abstract class OptionGroupHandle : PointerHandle
@@ -449,30 +417,9 @@ public class OptionGroupOwnedHandle : OptionGroupHandle
 	protected override bool ReleaseHandle() { Native.OptionGroupUnref(handle); return true; }
 }
 
-public class OptionGroupUnownedHandle : OptionGroupHandle
-{
-	public OptionGroupUnownedHandle() : base(false) { }
-	public OptionGroupUnownedHandle(IntPtr ptr) : base(false) { SetHandle(ptr); }
-	protected override bool ReleaseHandle() => true;
-}
-
 // ---- GBytes
 
 public abstract class BytesHandle : PointerHandle
 {
 	protected BytesHandle(bool ownsHandle) : base(ownsHandle) { }
-}
-
-public class BytesOwnedHandle : BytesHandle
-{
-	public BytesOwnedHandle() : base(true) { }
-	public BytesOwnedHandle(IntPtr ptr) : base(true) { SetHandle(ptr); }
-	protected override bool ReleaseHandle() { Native.BytesUnref(handle); return true; }
-}
-
-public class BytesUnownedHandle : BytesHandle
-{
-	public BytesUnownedHandle() : base(false) { }
-	public BytesUnownedHandle(IntPtr ptr) : base(false) { SetHandle(ptr); }
-	protected override bool ReleaseHandle() => true;
 }

@@ -110,22 +110,16 @@ public sealed class Error
 		using var messageHandle = NonNullableUtf8StringOwnedHandle.Create(message);
 		Handle = ErrorOwnedHandle.New(domain, code, messageHandle);
 	}
-
-	public Quark Domain => Handle.GetDomain();
-	public int Code => Handle.GetCode();
-	public string Message => Handle.GetMessage();
 }
 
-/// <summary>An exception carrying a GError's domain, code and message.</summary>
+/// <summary>An exception carrying a GError's domain and message.</summary>
 public sealed class GException : Exception
 {
 	public Quark Domain { get; }
-	public int Code { get; }
 
 	public GException(ErrorHandle error) : base(error.GetMessage())
 	{
 		Domain = error.GetDomain();
-		Code = error.GetCode();
 		error.Dispose();
 	}
 }

@@ -20,7 +20,6 @@ internal static unsafe class Native
 	[DllImport(Lib, EntryPoint = "g_type_from_name")] internal static extern nuint TypeFromName(NonNullableUtf8StringHandle name);
 	[DllImport(Lib, EntryPoint = "g_type_parent")] internal static extern nuint TypeParent(nuint type);
 	[DllImport(Lib, EntryPoint = "g_type_fundamental")] internal static extern nuint TypeFundamental(nuint type);
-	[DllImport(Lib, EntryPoint = "g_type_is_a")] internal static extern bool TypeIsA(nuint type, nuint isAType);
 
 	[DllImport(Lib, EntryPoint = "g_object_ref")] internal static extern IntPtr ObjectRef(IntPtr obj);
 	[DllImport(Lib, EntryPoint = "g_object_is_floating")] internal static extern bool ObjectIsFloating(IntPtr obj);
@@ -73,14 +72,12 @@ internal static unsafe class Native
 	[DllImport(Lib, EntryPoint = "g_value_set_gtype")] internal static extern void ValueSetGtype(ValueHandle value, nuint v);
 
 	[DllImport(Lib, EntryPoint = "g_value_array_get_type")] internal static extern nuint ValueArrayGetType();
-	[DllImport(Lib, EntryPoint = "g_value_array_append")] internal static extern IntPtr ValueArrayAppend(ValueArrayHandle valueArray, ValueHandle value);
 
 	[DllImport(Lib, EntryPoint = "g_boxed_copy")] internal static extern IntPtr BoxedCopy(nuint boxedType, IntPtr srcBoxed);
 	[DllImport(Lib, EntryPoint = "g_boxed_free")] internal static extern void BoxedFree(nuint boxedType, IntPtr boxed);
 
 	[DllImport(Lib, EntryPoint = "g_param_spec_ref_sink")] internal static extern IntPtr ParamSpecRefSink(IntPtr pspec);
 	[DllImport(Lib, EntryPoint = "g_param_spec_unref")] internal static extern void ParamSpecUnref(IntPtr pspec);
-	[DllImport(Lib, EntryPoint = "g_param_spec_get_nick")] internal static extern IntPtr ParamSpecGetNick(IntPtr pspec);
 
 	[DllImport(Lib, EntryPoint = "g_closure_new_simple")] internal static extern IntPtr ClosureNewSimple(uint sizeofClosure, IntPtr data);
 	[DllImport(Lib, EntryPoint = "g_closure_ref")] internal static extern IntPtr ClosureRef(IntPtr closure);
@@ -101,9 +98,6 @@ public static class Object
 
 	[DllImport(Native.Lib, EntryPoint = "g_object_ref_sink")]
 	public static extern IntPtr RefSink(IntPtr @object);
-
-	[DllImport(Native.Lib, EntryPoint = "g_object_ref")]
-	public static extern IntPtr Ref(IntPtr @object);
 
 	[DllImport(Native.Lib, EntryPoint = "g_object_unref")]
 	public static extern void Unref(IntPtr @object);
@@ -544,13 +538,6 @@ public class ValueArray2OwnedHandle : ValueArray2Handle
 	}
 }
 
-public class ValueArray2UnownedHandle : ValueArray2Handle
-{
-	public ValueArray2UnownedHandle() : base(false) { }
-	public ValueArray2UnownedHandle(IntPtr ptr, int length) : base(false) { SetHandle(ptr); Length = length; }
-	protected override bool ReleaseHandle() => true;
-}
-
 // ---- GValueArray handles
 
 public abstract class ValueArrayHandle : SafeHandle
@@ -847,22 +834,6 @@ public struct TypeInterfaceData
 {
 	public nuint GType;
 	public nuint GInstanceType;
-}
-
-[StructLayout(LayoutKind.Sequential)]
-public struct ObjectData
-{
-	public TypeInstanceData GTypeInstance;
-	public uint RefCount;
-	public IntPtr Qdata;
-}
-
-[StructLayout(LayoutKind.Sequential)]
-public struct InitiallyUnownedData
-{
-	public TypeInstanceData GTypeInstance;
-	public uint RefCount;
-	public IntPtr Qdata;
 }
 
 [StructLayout(LayoutKind.Sequential)]

@@ -55,29 +55,15 @@ public readonly struct Type : IEquatable<Type>
 
 	public static readonly Type Invalid = new(0);
 	public static readonly Type None = Fundamental(1);
-	public static readonly Type Interface = Fundamental(2);
-	public static readonly Type Char = Fundamental(3);
-	public static readonly Type UChar = Fundamental(4);
 	public static readonly Type Boolean = Fundamental(5);
 	public static readonly Type Int = Fundamental(6);
 	public static readonly Type UInt = Fundamental(7);
-	public static readonly Type Long = Fundamental(8);
-	public static readonly Type ULong = Fundamental(9);
 	public static readonly Type Int64 = Fundamental(10);
 	public static readonly Type UInt64 = Fundamental(11);
-	public static readonly Type Enum = Fundamental(12);
-	public static readonly Type Flags = Fundamental(13);
-	public static readonly Type Float = Fundamental(14);
 	public static readonly Type Double = Fundamental(15);
 	public static readonly Type String = Fundamental(16);
 	public static readonly Type Pointer = Fundamental(17);
-	public static readonly Type Boxed = Fundamental(18);
-	public static readonly Type Param = Fundamental(19);
 	public static readonly Type Object = Fundamental(20);
-	public static readonly Type Variant = Fundamental(21);
-
-	/// <summary>The GType of GType values (G_TYPE_GTYPE).</summary>
-	public static Type GType => new(Internal.Native.GTypeGetType());
 
 	public static Type FromName(string name)
 	{
@@ -87,8 +73,6 @@ public readonly struct Type : IEquatable<Type>
 
 	public string Name => Marshal.PtrToStringUTF8(Internal.Native.TypeName(Value)) ?? string.Empty;
 	public Type Parent => new(Internal.Native.TypeParent(Value));
-	public Type GetFundamental() => new(Internal.Native.TypeFundamental(Value));
-	public bool IsA(Type type) => Internal.Native.TypeIsA(Value, type.Value);
 
 	public override string ToString() => Name;
 	public bool Equals(Type other) => Value == other.Value;
@@ -123,7 +107,6 @@ public class Value : IDisposable
 	public Value(uint value) : this(Type.UInt) => Set(value);
 	public Value(long value) : this(Type.Int64) => Set(value);
 	public Value(ulong value) : this(Type.UInt64) => Set(value);
-	public Value(float value) : this(Type.Float) => Set(value);
 	public Value(double value) : this(Type.Double) => Set(value);
 	public Value(string? value) : this(Type.String) => Set(value);
 	public Value(Object? value) : this(value is null ? Type.Object : Internal.InstanceWrapper.GetTypeOfInstance(value.Handle.DangerousGetHandle())) => Set(value);
@@ -132,25 +115,19 @@ public class Value : IDisposable
 	public Type Type => new((nuint) Marshal.ReadIntPtr(Handle.DangerousGetHandle()));
 
 	public void Init(Type type) => Internal.Native.ValueInit(Handle, type.Value);
-	public void Unset() => Internal.Native.ValueUnset(Handle);
 
 	public bool GetBoolean() => Internal.Native.ValueGetBoolean(Handle);
 	public int GetInt() => Internal.Native.ValueGetInt(Handle);
 	public uint GetUint() => Internal.Native.ValueGetUint(Handle);
-	public long GetLong() => (long) Internal.Native.ValueGetLong(Handle);
-	public ulong GetUlong() => (ulong) Internal.Native.ValueGetUlong(Handle);
 	public long GetInt64() => Internal.Native.ValueGetInt64(Handle);
 	public ulong GetUint64() => Internal.Native.ValueGetUint64(Handle);
-	public float GetFloat() => Internal.Native.ValueGetFloat(Handle);
 	public double GetDouble() => Internal.Native.ValueGetDouble(Handle);
 	public string? GetString() => Marshal.PtrToStringUTF8(Internal.Native.ValueGetString(Handle));
 	public int GetEnum() => Internal.Native.ValueGetEnum(Handle);
 	public uint GetFlags() => Internal.Native.ValueGetFlags(Handle);
 	public IntPtr GetPointer() => Internal.Native.ValueGetPointer(Handle);
 	public IntPtr GetBoxed() => Internal.Native.ValueGetBoxed(Handle);
-	public IntPtr GetObjectPointer() => Internal.Native.ValueGetObject(Handle);
 	public Type GetGType() => new(Internal.Native.ValueGetGtype(Handle));
-	public Object? GetObject() => (Object?) Extract(typeof(Object));
 
 	// The typed setters convert to the type the value holds (an empty value takes the argument's type).
 	public void Set(bool value) => Internal.ValueConversion.Set(this, value);
@@ -175,9 +152,6 @@ public class Value : IDisposable
 	/// <summary>The content as a managed object of the requested type.</summary>
 	public T Extract<T>() => (T) Extract(typeof(T))!;
 
-	/// <summary>The content as a managed object, of its natural managed type.</summary>
-	public object? Extract() => Extract(typeof(object));
-
 	internal object? Extract(System.Type type) => Internal.ValueConversion.Extract(this, type);
 
 	public void Dispose() => Handle.Dispose();
@@ -200,19 +174,6 @@ public sealed class ValueArray : GLib.BoxedRecord, GTypeProvider, InstanceFactor
 		=> new ValueArray(ownsHandle ? new ValueArrayOwnedHandle(handle) : ValueArrayOwnedHandle.FromUnowned(handle));
 
 	IntPtr GLib.BoxedRecord.GetHandle() => Handle.DangerousGetHandle();
-
-	/// <summary>Appends a copy of the value.</summary>
-	public void Append(Value value) => Internal.Native.ValueArrayAppend(Handle, value.Handle);
-
-	public uint NValues => (uint) Marshal.ReadInt32(Handle.DangerousGetHandle());
-
-	/// <summary>A copy of the value at the index.</summary>
-	public Value GetNth(uint index)
-	{
-		if (index >= NValues)
-			throw new ArgumentOutOfRangeException(nameof(index));
-		return new Value(new ValueUnownedHandle(Marshal.ReadIntPtr(Handle.DangerousGetHandle(), IntPtr.Size) + (int) index * ValueOwnedHandle.ValueSize).OwnedCopy());
-	}
 
 	public void Dispose() => Handle.Dispose();
 }
@@ -358,23 +319,18 @@ public class ParamSpec : Fundamental
 	private ParamSpecData Data => Marshal.PtrToStructure<ParamSpecData>(Handle);
 
 	public string Name => Marshal.PtrToStringUTF8(Data.Name) ?? string.Empty;
-	public string? Nick => Marshal.PtrToStringUTF8(Internal.Native.ParamSpecGetNick(Handle));
 	public ParamFlags Flags => Data.Flags;
 	public Type ValueType => new(Data.ValueType);
-	public Type OwnerType => new(Data.OwnerType);
-	public Type GetInstanceType() => InstanceWrapper.GetTypeOfInstance(Handle);
 }
 
 /// <summary>The GObject property named <c>name</c> of objects of class <typeparamref name="TObject"/>.</summary>
 public class Property<T, TObject> where TObject : Object
 {
 	public string Name { get; }
-	public string ManagedName { get; }
 
 	public Property(string name, string managedName)
 	{
 		Name = name;
-		ManagedName = managedName;
 	}
 
 	public T Get(TObject obj)
@@ -410,12 +366,10 @@ public class Signal<TSender> where TSender : Object
 	private readonly SignalConnections connections = new();
 
 	public string Name { get; }
-	public string ManagedName { get; }
 
 	public Signal(string name, string on)
 	{
 		Name = name;
-		ManagedName = on;
 	}
 
 	public void Connect(TSender sender, SignalHandler<TSender> handler, bool after = false, string? detail = null)
@@ -434,12 +388,10 @@ public class Signal<TSender, TArgs> where TSender : Object where TArgs : SignalA
 	private readonly SignalConnections connections = new();
 
 	public string Name { get; }
-	public string ManagedName { get; }
 
 	public Signal(string name, string on)
 	{
 		Name = name;
-		ManagedName = on;
 	}
 
 	public void Connect(TSender sender, SignalHandler<TSender, TArgs> handler, bool after = false, string? detail = null)
