@@ -9,11 +9,11 @@ public sealed class Buffer : GLib.BoxedRecord, GObject.GTypeProvider, GObject.In
 {
 	/// <summary>
 	/// Typed as the base handle, so that callers may write `x?.Handle ?? BufferUnownedHandle.NullHandle`.
-	/// The wrapper always holds an owned handle.
+	/// The wrapper holds an owned handle, or an unowned one for a buffer only borrowed for a callback.
 	/// </summary>
 	public Gst.Internal.BufferHandle Handle { get; }
 
-	public Buffer(Gst.Internal.BufferOwnedHandle handle)
+	public Buffer(Gst.Internal.BufferHandle handle)
 	{
 		Handle = handle;
 	}

@@ -8,7 +8,15 @@ public class MetaTests
     [Fact]
     public void CustomMetaOnABufferCarriesItsStructure()
     {
-        var info = Meta.RegisterCustom("JdMarkerMeta", ["video", "marker"], (_, _, _, _, _) => true);
+        // The transform adds the meta to the copy, one frame further on.
+        var info = Meta.RegisterCustom("JdMarkerMeta", ["video", "marker"], (transbuf, meta, _, _, _) =>
+        {
+            meta.GetStructure().GetInt("frame", out var frame);
+            var added = new CustomMeta(Gst.Internal.Buffer.AddCustomMeta(transbuf.Handle, GLib.Internal.NonNullableUtf8StringOwnedHandle.Create("JdMarkerMeta")).Copy());
+            using var next = new GObject.Value(frame + 1);
+            added.GetStructure().SetValue("frame", next);
+            return true;
+        });
         Assert.True(info.IsCustom());
         Assert.True(Functions.MetaGetInfo("JdMarkerMeta")!.IsCustom());
         Assert.Equal(new[] { "video", "marker" }, Meta.ApiTypeGetTags(GObject.Type.FromName("JdMarkerMeta-api")));
@@ -23,6 +31,11 @@ public class MetaTests
         var found = new CustomMeta(Gst.Internal.Buffer.GetCustomMeta(buffer.Handle, GLib.Internal.NonNullableUtf8StringOwnedHandle.Create("JdMarkerMeta")).Copy());
         Assert.True(found.GetStructure().GetInt("frame", out var frame));
         Assert.Equal(42, frame);
+
+        var copy = new Buffer(Gst.Internal.Buffer.Copy(buffer.Handle));
+        var copied = new CustomMeta(Gst.Internal.Buffer.GetCustomMeta(copy.Handle, GLib.Internal.NonNullableUtf8StringOwnedHandle.Create("JdMarkerMeta")).Copy());
+        Assert.True(copied.GetStructure().GetInt("frame", out var copiedFrame));
+        Assert.Equal(43, copiedFrame);
     }
 
     [Fact]

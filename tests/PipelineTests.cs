@@ -5,11 +5,18 @@ public class PipelineTests
 {
     public PipelineTests() => GstFixture.Init();
 
+    [System.Runtime.InteropServices.DllImport("libgobject-2.0.so.0")]
+    private static extern bool g_object_is_floating(IntPtr obj);
+
     [Fact]
     public void ParseLaunchBuildsThePipelineItDescribes()
     {
         var pipeline = Functions.ParseLaunch("fakesrc num-buffers=3 ! identity name=mid ! fakesink");
         var bin = Assert.IsAssignableFrom<Bin>(pipeline);
+        // GStreamer's floating reference is taken over: the wrapper's is the only one left.
+        var native = pipeline.Handle.DangerousGetHandle();
+        Assert.False(g_object_is_floating(native));
+        Assert.Equal(1, System.Runtime.InteropServices.Marshal.ReadInt32(native, IntPtr.Size));
         var dot = Functions.DebugBinToDotData(bin, DebugGraphDetails.All);
         Assert.StartsWith("digraph pipeline", dot);
         Assert.Contains("GstFakeSrc", dot);

@@ -41,10 +41,19 @@ public class UtilTests
         int sn = 333333, sd = 10000000;
         Functions.UtilSimplifyFraction(ref sn, ref sd, 8, 333);
         Assert.Equal((1, 30), (sn, sd));
+        // A term at or above the threshold ends it, kept while fewer than two terms were taken.
+        (sn, sd) = (1, 1000);
+        Functions.UtilSimplifyFraction(ref sn, ref sd, 8, 333);
+        Assert.Equal((1, 1000), (sn, sd));
+        (sn, sd) = (1001, 2);
+        Functions.UtilSimplifyFraction(ref sn, ref sd, 8, 333);
+        Assert.Equal((500, 1), (sn, sd));
 
         Assert.Equal(6, Functions.UtilGreatestCommonDivisor(12, 18));
         Assert.Equal(1L << 33, Functions.UtilGreatestCommonDivisorInt64(3L << 33, 5L << 33));
         Assert.Equal((3u, 2u), (Functions.UtilCeilLog2(5), Functions.UtilFloorLog2(5)));
+        // 0 has no logarithm: GStreamer refuses it with -1.
+        Assert.Equal((uint.MaxValue, uint.MaxValue), (Functions.UtilCeilLog2(0), Functions.UtilFloorLog2(0)));
     }
 
     [Fact]

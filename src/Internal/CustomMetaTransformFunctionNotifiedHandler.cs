@@ -23,7 +23,7 @@ namespace Gst.Internal {
 			gch = GCHandle.Alloc (this);
 			NativeCallback = (IntPtr transbuf, IntPtr meta, IntPtr buffer, GLib.Quark type, IntPtr data, IntPtr userData) => {
 				try {
-					Gst.Buffer transbuf_wrapper = new Gst.Buffer (BufferOwnedHandle.FromUnowned (transbuf));
+					Gst.Buffer transbuf_wrapper = new Gst.Buffer (new BufferUnownedHandle (transbuf));
 					Gst.CustomMeta meta_wrapper = new Gst.CustomMeta (new CustomMetaUnownedHandle (meta).Copy ());
 					Gst.Buffer buffer_wrapper = new Gst.Buffer (BufferOwnedHandle.FromUnowned (buffer));
 					return managedCallback (transbuf_wrapper, meta_wrapper, buffer_wrapper, type, data);

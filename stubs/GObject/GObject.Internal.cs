@@ -343,7 +343,7 @@ public static class InstanceWrapper
 	/// <summary>The wrapper of a pointer: the one already known for it, else a new one of the most
 	/// derived class registered for its GType, else of <typeparamref name="T"/>. With
 	/// <paramref name="ownsHandle"/> the caller's reference is handed over (and released, as the
-	/// wrapper keeps its own).</summary>
+	/// wrapper keeps its own); a floating reference is taken over the same way.</summary>
 	public static T WrapHandle<T>(IntPtr handle, bool ownsHandle) where T : class, InstanceFactory
 	{
 		if (handle == IntPtr.Zero)
@@ -374,12 +374,14 @@ public static class InstanceWrapper
 				result = factory(handle, false);
 			}
 
-			if (ownsHandle)
+			// A floating reference belongs to nobody: the wrapper takes it over, as it does an owned one.
+			if (Native.ObjectIsFloating(handle))
 			{
-				if (Native.ObjectIsFloating(handle))
-					Object.RefSink(handle);
+				Object.RefSink(handle);
 				Object.Unref(handle);
 			}
+			else if (ownsHandle)
+				Object.Unref(handle);
 			return result;
 		}
 	}

@@ -1119,11 +1119,13 @@ STANDIN_API gboolean gst_util_fraction_multiply_int64 (gint64 a_n, gint64 a_d, g
     gint64 b_d, gint64 * res_n, gint64 * res_d);
 STANDIN_API gint gst_util_filename_compare (const gchar * a, const gchar * b);
 
-/* floor(log2(v)); 0 for v <= 1 */
+/* floor(log2(v)); 0 is refused with -1 */
 guint
 gst_util_floor_log2 (guint32 v)
 {
   guint r = 0;
+
+  g_return_val_if_fail (v != 0, -1);
 
   while (v > 1) {
     v >>= 1;
@@ -1132,17 +1134,20 @@ gst_util_floor_log2 (guint32 v)
   return r;
 }
 
-/* the smallest integer not less than log2(v); 0 for v <= 1 */
+/* the smallest integer not less than log2(v); 0 is refused with -1 */
 guint
 gst_util_ceil_log2 (guint32 v)
 {
-  if (v <= 1)
+  g_return_val_if_fail (v != 0, -1);
+
+  if (v == 1)
     return 0;
   return gst_util_floor_log2 (v - 1) + 1;
 }
 
 /* Simplifies numerator/denominator through its simple continued fraction decomposition,
- * keeping at most n_terms terms and stopping before a term greater than threshold. */
+ * keeping at most n_terms terms and stopping at the first term at or above threshold, which is
+ * kept while fewer than two terms were taken. */
 void
 gst_util_simplify_fraction (gint * numerator, gint * denominator, guint n_terms,
     guint threshold)
@@ -1169,8 +1174,8 @@ gst_util_simplify_fraction (gint * numerator, gint * denominator, guint n_terms,
   for (n = 0; n < n_terms && y != 0; n++) {
     guint64 a = x / y;
 
-    /* a term past the threshold (after the first) means the rest is noise */
-    if (n > 0 && a > threshold)
+    /* a term at or above the threshold means the rest is noise */
+    if (a >= threshold && n >= 2)
       break;
 
     tmp = a * h + h_prev;
@@ -1184,6 +1189,9 @@ gst_util_simplify_fraction (gint * numerator, gint * denominator, guint n_terms,
       k = k_prev;
       break;
     }
+
+    if (a >= threshold)
+      break;
 
     r = x - a * y;
     x = y;
