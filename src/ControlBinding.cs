@@ -110,7 +110,7 @@ public class ControlBinding : Gst.Object, GObject.GTypeProvider, GObject.Instanc
     {
         // Converts the managed array into a native value array, and the length passed next tells
         // the native side how many values to process.
-        var valuesOwnedHandle = ValueArray2OwnedHandle.Create(values);
+        using var valuesOwnedHandle = ValueArray2OwnedHandle.Create(values);
         // With timestamp 0, interval 10 and three values, the entries correspond to times 0, 10
         // and 20.
         var result = Gst.Internal.ControlBinding.GetGValueArray((this.Handle as Gst.Internal.ControlBindingHandle)!.DangerousGetHandle(), timestamp, interval, (uint)values.Length, valuesOwnedHandle);

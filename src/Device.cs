@@ -190,7 +190,7 @@ public class Device : Object, GObject.GTypeProvider, GObject.InstanceFactory
         var device = Handle.DangerousGetHandle();
 
         // Converted to a null-terminated UTF-8 array; an empty array checks against no classes.
-        var classesOwnedHandle = GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle.Create(classes);
+        using var classesOwnedHandle = GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle.Create(classes);
         var classesHandle = classesOwnedHandle;
 
         var __result = Gst.Internal.Device.HasClassesv(device, classesHandle);

@@ -173,6 +173,7 @@ public partial class DeviceProviderFactory
 		GLib.Internal.Utf8StringArrayNullTerminatedHandle classesHandle = classes is not null
 			? GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle.Create(classes)
 			: GLib.Internal.Utf8StringArrayNullTerminatedUnownedHandle.NullHandle;
+		using var classesOwnedHandle = classesHandle as GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle;
 		var __result = Gst.Internal.DeviceProviderFactory.HasClassesv(((GObject.Object) this).Handle.DangerousGetHandle(), classesHandle);
 		return __result;
 	}

@@ -137,6 +137,7 @@ namespace Gst {
 			var pspecAsNative = ((GObject.Fundamental)pspec).Handle;
 			// A null exclusion list is passed as a native NULL, which shows every property change.
 			GLib.Internal.Utf8StringArrayNullTerminatedHandle excludedPropsAsNativeHandle = excludedProps is not null ? GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle.Create(excludedProps) : GLib.Internal.Utf8StringArrayNullTerminatedUnownedHandle.NullHandle;
+			using var excludedPropsAsNativeOwnedHandle = excludedPropsAsNativeHandle as GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle;
 			Internal.Object.DefaultDeepNotify(objectAsNative, origAsNative, pspecAsNative, excludedPropsAsNativeHandle);
 		}
 
@@ -224,7 +225,7 @@ namespace Gst {
 			// The array length is passed as n_values, so the native side fills at most
 			// values.Length entries.
 			var nValuesAsNative = (uint) values.Length;
-			var valuesAsNativeArrayOwnedHandle = GObject.Internal.ValueArray2OwnedHandle.Create(values);
+			using var valuesAsNativeArrayOwnedHandle = GObject.Internal.ValueArray2OwnedHandle.Create(values);
 			var result = Internal.Object.GetGValueArray(selfAsNative, propertyNameAsNativeOwnedHandle, timestamp, interval, nValuesAsNative, valuesAsNativeArrayOwnedHandle);
 			// The native side fills the copy, so the filled values are handed back in the caller's array.
 			valuesAsNativeArrayOwnedHandle.ToArray().CopyTo(values, 0);

@@ -109,7 +109,7 @@ namespace Gst
         [Version("1.26")]
         public static Structure NewStaticStrEmpty(string name)
         {
-            using var nameOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(name);
+            var nameOwnedHandle = GLib.Internal.NonNullableUtf8StringUnownedHandle.Create(name);
             
             var result = Gst.Internal.Structure.NewStaticStrEmpty(nameOwnedHandle);
             return new Structure(result);
@@ -126,8 +126,8 @@ namespace Gst
         [Version("1.26")]
         public static Structure NewStaticStrValist(string name, string firstfield, IntPtr varargs)
         {
-            using var nameOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(name);
-            using var firstfieldOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(firstfield);
+            var nameOwnedHandle = GLib.Internal.NonNullableUtf8StringUnownedHandle.Create(name);
+            var firstfieldOwnedHandle = GLib.Internal.NonNullableUtf8StringUnownedHandle.Create(firstfield);
             
             var result = Gst.Internal.Structure.NewStaticStrValist(nameOwnedHandle, firstfieldOwnedHandle, varargs);
             return new Structure(result);
@@ -271,8 +271,8 @@ namespace Gst
         public void Free()
         {
         
-            // Calling Dispose after Free leaves the owned handle to release the same native
-            // structure, so only one of the two should be used.
+            // The unowned copy is a new structure, so Dispose after Free still releases this
+            // wrapper's own structure once.
             Gst.Internal.Structure.Free(Handle.UnownedCopy());
         }
         public bool GetBoolean(string fieldname, out bool value)
@@ -688,7 +688,7 @@ namespace Gst
         [Version("1.26")]
         public void SetNameStaticStr(string name)
         {
-            using var nameOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(name);
+            var nameOwnedHandle = GLib.Internal.NonNullableUtf8StringUnownedHandle.Create(name);
             
             Gst.Internal.Structure.SetNameStaticStr(Handle, nameOwnedHandle);
         }
@@ -710,7 +710,7 @@ namespace Gst
         [Version("1.26")]
         public void SetStaticStrValist(string fieldname, IntPtr varargs)
         {
-            using var fieldnameOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(fieldname);
+            var fieldnameOwnedHandle = GLib.Internal.NonNullableUtf8StringUnownedHandle.Create(fieldname);
             
             Gst.Internal.Structure.SetStaticStrValist(Handle, fieldnameOwnedHandle, varargs);
         }
@@ -729,7 +729,7 @@ namespace Gst
         [Version("1.26")]
         public void SetValueStaticStr(string fieldname, GObject.Value value)
         {
-            using var fieldnameOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(fieldname);
+            var fieldnameOwnedHandle = GLib.Internal.NonNullableUtf8StringUnownedHandle.Create(fieldname);
             
             Gst.Internal.Structure.SetValueStaticStr(Handle, fieldnameOwnedHandle, value.Handle);
         }
@@ -742,7 +742,7 @@ namespace Gst
         [Version("1.26")]
         public void TakeValueStaticStr(string fieldname, GObject.Value value)
         {
-            using var fieldnameOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(fieldname);
+            var fieldnameOwnedHandle = GLib.Internal.NonNullableUtf8StringUnownedHandle.Create(fieldname);
             
             Gst.Internal.Structure.TakeValueStaticStr(Handle, fieldnameOwnedHandle, value.Handle.UnownedCopy());
         }

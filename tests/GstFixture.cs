@@ -25,6 +25,7 @@ public static class GstFixture
             var standIn = NativeLibrary.Load(Path.Combine(StandInDir, "libgst-standin.so"));
             Module.SetCustomDllImportResolver((name, _, _) => name == "Gst" ? standIn : IntPtr.Zero);
             Application.Init();
+            g_log_set_handler("GStreamer", LogLevelCritical, CountCritical, IntPtr.Zero);
             Started = true;
         }
     }
@@ -32,6 +33,29 @@ public static class GstFixture
     // stubs/gst/build of this checkout, wherever the tests were built to.
     private static string StandInDirBesideSources([CallerFilePath] string thisFile = "")
         => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(thisFile)!, "..", "stubs", "gst", "build"));
+
+    // Counts the GStreamer criticals that this thread logs while the action runs.
+    public static int CriticalsDuring(Action action)
+    {
+        var before = criticals;
+        action();
+        return criticals - before;
+    }
+
+    private const int LogLevelCritical = 1 << 3;
+    private delegate void LogFunc(IntPtr domain, int level, IntPtr message, IntPtr data);
+    [ThreadStatic] private static int criticals;
+    private static readonly LogFunc CountCritical = (domain, level, message, data) =>
+    {
+        criticals++;
+        g_log_default_handler(domain, level, message, data);
+    };
+
+    [DllImport("libglib-2.0.so.0")]
+    private static extern uint g_log_set_handler(string domain, int levels, LogFunc func, IntPtr data);
+
+    [DllImport("libglib-2.0.so.0")]
+    private static extern void g_log_default_handler(IntPtr domain, int level, IntPtr message, IntPtr data);
 
     [DllImport("libc")]
     private static extern int setenv(string name, string value, int overwrite);

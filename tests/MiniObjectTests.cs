@@ -27,6 +27,8 @@ public class MiniObjectTests
         Assert.Equal(1, caps.Refcount);
         Assert.True(caps.IsWritable());
         GC.SuppressFinalize(extra.Handle);
+        // A mini object made in managed memory is freed as such, not unreffed.
+        Assert.Equal(0, GstFixture.CriticalsDuring(() => new MiniObject().Handle.Dispose()));
     }
 
     [Fact]

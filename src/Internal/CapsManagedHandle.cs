@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace Gst.Internal
 {
 	/// <summary>
-	/// Caps allocated from managed code but released through the same boxed free as owned handles.
+	/// Caps allocated from managed code with the GLib allocator, and released with it.
 	/// </summary>
 	public class CapsManagedHandle : CapsOwnedHandle
 	{
@@ -24,8 +24,7 @@ namespace Gst.Internal
 
 		protected override bool ReleaseHandle ()
 		{
-			// Frees as a boxed caps even though the memory came from Malloc.
-			GObject.Internal.Functions.BoxedFree ((GObject.Type)Caps.GetGType (), handle);
+			GLib.Functions.Free (handle);
 			return true;
 		}
 	}

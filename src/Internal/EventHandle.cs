@@ -64,8 +64,7 @@ namespace Gst.Internal {
         }
         
         /// <summary>
-        /// Allocates zeroed EventData with GLib malloc but frees it through BoxedFree, so release
-        /// depends on the boxed free accepting this memory.
+        /// Allocates zeroed EventData with GLib malloc, which ReleaseHandle frees with GLib.
         /// </summary>
         public static Gst.Internal.EventManagedHandle Create() {
             IntPtr mem = GLib.Functions.Malloc((nuint)Marshal.SizeOf<EventData>());
@@ -74,7 +73,7 @@ namespace Gst.Internal {
         }
         
         protected override bool ReleaseHandle() {
-            GObject.Internal.Functions.BoxedFree((GObject.Type)Gst.Internal.Event.GetGType(), handle);
+            GLib.Functions.Free(handle);
             return true;
         }
     }

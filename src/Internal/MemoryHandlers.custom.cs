@@ -80,7 +80,7 @@ namespace Gst.Internal {
 			
 		protected override bool ReleaseHandle ()
 		{
-			GObject.Internal.Functions.BoxedFree ((GObject.Type)Gst.Memory.GetGType (), handle);
+			GLib.Functions.Free (handle);
 			return true;
 		}
 	}

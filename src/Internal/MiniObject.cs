@@ -95,7 +95,7 @@ namespace Gst.Internal {
 
 		protected override bool ReleaseHandle()
 		{
-			GObject.Internal.Functions.BoxedFree ((GObject.Type) MiniObject.GetGType (), this.handle);
+			GLib.Functions.Free (this.handle);
 			return true;
 		}
 	}
