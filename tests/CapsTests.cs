@@ -3,7 +3,7 @@ using Gst.Internal;
 
 namespace Gst.Tests;
 
-// Job 23: caps, features and formats from text.
+// Caps, features and formats from text.
 public class CapsTests
 {
     public CapsTests() => GstFixture.Init();
@@ -47,17 +47,17 @@ public class CapsTests
     [Fact]
     public void RegisteredFormatIsFoundByNickDetailsAndDefinitions()
     {
-        var format = Functions.FormatRegister("jf-frames", "Frames counted by job 23");
+        var format = Functions.FormatRegister("test-frames", "Frames counted by a test");
         Assert.True((int) format > (int) Format.Percent);
-        Assert.Equal(format, Functions.FormatRegister("jf-frames", "again"));
-        Assert.Equal(format, Functions.FormatGetByNick("jf-frames"));
-        Assert.Equal("jf-frames", Functions.FormatGetName(format));
-        Assert.Equal("jf-frames", Functions.FormatToQuark(format).ToString());
+        Assert.Equal(format, Functions.FormatRegister("test-frames", "again"));
+        Assert.Equal(format, Functions.FormatGetByNick("test-frames"));
+        Assert.Equal("test-frames", Functions.FormatGetName(format));
+        Assert.Equal("test-frames", Functions.FormatToQuark(format).ToString());
 
         var details = Details(format);
         Assert.Equal(format, details.Value);
-        Assert.Equal("jf-frames", Marshal.PtrToStringUTF8(details.Nick));
-        Assert.Equal("Frames counted by job 23", Marshal.PtrToStringUTF8(details.Description));
+        Assert.Equal("test-frames", Marshal.PtrToStringUTF8(details.Nick));
+        Assert.Equal("Frames counted by a test", Marshal.PtrToStringUTF8(details.Description));
 
         var nicks = new List<string>();
         var it = Functions.FormatIterateDefinitions();
@@ -65,7 +65,7 @@ public class CapsTests
         while (Gst.Internal.Iterator.Next(it.Handle, item.Handle) == Gst.Internal.IteratorResult.Ok)
             nicks.Add(Marshal.PtrToStringUTF8(Marshal.PtrToStructure<FormatDefinitionData>(item.GetPointer()).Nick)!);
         Assert.Equal("default", nicks[0]);
-        Assert.Contains("jf-frames", nicks);
+        Assert.Contains("test-frames", nicks);
     }
 
     [Fact]

@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace Gst.Tests;
 
-// Job 19: clocks. The clock calls that the library does not wrap are imported as a C program would.
+// Clocks. The clock calls that the library does not wrap are imported as a C program would.
 public class ClockTests
 {
     public ClockTests() => GstFixture.Init();

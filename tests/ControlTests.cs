@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace Gst.Tests;
 
-// Job 18: controlled properties, with a binding and source made from Debian's libgstcontroller.
+// Controlled properties, with a binding and source made from Debian's libgstcontroller.
 public class ControlTests
 {
     public ControlTests() => GstFixture.Init();

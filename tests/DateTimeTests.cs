@@ -1,6 +1,6 @@
 namespace Gst.Tests;
 
-// Job 9: dates and times.
+// Dates and times.
 public class DateTimeTests
 {
     public DateTimeTests() => GstFixture.Init();

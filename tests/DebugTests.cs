@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace Gst.Tests;
 
-// Job 20: debug logging, in a category of the test's own (made as GST_DEBUG_CATEGORY_INIT does).
+// Debug logging, in a category of the test's own (made as GST_DEBUG_CATEGORY_INIT does).
 public class DebugTests
 {
     public DebugTests() => GstFixture.Init();
@@ -13,7 +13,7 @@ public class DebugTests
     // Registered categories live as long as the process.
     private static DebugCategory? category;
     private static DebugCategory Category => category ??= new DebugCategory(
-        new Internal.DebugCategoryOwnedHandle(_gst_debug_category_new("jetest", 0, "job 20 test category")));
+        new Internal.DebugCategoryOwnedHandle(_gst_debug_category_new("testcat", 0, "test category")));
 
     private static void Log(DebugLevel level, string text)
         => Functions.DebugLogLiteral(Category, level, "DebugTests.cs", "Log", 42, null!, text);
@@ -24,47 +24,47 @@ public class DebugTests
         var seen = new List<(string Category, DebugLevel Level, string File, int Line, string Text)>();
         LogFunction func = (cat, level, file, function, line, _, message) =>
         {
-            if (cat.GetName() == "jetest")
+            if (cat.GetName() == "testcat")
                 lock (seen) seen.Add((cat.GetName(), level, file, line, message.Get()));
         };
-        Functions.DebugSetThresholdForName("jetest", DebugLevel.Info);
+        Functions.DebugSetThresholdForName("testcat", DebugLevel.Info);
         Functions.DebugAddLogFunction(func);
         Log(DebugLevel.Warning, "kept");
         Log(DebugLevel.Debug, "dropped");
         Assert.Equal(1u, Functions.DebugRemoveLogFunction(func));
         Log(DebugLevel.Warning, "after removal");
-        Functions.DebugUnsetThresholdForName("jetest");
-        Assert.Equal(new[] { ("jetest", DebugLevel.Warning, "DebugTests.cs", 42, "kept") }, seen);
+        Functions.DebugUnsetThresholdForName("testcat");
+        Assert.Equal(new[] { ("testcat", DebugLevel.Warning, "DebugTests.cs", 42, "kept") }, seen);
         Assert.Equal(0u, Functions.DebugRemoveLogFunction(func));
     }
 
     [Fact]
     public void ThresholdsFromNamesAndStrings()
     {
-        Functions.DebugSetThresholdFromString("jetest:LOG", false);
+        Functions.DebugSetThresholdFromString("testcat:LOG", false);
         Assert.Equal(DebugLevel.Log, Category.GetThreshold());
-        Functions.DebugSetThresholdFromString("nosuchcat:2,jetest:3", false);
+        Functions.DebugSetThresholdFromString("nosuchcat:2,testcat:3", false);
         Assert.Equal(DebugLevel.Fixme, Category.GetThreshold());
-        Functions.DebugSetThresholdForName("jet*", DebugLevel.Error);
+        Functions.DebugSetThresholdForName("testc*", DebugLevel.Error);
         Assert.Equal(DebugLevel.Error, Category.GetThreshold());
         // Unsetting a name drops its pattern only: the one set from the string applies again.
-        Functions.DebugUnsetThresholdForName("jet*");
+        Functions.DebugUnsetThresholdForName("testc*");
         Assert.Equal(DebugLevel.Fixme, Category.GetThreshold());
-        Functions.DebugUnsetThresholdForName("jetest");
+        Functions.DebugUnsetThresholdForName("testcat");
         Assert.Equal(Functions.DebugGetDefaultThreshold(), Category.GetThreshold());
     }
 
     [Fact]
     public void RingBufferLoggerKeepsTheLoggedLines()
     {
-        Functions.DebugSetThresholdForName("jetest", DebugLevel.Warning);
+        Functions.DebugSetThresholdForName("testcat", DebugLevel.Warning);
         Functions.DebugAddRingBufferLogger(64 * 1024, 60);
         Log(DebugLevel.Error, "into the ring");
         Log(DebugLevel.Info, "not into the ring");
         var logs = string.Concat(Functions.DebugRingBufferLoggerGetLogs());
         Functions.DebugRemoveRingBufferLogger();
-        Functions.DebugUnsetThresholdForName("jetest");
-        Assert.Matches("ERROR +jetest DebugTests.cs:42:Log: into the ring", logs);
+        Functions.DebugUnsetThresholdForName("testcat");
+        Assert.Matches("ERROR +testcat DebugTests.cs:42:Log: into the ring", logs);
         Assert.DoesNotContain("not into the ring", logs);
     }
 
@@ -89,18 +89,18 @@ public class DebugTests
         (GObject.Object? Object, string Line) seen = default;
         LogFunction func = (cat, level, file, function, line, obj, message) =>
         {
-            if (cat.GetName() != "jetest")
+            if (cat.GetName() != "testcat")
                 return;
             seen = (obj, Functions.DebugLogGetLine(cat, level, file, function, line, obj, message));
             Functions.DebugLogDefault(cat, level, file, function, line, obj, message, IntPtr.Zero); // to stderr
         };
-        Functions.DebugSetThresholdForName("jetest", DebugLevel.Info);
+        Functions.DebugSetThresholdForName("testcat", DebugLevel.Info);
         Functions.DebugAddLogFunction(func);
         Functions.DebugLogLiteral(Category, DebugLevel.Info, "file.c", "fn", 7, element, "about it");
         Functions.DebugRemoveLogFunction(func);
-        Functions.DebugUnsetThresholdForName("jetest");
+        Functions.DebugUnsetThresholdForName("testcat");
         Assert.Same(element, seen.Object);
-        Assert.Matches(@"INFO +jetest file\.c:7:fn:<about> about it", seen.Line);
+        Assert.Matches(@"INFO +testcat file\.c:7:fn:<about> about it", seen.Line);
 
         var mode = Functions.DebugGetColorMode();
         Functions.DebugSetColorModeFromString("off");

@@ -1,6 +1,6 @@
 namespace Gst.Tests;
 
-// Job 11: find devices, on the stand-in device provider of stubs/gst.
+// Find devices, on the stand-in device provider of stubs/gst.
 public class DeviceTests
 {
     public DeviceTests() => GstFixture.Init();

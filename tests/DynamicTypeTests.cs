@@ -1,6 +1,6 @@
 namespace Gst.Tests;
 
-// Job 28: dynamic types.
+// Dynamic types.
 public class DynamicTypeTests
 {
     public DynamicTypeTests() => GstFixture.Init();

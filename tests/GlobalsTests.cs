@@ -1,6 +1,6 @@
 namespace Gst.Tests;
 
-// Job 30: other globals.
+// Other globals.
 public class GlobalsTests
 {
     public GlobalsTests() => GstFixture.Init();
@@ -25,7 +25,7 @@ public class GlobalsTests
     [Fact]
     public void PresetAppDirIsSetOnce()
     {
-        var dir = Path.Combine(Path.GetTempPath(), "jf-presets");
+        var dir = Path.Combine(Path.GetTempPath(), "test-presets");
         Assert.True(Functions.PresetSetAppDir(dir));
         Assert.Equal(dir, Functions.PresetGetAppDir());
         Assert.False(Functions.PresetSetAppDir("/somewhere/else"));

@@ -1,6 +1,6 @@
 namespace Gst.Tests;
 
-// Job 15: register and describe metas.
+// Register and describe metas.
 public class MetaTests
 {
     public MetaTests() => GstFixture.Init();

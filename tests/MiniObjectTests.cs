@@ -1,6 +1,6 @@
 namespace Gst.Tests;
 
-// Job 16: mini objects.
+// Mini objects.
 public class MiniObjectTests
 {
     public MiniObjectTests() => GstFixture.Init();
@@ -50,13 +50,13 @@ public class MiniObjectTests
     public void QdataIsSetGotStolenAndFreed()
     {
         var mini = NewCaps();
-        var quark = GLib.Quark.FromString("jd-qdata");
+        var quark = GLib.Quark.FromString("test-qdata");
         var freed = new List<IntPtr>();
         GLib.Internal.DestroyNotify notify = p => freed.Add(p);
         Assert.Equal(IntPtr.Zero, mini.GetQdata(quark));
         mini.SetQdata(quark, 11, notify);
         Assert.Equal((IntPtr) 11, mini.GetQdata(quark));
-        Assert.Equal(IntPtr.Zero, mini.GetQdata(GLib.Quark.FromString("jd-other")));
+        Assert.Equal(IntPtr.Zero, mini.GetQdata(GLib.Quark.FromString("test-other")));
         mini.SetQdata(quark, 22, notify);
         Assert.Equal(new IntPtr[] { 11 }, freed);
         Assert.Equal((IntPtr) 22, mini.StealQdata(quark));

@@ -1,6 +1,6 @@
 namespace Gst.Tests;
 
-// Job 25: names of enum values and error domains.
+// Names of enum values and error domains.
 public class NameTests
 {
     public NameTests() => GstFixture.Init();

@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace Gst.Tests;
 
-// Job 17: object tree and names.
+// Object tree and names.
 public class ObjectTests
 {
     public ObjectTests() => GstFixture.Init();
@@ -81,7 +81,7 @@ public class ObjectTests
         {
             Gst.Object.DefaultDeepNotify(outer, child, seen[0].Prop, null);
             Gst.Object.DefaultDeepNotify(outer, child, seen[0].Prop, ["message-forward"]);
-            child.DefaultError(new GLib.Error(GLib.Quark.FromString("jd-domain"), 3, "broken input"), "more detail");
+            child.DefaultError(new GLib.Error(GLib.Quark.FromString("test-domain"), 3, "broken input"), "more detail");
         }
         finally
         {

@@ -3,7 +3,7 @@ using Gst.Internal;
 
 namespace Gst.Tests;
 
-// Job 3: create and link pads. Job 4: move data, events and queries through pads.
+// Create and link pads. Move data, events and queries through pads.
 public class PadTests
 {
     public PadTests() => GstFixture.Init();

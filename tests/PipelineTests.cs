@@ -1,6 +1,6 @@
 namespace Gst.Tests;
 
-// Job 2: build a pipeline from a text description.
+// Build a pipeline from a text description.
 public class PipelineTests
 {
     public PipelineTests() => GstFixture.Init();
@@ -24,8 +24,8 @@ public class PipelineTests
         Assert.Contains("GstIdentity\\nmid", dot);
         Assert.Contains("GstFakeSink", dot);
         // Writes only where GST_DEBUG_DUMP_DOT_DIR was set before start-up; otherwise does nothing.
-        Functions.DebugBinToDotFile(bin, DebugGraphDetails.All, "job2");
-        Functions.DebugBinToDotFileWithTs(bin, DebugGraphDetails.All, "job2");
+        Functions.DebugBinToDotFile(bin, DebugGraphDetails.All, "pipeline");
+        Functions.DebugBinToDotFileWithTs(bin, DebugGraphDetails.All, "pipeline");
     }
 
     [Fact]

@@ -1,6 +1,6 @@
 namespace Gst.Tests;
 
-// Job 6: ask and answer queries.
+// Ask and answer queries.
 public class QueryTests
 {
     public QueryTests() => GstFixture.Init();

@@ -1,6 +1,6 @@
 namespace Gst.Tests;
 
-// Jobs 12, 13 and 14: contexts, samples and streams.
+// Contexts, samples and streams.
 public class RecordTests
 {
     public RecordTests() => GstFixture.Init();

@@ -1,6 +1,6 @@
 namespace Gst.Tests;
 
-// Job 10: look up plugins and features in the registry.
+// Look up plugins and features in the registry.
 public class RegistryTests
 {
     public RegistryTests() => GstFixture.Init();

@@ -1,6 +1,6 @@
 namespace Gst.Tests;
 
-// Job 7: convert time with segments.
+// Convert time with segments.
 public class SegmentTests
 {
     private const ulong S = 1_000_000_000;

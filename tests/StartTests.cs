@@ -1,6 +1,6 @@
 namespace Gst.Tests;
 
-// Job 1: start GStreamer and read its version.
+// Start GStreamer and read its version.
 public class StartTests
 {
     public StartTests() => GstFixture.Init();

@@ -1,6 +1,6 @@
 namespace Gst.Tests;
 
-// Job 5: build and read structures.
+// Build and read structures.
 public class StructureTests
 {
     private const string Text = "video, width=(int)640, framerate=(fraction)30/1, name=(string)cam";

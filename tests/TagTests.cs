@@ -1,6 +1,6 @@
 namespace Gst.Tests;
 
-// Job 26: tags.
+// Tags.
 public class TagTests
 {
     public TagTests() => GstFixture.Init();
@@ -28,7 +28,7 @@ public class TagTests
     [Fact]
     public void NameThatIsNotATag()
     {
-        const string name = "jf-not-a-tag";
+        const string name = "not-a-tag";
         Assert.False(Functions.TagExists(name));
         Assert.Equal(name, Functions.TagGetNick(name));
         Assert.Null(Functions.TagGetDescription(name));

@@ -1,6 +1,6 @@
 namespace Gst.Tests;
 
-// Job 27: task pools. The pool calls that the library imports but does not wrap are used as they are.
+// Task pools. The pool calls that the library imports but does not wrap are used as they are.
 public class TaskPoolTests
 {
     public TaskPoolTests() => GstFixture.Init();

@@ -3,7 +3,7 @@ using Gst.Internal;
 
 namespace Gst.Tests;
 
-// Job 21: type finding with the type finders of gstreamer1.0-plugins-base.
+// Type finding with the type finders of gstreamer1.0-plugins-base.
 public class TypeFindTests
 {
     public TypeFindTests() => GstFixture.Init();
@@ -74,21 +74,21 @@ public class TypeFindTests
     public void RegisteredTypeFinderIsListedAndCalled()
     {
         IntPtr seenData = IntPtr.Zero;
-        Assert.True(Functions.TypeFindRegister(null!, "je/x-test", 0, find => seenData = Marshal.PtrToStructure<TypeFindData>(find.Handle.DangerousGetHandle()).Data,
-            "jet,jt", Functions.CapsFromString("application/x-je-test")));
-        var mine = Factories().Single(f => f.GetName() == "je/x-test");
-        Assert.Equal(new[] { "jet", "jt" }, mine.GetExtensions());
-        Assert.Equal("application/x-je-test", mine.GetCaps().ToString());
+        Assert.True(Functions.TypeFindRegister(null!, "test/x-test", 0, find => seenData = Marshal.PtrToStructure<TypeFindData>(find.Handle.DangerousGetHandle()).Data,
+            "tst,ts", Functions.CapsFromString("application/x-test")));
+        var mine = Factories().Single(f => f.GetName() == "test/x-test");
+        Assert.Equal(new[] { "tst", "ts" }, mine.GetExtensions());
+        Assert.Equal("application/x-test", mine.GetCaps().ToString());
         using var probe = new Probe(new byte[4]);
         mine.CallFunction(probe.Find);
         Assert.Equal(Marshal.PtrToStructure<TypeFindData>(probe.Find.Handle.DangerousGetHandle()).Data, seenData);
         Assert.NotEqual(IntPtr.Zero, seenData);
         Assert.True(mine.HasFunction());
         // A finder without a function only stands for its extensions, and calling it does nothing.
-        Assert.True(Functions.TypeFindRegister(null!, "je/x-none", 0, null!, "jen", null!));
-        var none = Factories().Single(f => f.GetName() == "je/x-none");
+        Assert.True(Functions.TypeFindRegister(null!, "test/x-none", 0, null!, "tsn", null!));
+        var none = Factories().Single(f => f.GetName() == "test/x-none");
         Assert.False(none.HasFunction());
-        Assert.Equal(new[] { "jen" }, none.GetExtensions());
+        Assert.Equal(new[] { "tsn" }, none.GetExtensions());
         Assert.Null(none.GetCaps());
         none.CallFunction(probe.Find);
         Assert.Empty(probe.Suggested);

@@ -1,6 +1,6 @@
 namespace Gst.Tests;
 
-// Job 29: URI handlers, on a filesrc.
+// URI handlers, on a filesrc.
 public class URIHandlerTests
 {
     public URIHandlerTests() => GstFixture.Init();
@@ -11,7 +11,7 @@ public class URIHandlerTests
     [Fact]
     public void FilesrcTakesAFileUri()
     {
-        var file = Path.Combine(Path.GetTempPath(), $"je uri {Environment.ProcessId}.txt");
+        var file = Path.Combine(Path.GetTempPath(), $"test uri {Environment.ProcessId}.txt");
         File.WriteAllText(file, "data");
         try
         {

@@ -1,6 +1,6 @@
 namespace Gst.Tests;
 
-// Job 8: parse, edit and print URIs.
+// Parse, edit and print URIs.
 public class UriTests
 {
     public UriTests() => GstFixture.Init();

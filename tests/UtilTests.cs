@@ -2,7 +2,7 @@ using System.Runtime.InteropServices;
 
 namespace Gst.Tests;
 
-// Job 24: utility maths.
+// Utility maths.
 public class UtilTests
 {
     public UtilTests() => GstFixture.Init();

@@ -2,7 +2,7 @@ using GValue = GObject.Value;
 
 namespace Gst.Tests;
 
-// Job 22: GStreamer values.
+// GStreamer values.
 public class ValueTests
 {
     public ValueTests() => GstFixture.Init();
