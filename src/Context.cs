@@ -89,8 +89,8 @@ public sealed class Context : GLib.BoxedRecord, GObject.GTypeProvider, GObject.I
     [Version("1.2")]
     public Gst.Structure GetStructure()
     {
-        var transferFullResult = Gst.Internal.Context.GetStructure(Handle);
-        return new Gst.Structure(transferFullResult.OwnedCopy());
+        var structureUnownedHandle = Gst.Internal.Context.GetStructure(Handle);
+        return new Gst.Structure(structureUnownedHandle.OwnedCopy());
     }
 
     /// <summary>
@@ -152,9 +152,9 @@ public sealed class Context : GLib.BoxedRecord, GObject.GTypeProvider, GObject.I
     [Version("1.2")]
     public Gst.Structure WritableStructure()
     {
-        var transferFullResult = Gst.Internal.Context.WritableStructure(Handle);
+        var structureUnownedHandle = Gst.Internal.Context.WritableStructure(Handle);
         // The context's own structure (not a copy), so that what is written into it stays there.
-        return new Gst.Structure(new Gst.Internal.StructureParentOwnedHandle(transferFullResult.DangerousGetHandle()));
+        return new Gst.Structure(new Gst.Internal.StructureParentOwnedHandle(structureUnownedHandle.DangerousGetHandle()));
     }
 
     /// <summary>

@@ -125,8 +125,8 @@ namespace Gst {
 		{
 			// MakeWritable gives away the reference it is passed, so an unowned copy is passed;
 			// this keeps the handle held by this wrapper from being released twice.
-			var miniObjectOwnedHandle = Handle.UnownedCopy();
-			var resultOwnedHandle = Gst.Internal.MiniObject.MakeWritable(miniObjectOwnedHandle);
+			var miniObjectUnownedHandle = Handle.UnownedCopy();
+			var resultOwnedHandle = Gst.Internal.MiniObject.MakeWritable(miniObjectUnownedHandle);
 			if (resultOwnedHandle.IsInvalid)
 				return null;
 			var result = new Gst.MiniObject(resultOwnedHandle);

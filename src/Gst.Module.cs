@@ -27,12 +27,12 @@ namespace Gst {
 			GLib.Module.Initialize();
 			GObject.Module.Initialize();
 
-			var assemblyName = typeof(Gst.Module).Assembly;
+			var assembly = typeof(Gst.Module).Assembly;
 			// A custom resolver only takes effect if it was set before this point; otherwise the
 			// built-in resolver is used.
 			DllImportResolver resolver = CustomDllImportResolver ?? Internal.ImportResolver.Resolve;
 			// This applies to native imports of this assembly only.
-			NativeLibrary.SetDllImportResolver(assemblyName, resolver);
+			NativeLibrary.SetDllImportResolver(assembly, resolver);
 			// Types are registered after the resolver is in place, since registration calls into
 			// native code.
 			Internal.TypeRegistration.RegisterTypes();

@@ -109,9 +109,9 @@ namespace Gst
         [Version("1.26")]
         public static Structure NewStaticStrEmpty(string name)
         {
-            var nameOwnedHandle = GLib.Internal.NonNullableUtf8StringUnownedHandle.Create(name);
+            var nameUnownedHandle = GLib.Internal.NonNullableUtf8StringUnownedHandle.Create(name);
             
-            var result = Gst.Internal.Structure.NewStaticStrEmpty(nameOwnedHandle);
+            var result = Gst.Internal.Structure.NewStaticStrEmpty(nameUnownedHandle);
             return new Structure(result);
         }
         /// <param name="varargs">
@@ -126,10 +126,10 @@ namespace Gst
         [Version("1.26")]
         public static Structure NewStaticStrValist(string name, string firstfield, IntPtr varargs)
         {
-            var nameOwnedHandle = GLib.Internal.NonNullableUtf8StringUnownedHandle.Create(name);
-            var firstfieldOwnedHandle = GLib.Internal.NonNullableUtf8StringUnownedHandle.Create(firstfield);
+            var nameUnownedHandle = GLib.Internal.NonNullableUtf8StringUnownedHandle.Create(name);
+            var firstfieldUnownedHandle = GLib.Internal.NonNullableUtf8StringUnownedHandle.Create(firstfield);
             
-            var result = Gst.Internal.Structure.NewStaticStrValist(nameOwnedHandle, firstfieldOwnedHandle, varargs);
+            var result = Gst.Internal.Structure.NewStaticStrValist(nameUnownedHandle, firstfieldUnownedHandle, varargs);
             return new Structure(result);
         }
         /// <summary>
@@ -688,9 +688,9 @@ namespace Gst
         [Version("1.26")]
         public void SetNameStaticStr(string name)
         {
-            var nameOwnedHandle = GLib.Internal.NonNullableUtf8StringUnownedHandle.Create(name);
+            var nameUnownedHandle = GLib.Internal.NonNullableUtf8StringUnownedHandle.Create(name);
             
-            Gst.Internal.Structure.SetNameStaticStr(Handle, nameOwnedHandle);
+            Gst.Internal.Structure.SetNameStaticStr(Handle, nameUnownedHandle);
         }
         /// <param name="refcount">
         /// a pointer to the parent's refcount
@@ -710,9 +710,9 @@ namespace Gst
         [Version("1.26")]
         public void SetStaticStrValist(string fieldname, IntPtr varargs)
         {
-            var fieldnameOwnedHandle = GLib.Internal.NonNullableUtf8StringUnownedHandle.Create(fieldname);
+            var fieldnameUnownedHandle = GLib.Internal.NonNullableUtf8StringUnownedHandle.Create(fieldname);
             
-            Gst.Internal.Structure.SetStaticStrValist(Handle, fieldnameOwnedHandle, varargs);
+            Gst.Internal.Structure.SetStaticStrValist(Handle, fieldnameUnownedHandle, varargs);
         }
         public void SetValist(string fieldname, IntPtr varargs)
         {
@@ -729,9 +729,9 @@ namespace Gst
         [Version("1.26")]
         public void SetValueStaticStr(string fieldname, GObject.Value value)
         {
-            var fieldnameOwnedHandle = GLib.Internal.NonNullableUtf8StringUnownedHandle.Create(fieldname);
+            var fieldnameUnownedHandle = GLib.Internal.NonNullableUtf8StringUnownedHandle.Create(fieldname);
             
-            Gst.Internal.Structure.SetValueStaticStr(Handle, fieldnameOwnedHandle, value.Handle);
+            Gst.Internal.Structure.SetValueStaticStr(Handle, fieldnameUnownedHandle, value.Handle);
         }
         public void TakeValue(string fieldname, GObject.Value value)
         {
@@ -742,9 +742,9 @@ namespace Gst
         [Version("1.26")]
         public void TakeValueStaticStr(string fieldname, GObject.Value value)
         {
-            var fieldnameOwnedHandle = GLib.Internal.NonNullableUtf8StringUnownedHandle.Create(fieldname);
+            var fieldnameUnownedHandle = GLib.Internal.NonNullableUtf8StringUnownedHandle.Create(fieldname);
             
-            Gst.Internal.Structure.TakeValueStaticStr(Handle, fieldnameOwnedHandle, value.Handle.UnownedCopy());
+            Gst.Internal.Structure.TakeValueStaticStr(Handle, fieldnameUnownedHandle, value.Handle.UnownedCopy());
         }
         public override string ToString()
         {

@@ -137,11 +137,11 @@ namespace Gst
 			var rawHandle = new PadHandle(ptr);
 			// Only the toggle ref keeps this wrapper alive; no other field or cache entry holds it
 			// here.
-			var owner = new Pad(rawHandle);
+			var instance = new Pad(rawHandle);
 
 			// The following three lines converts this raw pointer to a a C# instance.
 			// 1. Add a toggle reference to the instance so the gc won't collect it as long as both instances are alive.
-			InstanceCache.AddToggleRef((Object)owner);
+			InstanceCache.AddToggleRef((Object)instance);
 			// 2. Increment the C ref count such that the C object will have a ref count of 2: 1 for us 1 for the call observer (the object can't get disposed).
 			GObject.Internal.Object.RefSink(ptr);
 			// 3. Decrement the C ref count such that the object has again a ref count of 1 which is owned by us (the call observer decrements it's ref count when we return).
@@ -150,7 +150,7 @@ namespace Gst
 			// When this returns, the native object has the toggle reference as its only owner.
 			// Dropping the wrapper lets the GC collect it once native code no longer holds extra
 			// references.
-			return owner;
+			return instance;
 		}
 
 		/// <summary>
@@ -200,14 +200,14 @@ namespace Gst
 			// NewFromPointer or the nullable wrappers used by GetPeer and similar getters.
 			var rawHandle = new PadHandle(ptr);
 
-			var owner = new Pad(rawHandle);
+			var instance = new Pad(rawHandle);
 
 			// 1. Add a toggle reference to the instance so the gc won't collect it as long as both instances are alive.
-			InstanceCache.AddToggleRef((Object)owner);
+			InstanceCache.AddToggleRef((Object)instance);
 			
 			// Returned as object because the factory interface is untyped; callers cast the result
 			// back to Pad.
-			return owner;
+			return instance;
 		}
 
 		/// <summary>

@@ -323,12 +323,12 @@ public sealed class Query : GLib.BoxedRecord, GObject.GTypeProvider, GObject.Ins
 	public bool ParseContextType(
 		[global::System.Diagnostics.CodeAnalysis.NotNull] out string contextType)
 	{
-		var contextType_new = Gst.Internal.Query.ParseContextType(Handle, out var contextType_ptr);
+		var result = Gst.Internal.Query.ParseContextType(Handle, out var contextType_ptr);
 		// The native string is converted first and its handle disposed after the conversion, so
 		// the managed string is already copied when the memory is freed.
 		contextType = contextType_ptr.ConvertToString();
 		contextType_ptr.Dispose();
-		return contextType_new;
+		return result;
 	}
 
 	/// <summary>

@@ -7,7 +7,6 @@
 using System;
 using static GObject.Internal.ObjectExtension;
 using static GLib.Internal.StringHelper;
-using d = global::System;
 
 namespace Gst 
 {
@@ -31,8 +30,8 @@ namespace Gst
 
 		public static SharedTaskPool NewWithProperties(GObject.ConstructArgument[] constructArguments)
 		{
-		    var instance = GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments);
-		    return CreateInstance(instance);
+		    var ptr = GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments);
+		    return CreateInstance(ptr);
 		}
 
 		public static SharedTaskPool NewFromPointer(nint ptr, bool ownsHandle)
@@ -44,8 +43,8 @@ namespace Gst
 		[Version("1.20")]
 		public static Gst.SharedTaskPool New()
 		{
-		    var instance = Gst.Internal.SharedTaskPool.New();
-		    return CreateInstance(instance);
+		    var ptr = Gst.Internal.SharedTaskPool.New();
+		    return CreateInstance(ptr);
 		}
 
 		/// <summary>

@@ -7,7 +7,6 @@ using System;
 using System.Runtime.InteropServices;
 using static GObject.Internal.ObjectExtension;
 using static GLib.Internal.StringHelper;
-using d = global::System;
 
 namespace Gst 
 {

@@ -8,7 +8,6 @@
 using System;
 using static GObject.Internal.ObjectExtension;
 using static GLib.Internal.StringHelper;
-using d = global::System;
 
 namespace Gst 
 {
@@ -32,8 +31,8 @@ namespace Gst
 
 		public static Stream NewWithProperties(GObject.ConstructArgument[] constructArguments)
 		{
-		    var instance = GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments);
-		    return CreateInstance(instance);
+		    var ptr = GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments);
+		    return CreateInstance(ptr);
 		}
 
 		public static Stream NewFromPointer(nint ptr, bool ownsHandle)
@@ -49,8 +48,8 @@ namespace Gst
 		    // New returns. With a null id, GStreamer generates one itself.
 		    using var streamIdOwnedHandle = GLib.Internal.NullableUtf8StringOwnedHandle.Create(streamId);
 		    // Null caps become a null handle, which gives a stream without caps.
-		    var instance = Gst.Internal.Stream.New(streamIdOwnedHandle, caps?.Handle ?? Gst.Internal.CapsUnownedHandle.NullHandle, type, flags);
-		    return CreateInstance(instance);
+		    var ptr = Gst.Internal.Stream.New(streamIdOwnedHandle, caps?.Handle ?? Gst.Internal.CapsUnownedHandle.NullHandle, type, flags);
+		    return CreateInstance(ptr);
 		}
 
 		/// <summary>

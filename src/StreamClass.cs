@@ -5,7 +5,6 @@
 using System;
 using static GObject.Internal.ObjectExtension;
 using static GLib.Internal.StringHelper;
-using d = global::System;
 
 namespace Gst 
 {

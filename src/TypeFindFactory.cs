@@ -39,9 +39,9 @@ namespace Gst {
 				Handle = handle, 
 				Setup = (obj) => {
 					GObject.Internal.InstanceCache.AddToggleRef(obj);
-					var handle = obj.Handle.DangerousGetHandle();
-					GObject.Internal.Object.RefSink(handle);
-					GObject.Internal.Object.Unref(handle);
+					var ptr = obj.Handle.DangerousGetHandle();
+					GObject.Internal.Object.RefSink(ptr);
+					GObject.Internal.Object.Unref(ptr);
 				}
 			};
 		}

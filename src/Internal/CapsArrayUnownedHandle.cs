@@ -42,11 +42,11 @@ namespace Gst.Internal
 			// The length argument is used, not the stored length field.
 			var __result = new Gst.Caps[length];
 			var ptr = handle;
-			for (int count = 0; count < length; count++) {
+			for (int i = 0; i < length; i++) {
 				// Each element gets an owned copy, so the result does not depend on the native
 				// array.
 				var ownedHandle = new CapsUnownedHandle (ptr).OwnedCopy();
-				__result [count] = new Gst.Caps(ownedHandle);
+				__result [i] = new Gst.Caps(ownedHandle);
 				// Steps by the record size; for example element 2 starts at handle plus twice
 				// Marshal.SizeOf of CapsData.
 				ptr += Marshal.SizeOf<CapsData> ();

@@ -42,9 +42,9 @@ namespace Gst.Internal
 			// Sized by the argument; the stored length field is not consulted.
 			var __result = new Gst.ChildProxyInterface[length];
 			var ptr = handle;
-			for (int count = 0; count < length; count++) {
+			for (int i = 0; i < length; i++) {
 				var ownedHandle = new ChildProxyInterfaceUnownedHandle (ptr).Copy();
-				__result [count] = new Gst.ChildProxyInterface(ownedHandle);
+				__result [i] = new Gst.ChildProxyInterface(ownedHandle);
 				// Advances by one record; for example element 3 is at handle plus three record
 				// sizes.
 				ptr += Marshal.SizeOf<ChildProxyInterfaceData> ();

@@ -37,10 +37,10 @@ namespace Gst.Internal
 
 		public ChildProxyInterfaceUnownedHandle UnownedCopy ()
 		{
-			var type = Marshal.SizeOf<ChildProxyInterfaceData> ();
+			var size = Marshal.SizeOf<ChildProxyInterfaceData> ();
 			// The duplicate is wrapped in an unowned handle, so this copy is never freed by the
 			// handle.
-			return new ChildProxyInterfaceUnownedHandle (GLib.Functions.Memdup2 (handle, (UIntPtr)type));
+			return new ChildProxyInterfaceUnownedHandle (GLib.Functions.Memdup2 (handle, (UIntPtr)size));
 		}
 
 		protected override bool ReleaseHandle ()

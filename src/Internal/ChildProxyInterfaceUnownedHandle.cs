@@ -28,10 +28,10 @@ namespace Gst.Internal
 
 		public ChildProxyInterfaceOwnedHandle Copy ()
 		{
-			var type = Marshal.SizeOf<ChildProxyInterfaceData> ();
+			var size = Marshal.SizeOf<ChildProxyInterfaceData> ();
 			// Memdup2 copies the bytes of the record into new GLib memory that the owned handle
 			// frees.
-			return new ChildProxyInterfaceOwnedHandle (GLib.Functions.Memdup2 (handle, (UIntPtr)type));
+			return new ChildProxyInterfaceOwnedHandle (GLib.Functions.Memdup2 (handle, (UIntPtr)size));
 		}
 
 		protected override bool ReleaseHandle ()

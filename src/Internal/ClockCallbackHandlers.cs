@@ -30,8 +30,8 @@ namespace Gst.Internal {
 
 			NativeCallback = (IntPtr clock, Gst.ClockTime time, IntPtr id, IntPtr userData) => {
 				try {
-					Gst.Clock clockOwnedHandle = (Gst.Clock) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Clock> (clock, false);
-					var __result = managedCallback (clockOwnedHandle, time, (Gst.ClockID)id);
+					Gst.Clock clock_wrapper = (Gst.Clock) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Clock> (clock, false);
+					var __result = managedCallback (clock_wrapper, time, (Gst.ClockID)id);
 					// The handle is released only after a successful return, so one invocation is
 					// expected per handler.
 					gch.Free ();
@@ -58,8 +58,8 @@ namespace Gst.Internal {
 
 			NativeCallback = (IntPtr clock, Gst.ClockTime time, IntPtr id, IntPtr userData) => {
 				try {
-					Gst.Clock clockOwnedHandle = (Gst.Clock) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Clock> (clock, false);
-					return managedCallback (clockOwnedHandle, time, (Gst.ClockID)id);
+					Gst.Clock clock_wrapper = (Gst.Clock) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Clock> (clock, false);
+					return managedCallback (clock_wrapper, time, (Gst.ClockID)id);
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise (e);
 					throw;
@@ -80,8 +80,8 @@ namespace Gst.Internal {
 
 			NativeCallback = (IntPtr clock, Gst.ClockTime time, IntPtr id, IntPtr userData) => {
 				try {
-					Gst.Clock clockOwnedHandle = (Gst.Clock) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Clock> (clock, false);
-					return managedCallback (clockOwnedHandle, time, (Gst.ClockID)id);
+					Gst.Clock clock_wrapper = (Gst.Clock) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Clock> (clock, false);
+					return managedCallback (clock_wrapper, time, (Gst.ClockID)id);
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise (e);
 					throw;
@@ -112,8 +112,8 @@ namespace Gst.Internal {
 
 			NativeCallback = (IntPtr clock, Gst.ClockTime time, IntPtr id, IntPtr userData) => {
 				try {
-					Gst.Clock clockOwnedHandle = (Gst.Clock) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Clock> (clock, false);
-					return managedCallback (clockOwnedHandle, time, (Gst.ClockID)id);
+					Gst.Clock clock_wrapper = (Gst.Clock) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Clock> (clock, false);
+					return managedCallback (clock_wrapper, time, (Gst.ClockID)id);
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise (e);
 					throw;

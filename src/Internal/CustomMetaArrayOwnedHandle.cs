@@ -26,8 +26,8 @@ namespace Gst.Internal {
 			for (int i = 0; i < data.Length; i++) {
 				// The source handle stays in use while its bytes are copied; the array gets its
 				// own bytes and does not share them with the element.
-				CustomMetaData* copyForm = (CustomMetaData*) data[i].Handle.DangerousGetHandle();
-				System.Buffer.MemoryCopy(copyForm, currentLocation, size, size);
+				CustomMetaData* source = (CustomMetaData*) data[i].Handle.DangerousGetHandle();
+				System.Buffer.MemoryCopy(source, currentLocation, size, size);
 				currentLocation++;
 			}
 			return new CustomMetaArrayOwnedHandle((IntPtr) ptr);

@@ -32,13 +32,13 @@ namespace Gst.Internal {
 			Gst.CustomMeta[] ret = new Gst.CustomMeta[length];
 			// Walks the native array one struct at a time. For a 16-byte struct, element 2 starts
 			// at handle plus 32 bytes.
-			var del = handle;
+			var current = handle;
 			for (int i = 0; i < length; i++) {
 				// Each element is copied into its own owned block so the managed objects stay
 				// valid after the native array is freed.
-				CustomMetaOwnedHandle managed = new CustomMetaUnownedHandle(del).Copy();
-				ret[i] = new Gst.CustomMeta(managed);
-				del += Marshal.SizeOf<CustomMetaData>();
+				CustomMetaOwnedHandle ownedHandle = new CustomMetaUnownedHandle(current).Copy();
+				ret[i] = new Gst.CustomMeta(ownedHandle);
+				current += Marshal.SizeOf<CustomMetaData>();
 			}
 			return ret;
 		}

@@ -24,9 +24,9 @@ namespace Gst.Internal {
 		/// leftover heap bytes.
 		/// </summary>
 		public static new CustomMetaOwnedHandle Create() {
-			IntPtr raw_ret = GLib.Functions.Malloc((nuint) Marshal.SizeOf<CustomMetaData>());
-			Marshal.StructureToPtr(new CustomMetaData(), raw_ret, false);
-			return new CustomMetaOwnedHandle(raw_ret);
+			IntPtr ptr = GLib.Functions.Malloc((nuint) Marshal.SizeOf<CustomMetaData>());
+			Marshal.StructureToPtr(new CustomMetaData(), ptr, false);
+			return new CustomMetaOwnedHandle(ptr);
 		}
 	
 		/// <summary>

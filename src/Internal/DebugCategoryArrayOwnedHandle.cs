@@ -24,8 +24,8 @@ namespace Gst.Internal {
 			for (int i = 0; i < data.Length; i++) {
 				// Reads each element's raw pointer; the element must not be disposed while its
 				// bytes are copied.
-				DebugCategoryData* copyForm = (DebugCategoryData*) data[i].Handle.DangerousGetHandle();
-				System.Buffer.MemoryCopy(copyForm, currentLocation, size, size);
+				DebugCategoryData* source = (DebugCategoryData*) data[i].Handle.DangerousGetHandle();
+				System.Buffer.MemoryCopy(source, currentLocation, size, size);
 				currentLocation++;
 			}
 			return new DebugCategoryArrayOwnedHandle((IntPtr) ptr);

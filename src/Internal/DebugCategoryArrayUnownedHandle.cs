@@ -33,13 +33,13 @@ namespace Gst.Internal {
 			Gst.DebugCategory[] ret = new Gst.DebugCategory[length];
 			// The pointer moves by one struct size per element; for example element 3 of 24-byte
 			// structs is at handle plus 72 bytes.
-			var del = handle;
+			var current = handle;
 			for (int i = 0; i < length; i++) {
 				// Each element gets its own copy, so the result does not depend on the lifetime of
 				// the native array.
-				DebugCategoryOwnedHandle managed = new DebugCategoryUnownedHandle(del).Copy();
-				ret[i] = new Gst.DebugCategory(managed);
-				del += Marshal.SizeOf<DebugCategoryData>();
+				DebugCategoryOwnedHandle ownedHandle = new DebugCategoryUnownedHandle(current).Copy();
+				ret[i] = new Gst.DebugCategory(ownedHandle);
+				current += Marshal.SizeOf<DebugCategoryData>();
 			}
 			return ret;
 		}

@@ -23,9 +23,9 @@ namespace Gst.Internal {
 		/// Starts from a zeroed default struct, so every pointer field begins as null.
 		/// </summary>
 		public static new DebugCategoryOwnedHandle Create() {
-			IntPtr raw_ret = GLib.Functions.Malloc((nuint) Marshal.SizeOf<DebugCategoryData>());
-			Marshal.StructureToPtr(new DebugCategoryData(), raw_ret, false);
-			return new DebugCategoryOwnedHandle(raw_ret);
+			IntPtr ptr = GLib.Functions.Malloc((nuint) Marshal.SizeOf<DebugCategoryData>());
+			Marshal.StructureToPtr(new DebugCategoryData(), ptr, false);
+			return new DebugCategoryOwnedHandle(ptr);
 		}
 	
 		/// <summary>

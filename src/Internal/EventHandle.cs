@@ -113,11 +113,11 @@ namespace Gst.Internal {
                 return null;
 
             Gst.Event[] ret = new Gst.Event[length];
-            var creationPtr = handle;
+            var current = handle;
             for (int i = 0; i < length; i++) {
-                var handle = new Gst.Internal.EventUnownedHandle(creationPtr).OwnedCopy();
-                ret[i] = new Gst.Event(handle);
-                creationPtr += Marshal.SizeOf<EventData>();
+                var ownedHandle = new Gst.Internal.EventUnownedHandle(current).OwnedCopy();
+                ret[i] = new Gst.Event(ownedHandle);
+                current += Marshal.SizeOf<EventData>();
             }
             return ret;
         }

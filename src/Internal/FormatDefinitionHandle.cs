@@ -105,11 +105,11 @@ namespace Gst.Internal {
                 return null;
 
             Gst.FormatDefinition[] ret = new Gst.FormatDefinition[length];
-            var creationPtr = handle;
+            var current = handle;
             for (int i = 0; i < length; i++) {
-                var handle = new Gst.Internal.FormatDefinitionUnownedHandle(creationPtr).Copy();
-                ret[i] = new Gst.FormatDefinition(handle);
-                creationPtr += Marshal.SizeOf<FormatDefinitionData>();
+                var ownedHandle = new Gst.Internal.FormatDefinitionUnownedHandle(current).Copy();
+                ret[i] = new Gst.FormatDefinition(ownedHandle);
+                current += Marshal.SizeOf<FormatDefinitionData>();
             }
             return ret;
         }

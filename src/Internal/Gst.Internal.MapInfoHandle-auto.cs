@@ -39,10 +39,10 @@ using System.Runtime.InteropServices;
 			if (IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
 			// Read-modify-write: the other fields are written back with the values just read, so a
 			// concurrent native change to them would be overwritten.
-			var ptr = Marshal.PtrToStructure<MapInfoData>(this.handle);
-			ptr.Memory = value;
+			var data = Marshal.PtrToStructure<MapInfoData>(this.handle);
+			data.Memory = value;
 			// false means the old contents are not destroyed before the new struct is copied in.
-			Marshal.StructureToPtr<MapInfoData>(ptr, this.handle, false);
+			Marshal.StructureToPtr<MapInfoData>(data, this.handle, false);
 		}
 	
 		public MapFlags GetFlags()
@@ -54,9 +54,9 @@ using System.Runtime.InteropServices;
 		public void SetFlags(MapFlags value)
 		{
 			if (IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
-			var ptr = Marshal.PtrToStructure<MapInfoData>(this.handle);
-			ptr.Flags = value;
-			Marshal.StructureToPtr<MapInfoData>(ptr, this.handle, false);
+			var data = Marshal.PtrToStructure<MapInfoData>(this.handle);
+			data.Flags = value;
+			Marshal.StructureToPtr<MapInfoData>(data, this.handle, false);
 		}
 	
 		public nint GetData()
@@ -68,9 +68,9 @@ using System.Runtime.InteropServices;
 		public void SetData(nint value)
 		{
 			if (IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
-			var ptr = Marshal.PtrToStructure<MapInfoData>(this.handle);
-			ptr.Data = value;
-			Marshal.StructureToPtr<MapInfoData>(ptr, this.handle, false);
+			var data = Marshal.PtrToStructure<MapInfoData>(this.handle);
+			data.Data = value;
+			Marshal.StructureToPtr<MapInfoData>(data, this.handle, false);
 		}
 	
 		public nuint GetSize()
@@ -82,9 +82,9 @@ using System.Runtime.InteropServices;
 		public void SetSize(nuint value)
 		{
 			if (IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
-			var ptr = Marshal.PtrToStructure<MapInfoData>(this.handle);
-			ptr.Size = value;
-			Marshal.StructureToPtr<MapInfoData>(ptr, this.handle, false);
+			var data = Marshal.PtrToStructure<MapInfoData>(this.handle);
+			data.Size = value;
+			Marshal.StructureToPtr<MapInfoData>(data, this.handle, false);
 		}
 	
 		public nuint GetMaxsize()
@@ -96,9 +96,9 @@ using System.Runtime.InteropServices;
 		public void SetMaxsize(nuint value)
 		{
 			if (IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
-			var ptr = Marshal.PtrToStructure<MapInfoData>(this.handle);
-			ptr.Maxsize = value;
-			Marshal.StructureToPtr<MapInfoData>(ptr, this.handle, false);
+			var data = Marshal.PtrToStructure<MapInfoData>(this.handle);
+			data.Maxsize = value;
+			Marshal.StructureToPtr<MapInfoData>(data, this.handle, false);
 		}
 	
 		public MapInfoData.UserDataInlineArray GetUserData()
@@ -110,9 +110,9 @@ using System.Runtime.InteropServices;
 		public void SetUserData(MapInfoData.UserDataInlineArray value)
 		{
 			if (IsClosed || IsInvalid) throw new InvalidOperationException("Handle is closed or invalid");
-			var ptr = Marshal.PtrToStructure<MapInfoData>(this.handle);
-			ptr.UserData = value;
-			Marshal.StructureToPtr<MapInfoData>(ptr, this.handle, false);
+			var data = Marshal.PtrToStructure<MapInfoData>(this.handle);
+			data.UserData = value;
+			Marshal.StructureToPtr<MapInfoData>(data, this.handle, false);
 		}
 	
 		public bool Equals(MapInfoHandle other)

@@ -128,7 +128,7 @@ public abstract class BufferPoolClassHandle : SafeHandle
 		if (ReferenceEquals(this, obj)) return true;
 		// Null and objects of other types fail the pattern test and give false; the typed overload
 		// does the address comparison.
-		return obj is BufferPoolClassHandle handle && Equals(handle);
+		return obj is BufferPoolClassHandle other && Equals(other);
 	}
 
 	public override int GetHashCode()
@@ -193,7 +193,7 @@ public abstract class BusClassHandle : SafeHandle
 	public override bool Equals(object? obj)
 	{
 		if (ReferenceEquals(this, obj)) return true;
-		return obj is BusClassHandle handle && Equals(handle);
+		return obj is BusClassHandle other && Equals(other);
 	}
 
 	public override int GetHashCode()

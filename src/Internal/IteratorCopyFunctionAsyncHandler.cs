@@ -21,9 +21,9 @@ namespace Gst.Internal {
 			gch = GCHandle.Alloc (this);
 			NativeCallback = (it, copy) => {
 				try {
-					Gst.Iterator itual = new Gst.Iterator (Gst.Internal.IteratorOwnedHandle.FromUnowned (it));
-					Gst.Iterator copyual = new Gst.Iterator (Gst.Internal.IteratorOwnedHandle.FromUnowned (copy));
-					managedCallback (itual, copyual);
+					Gst.Iterator it_wrapper = new Gst.Iterator (Gst.Internal.IteratorOwnedHandle.FromUnowned (it));
+					Gst.Iterator copy_wrapper = new Gst.Iterator (Gst.Internal.IteratorOwnedHandle.FromUnowned (copy));
+					managedCallback (it_wrapper, copy_wrapper);
 					// The pin is released after the managed callback returns, so the adapter
 					// serves one invocation.
 					gch.Free ();

@@ -33,9 +33,9 @@ namespace Gst.Internal {
 			gch = GCHandle.Alloc (this);
 			NativeCallback = (it, copy) => {
 				try {
-					Gst.Iterator itual = new Gst.Iterator (Gst.Internal.IteratorOwnedHandle.FromUnowned (it));
-					Gst.Iterator copyual = new Gst.Iterator (Gst.Internal.IteratorOwnedHandle.FromUnowned (copy));
-					managedCallback (itual, copyual);
+					Gst.Iterator it_wrapper = new Gst.Iterator (Gst.Internal.IteratorOwnedHandle.FromUnowned (it));
+					Gst.Iterator copy_wrapper = new Gst.Iterator (Gst.Internal.IteratorOwnedHandle.FromUnowned (copy));
+					managedCallback (it_wrapper, copy_wrapper);
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise (e);
 					throw;

@@ -131,8 +131,8 @@ namespace Gst.Internal {
 			var result = new Gst.MiniObject[length];
 			var ptr = handle;
 			for (int i = 0; i < length; i++) {
-				var copye0 = new Internal.MiniObjectUnownedHandle (ptr).OwnedCopy ();
-				result[i] = new Gst.MiniObject (copye0);
+				var owned = new Internal.MiniObjectUnownedHandle (ptr).OwnedCopy ();
+				result[i] = new Gst.MiniObject (owned);
 				ptr += Marshal.SizeOf<MiniObjectData>();
 			}
 			return result;

@@ -102,8 +102,8 @@ namespace Gst.Internal {
 			var result = new Gst.ObjectClass[length];
 			var ptr = handle;
 			for (int i = 0; i < length; i++) {
-				var copye0 = new Internal.ObjectClassUnownedHandle (ptr).Copy ();
-				result[i] = new Gst.ObjectClass (copye0);
+				var owned = new Internal.ObjectClassUnownedHandle (ptr).Copy ();
+				result[i] = new Gst.ObjectClass (owned);
 				ptr += Marshal.SizeOf<ObjectClassData>();
 			}
 			return result;

@@ -133,12 +133,12 @@ namespace Gst.Internal {
 
 		public unsafe static PadClassArrayOwnedHandle Create(Gst.PadClass[] data)
 		{
-			int totalSize = Marshal.SizeOf<PadClassData>();
-			void* memory = (void*)GLib.Functions.MallocN ((UIntPtr)data.Length, (UIntPtr)totalSize);
+			int elementSize = Marshal.SizeOf<PadClassData>();
+			void* memory = (void*)GLib.Functions.MallocN ((UIntPtr)data.Length, (UIntPtr)elementSize);
 			PadClassData* current = (PadClassData*)memory;
 			for (var i = 0; i < data.Length; i++) {
 				var internalData = (PadClassData*)data[i].Handle.DangerousGetHandle();
-				System.Buffer.MemoryCopy(internalData, current, totalSize, totalSize);
+				System.Buffer.MemoryCopy(internalData, current, elementSize, elementSize);
 				current++;
 			}
 			return new PadClassArrayOwnedHandle ((IntPtr)memory);

@@ -12,12 +12,12 @@ namespace Gst.Internal {
 		{
 			managedCallback = managed;
 			gch = GCHandle.Alloc (this);
-			NativeCallback = (IntPtr pad, IntPtr parent, IntPtr event_) => {
+			NativeCallback = (IntPtr pad, IntPtr parent, IntPtr @event) => {
 				try {
 					Gst.Pad pad_wrapper = (Gst.Pad) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
 					Gst.Object parent_wrapper = (Gst.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
-					Gst.Event event__wrapper = new Gst.Event (new EventOwnedHandle (event_));
-					var __result = managedCallback (pad_wrapper, parent_wrapper, event__wrapper);
+					Gst.Event event_wrapper = new Gst.Event (new EventOwnedHandle (@event));
+					var __result = managedCallback (pad_wrapper, parent_wrapper, event_wrapper);
 					gch.Free();
 					return __result;
 				} catch (Exception e) {
@@ -35,12 +35,12 @@ namespace Gst.Internal {
 		public PadEventFullFunctionCallHandler (Gst.PadEventFullFunction managed)
 		{
 			managedCallback = managed;
-			NativeCallback = (IntPtr pad, IntPtr parent, IntPtr event_) => {
+			NativeCallback = (IntPtr pad, IntPtr parent, IntPtr @event) => {
 				try {
 					Gst.Pad pad_wrapper = (Gst.Pad) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
 					Gst.Object parent_wrapper = (Gst.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
-					Gst.Event event__wrapper = new Gst.Event (new EventOwnedHandle (event_));
-					return managedCallback (pad_wrapper, parent_wrapper, event__wrapper);
+					Gst.Event event_wrapper = new Gst.Event (new EventOwnedHandle (@event));
+					return managedCallback (pad_wrapper, parent_wrapper, event_wrapper);
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise(e);
 					throw; // keep compiler happy
@@ -58,12 +58,12 @@ namespace Gst.Internal {
 		{
 			managedCallback = managed;
 			gch = GCHandle.Alloc (this);
-			NativeCallback = (IntPtr pad, IntPtr parent, IntPtr event_) => {
+			NativeCallback = (IntPtr pad, IntPtr parent, IntPtr @event) => {
 				try {
 					Gst.Pad pad_wrapper = (Gst.Pad) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
 					Gst.Object parent_wrapper = (Gst.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
-					Gst.Event event__wrapper = new Gst.Event (new EventOwnedHandle (event_));
-					return managedCallback (pad_wrapper, parent_wrapper, event__wrapper);
+					Gst.Event event_wrapper = new Gst.Event (new EventOwnedHandle (@event));
+					return managedCallback (pad_wrapper, parent_wrapper, event_wrapper);
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise(e);
 					throw; // keep compiler happy
@@ -88,12 +88,12 @@ namespace Gst.Internal {
 				return;
 			}
 			gch = GCHandle.Alloc (this);
-			NativeCallback = (IntPtr pad, IntPtr parent, IntPtr event_) => {
+			NativeCallback = (IntPtr pad, IntPtr parent, IntPtr @event) => {
 				try {
 					Gst.Pad pad_wrapper = (Gst.Pad) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
 					Gst.Object parent_wrapper = (Gst.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
-					Gst.Event event__wrapper = new Gst.Event (new EventOwnedHandle (event_));
-					return managedCallback (pad_wrapper, parent_wrapper, event__wrapper);
+					Gst.Event event_wrapper = new Gst.Event (new EventOwnedHandle (@event));
+					return managedCallback (pad_wrapper, parent_wrapper, event_wrapper);
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise(e);
 					throw; // keep compiler happy

@@ -57,8 +57,8 @@ public abstract class QueryHandle : SafeHandle, IEquatable<QueryHandle>
 		}
 		// Every accessor reads the whole struct, so a write to a single field costs a full read
 		// and a full write back.
-		var __result = Marshal.PtrToStructure<QueryData>(handle);
-		return __result.MiniObject;
+		var data = Marshal.PtrToStructure<QueryData>(handle);
+		return data.MiniObject;
 	}
 
 	public void SetMiniObject(MiniObjectData value)
@@ -67,11 +67,11 @@ public abstract class QueryHandle : SafeHandle, IEquatable<QueryHandle>
 		{
 			throw new InvalidOperationException("Handle is closed or invalid");
 		}
-		var __result = Marshal.PtrToStructure<QueryData>(handle);
-		__result.MiniObject = value;
+		var data = Marshal.PtrToStructure<QueryData>(handle);
+		data.MiniObject = value;
 		// Passing false skips freeing the old contents at the address. The struct is written back
 		// over itself, so freeing them would drop data still in use.
-		Marshal.StructureToPtr(__result, handle, false);
+		Marshal.StructureToPtr(data, handle, false);
 	}
 	public QueryType GetType()
 	{
@@ -79,8 +79,8 @@ public abstract class QueryHandle : SafeHandle, IEquatable<QueryHandle>
 		{
 			throw new InvalidOperationException("Handle is closed or invalid");
 		}
-		var __result = Marshal.PtrToStructure<QueryData>(handle);
-		return __result.Type;
+		var data = Marshal.PtrToStructure<QueryData>(handle);
+		return data.Type;
 	}
 
 	public void SetType(QueryType value)
@@ -89,9 +89,9 @@ public abstract class QueryHandle : SafeHandle, IEquatable<QueryHandle>
 		{
 			throw new InvalidOperationException("Handle is closed or invalid");
 		}
-		var __result = Marshal.PtrToStructure<QueryData>(handle);
-		__result.Type = value;
-		Marshal.StructureToPtr(__result, handle, false);
+		var data = Marshal.PtrToStructure<QueryData>(handle);
+		data.Type = value;
+		Marshal.StructureToPtr(data, handle, false);
 	}
 
 	public bool Equals(QueryHandle other)

@@ -29,8 +29,8 @@ public abstract class ReferenceTimestampMetaHandle : SafeHandle
 		{
 			throw new InvalidOperationException("Handle is closed or invalid");
 		}
-		var __result = Marshal.PtrToStructure<ReferenceTimestampMetaData>(handle);
-		return __result.Parent;
+		var data = Marshal.PtrToStructure<ReferenceTimestampMetaData>(handle);
+		return data.Parent;
 	}
 
 	public void SetParent(MetaData value)
@@ -41,9 +41,9 @@ public abstract class ReferenceTimestampMetaHandle : SafeHandle
 		}
 		// The parent field is embedded in the struct, so setting it replaces its bytes in place
 		// through a full struct round trip.
-		var __result = Marshal.PtrToStructure<ReferenceTimestampMetaData>(handle);
-		__result.Parent = value;
-		Marshal.StructureToPtr(__result, handle, false);
+		var data = Marshal.PtrToStructure<ReferenceTimestampMetaData>(handle);
+		data.Parent = value;
+		Marshal.StructureToPtr(data, handle, false);
 	}
 	public nint GetReference()
 	{
@@ -51,10 +51,10 @@ public abstract class ReferenceTimestampMetaHandle : SafeHandle
 		{
 			throw new InvalidOperationException("Handle is closed or invalid");
 		}
-		var __result = Marshal.PtrToStructure<ReferenceTimestampMetaData>(handle);
+		var data = Marshal.PtrToStructure<ReferenceTimestampMetaData>(handle);
 		// The reference is returned as a raw address. The wrapper neither adds nor releases a
 		// reference to what it points at.
-		return (nint) __result.Reference;
+		return (nint) data.Reference;
 	}
 
 	public void SetReference(nint value)
@@ -63,11 +63,11 @@ public abstract class ReferenceTimestampMetaHandle : SafeHandle
 		{
 			throw new InvalidOperationException("Handle is closed or invalid");
 		}
-		var __result = Marshal.PtrToStructure<ReferenceTimestampMetaData>(handle);
-		__result.Reference = value;
+		var data = Marshal.PtrToStructure<ReferenceTimestampMetaData>(handle);
+		data.Reference = value;
 		// Only the pointer value is stored. Ownership of the old target and the new one stays with
 		// the caller.
-		Marshal.StructureToPtr(__result, handle, false);
+		Marshal.StructureToPtr(data, handle, false);
 	}
 	public ulong GetTimestamp()
 	{
@@ -75,10 +75,10 @@ public abstract class ReferenceTimestampMetaHandle : SafeHandle
 		{
 			throw new InvalidOperationException("Handle is closed or invalid");
 		}
-		var __result = Marshal.PtrToStructure<ReferenceTimestampMetaData>(handle);
+		var data = Marshal.PtrToStructure<ReferenceTimestampMetaData>(handle);
 		// Timestamp and duration are passed through as unsigned 64-bit values with no range check
 		// or conversion.
-		return __result.Timestamp;
+		return data.Timestamp;
 	}
 
 	public void SetTimestamp(ulong value)
@@ -87,9 +87,9 @@ public abstract class ReferenceTimestampMetaHandle : SafeHandle
 		{
 			throw new InvalidOperationException("Handle is closed or invalid");
 		}
-		var __result = Marshal.PtrToStructure<ReferenceTimestampMetaData>(handle);
-		__result.Timestamp = value;
-		Marshal.StructureToPtr(__result, handle, false);
+		var data = Marshal.PtrToStructure<ReferenceTimestampMetaData>(handle);
+		data.Timestamp = value;
+		Marshal.StructureToPtr(data, handle, false);
 	}
 	public ulong GetDuration()
 	{
@@ -97,8 +97,8 @@ public abstract class ReferenceTimestampMetaHandle : SafeHandle
 		{
 			throw new InvalidOperationException("Handle is closed or invalid");
 		}
-		var __result = Marshal.PtrToStructure<ReferenceTimestampMetaData>(handle);
-		return __result.Duration;
+		var data = Marshal.PtrToStructure<ReferenceTimestampMetaData>(handle);
+		return data.Duration;
 	}
 
 	public void SetDuration(ulong value)
@@ -107,9 +107,9 @@ public abstract class ReferenceTimestampMetaHandle : SafeHandle
 		{
 			throw new InvalidOperationException("Handle is closed or invalid");
 		}
-		var __result = Marshal.PtrToStructure<ReferenceTimestampMetaData>(handle);
-		__result.Duration = value;
-		Marshal.StructureToPtr(__result, handle, false);
+		var data = Marshal.PtrToStructure<ReferenceTimestampMetaData>(handle);
+		data.Duration = value;
+		Marshal.StructureToPtr(data, handle, false);
 	}
 
 	public bool Equals(ReferenceTimestampMetaHandle other)
