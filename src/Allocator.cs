@@ -25,7 +25,7 @@ public class Allocator : Gst.Object, GObject.GTypeProvider, GObject.InstanceFact
 
 	public static new Allocator NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 
-	public static new Allocator NewFromPointer(nint ptr, bool ownsHandle) => (Allocator)GObject.Internal.InstanceWrapper.WrapHandle<Allocator>(ptr, ownsHandle);
+	public static new Allocator NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<Allocator>(ptr, ownsHandle);
 
 	/// <summary>
 	/// The toggle ref is registered first, then the new reference is sunk and released. This leaves

@@ -25,7 +25,7 @@ public class Bin : Gst.Element, GObject.GTypeProvider, GObject.InstanceFactory
 
 	public static new Bin NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 
-	public static new Bin NewFromPointer(nint ptr, bool ownsHandle) => (Bin)GObject.Internal.InstanceWrapper.WrapHandle<Bin>(ptr, ownsHandle);
+	public static new Bin NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<Bin>(ptr, ownsHandle);
 
 	/// <summary>
 	/// The toggle ref is registered first, then the new reference is sunk and released. This leaves

@@ -25,7 +25,7 @@ public class BufferPool : Gst.Object, GObject.GTypeProvider, GObject.InstanceFac
 
 	public static new BufferPool NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 
-	public static new BufferPool NewFromPointer(nint ptr, bool ownsHandle) => (BufferPool)GObject.Internal.InstanceWrapper.WrapHandle<BufferPool>(ptr, ownsHandle);
+	public static new BufferPool NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<BufferPool>(ptr, ownsHandle);
 
 	/// <summary>
 	/// The toggle ref is registered first, then the new reference is sunk and released. This leaves

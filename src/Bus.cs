@@ -25,7 +25,7 @@ public class Bus : Gst.Object, GObject.GTypeProvider, GObject.InstanceFactory
 
 	public static new Bus NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 
-	public static new Bus NewFromPointer(nint ptr, bool ownsHandle) => (Bus)GObject.Internal.InstanceWrapper.WrapHandle<Bus>(ptr, ownsHandle);
+	public static new Bus NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<Bus>(ptr, ownsHandle);
 
 	/// <summary>
 	/// The toggle ref is registered first, then the new reference is sunk and released. This leaves

@@ -24,7 +24,7 @@ public class Clock : Gst.Object, GObject.GTypeProvider, GObject.InstanceFactory
 
 	public static new Clock NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 
-	public static new Clock NewFromPointer(nint ptr, bool ownsHandle) => (Clock)GObject.Internal.InstanceWrapper.WrapHandle<Clock>(ptr, ownsHandle);
+	public static new Clock NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<Clock>(ptr, ownsHandle);
 
 	/// <summary>
 	/// The toggle ref is registered first, then the new reference is sunk and released. This leaves

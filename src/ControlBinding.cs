@@ -48,9 +48,7 @@ public class ControlBinding : Gst.Object, GObject.GTypeProvider, GObject.Instanc
 
     public static ControlBinding NewFromPointer (IntPtr ptr, bool ownsHandle)
     {
-        // The explicit cast throws InvalidCastException if WrapHandle returns something that is
-        // not a ControlBinding.
-        return (ControlBinding) GObject.Internal.InstanceWrapper.WrapHandle<ControlBinding>(ptr, ownsHandle);
+        return GObject.Internal.InstanceWrapper.WrapHandle<ControlBinding>(ptr, ownsHandle);
     }
 
     private static ControlBinding CreateInstance (IntPtr ptr)

@@ -38,7 +38,7 @@ public class ControlSource : Object, GObject.GTypeProvider, GObject.InstanceFact
     {
         // Goes through the shared wrapper so an instance already known for this pointer is reused
         // rather than wrapped twice.
-        return (ControlSource)GObject.Internal.InstanceWrapper.WrapHandle<ControlSource>(ptr, ownsHandle);
+        return GObject.Internal.InstanceWrapper.WrapHandle<ControlSource>(ptr, ownsHandle);
     }
     
     private static ControlSource CreateInstance(nint ptr)

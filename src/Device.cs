@@ -36,7 +36,7 @@ public class Device : Object, GObject.GTypeProvider, GObject.InstanceFactory
     
     public static new Device NewFromPointer(nint ptr, bool ownsHandle)
     {
-        return (Device)GObject.Internal.InstanceWrapper.WrapHandle<Device>(ptr, ownsHandle);
+        return GObject.Internal.InstanceWrapper.WrapHandle<Device>(ptr, ownsHandle);
     }
     
     private static Device CreateInstance(nint ptr)
@@ -106,7 +106,7 @@ public class Device : Object, GObject.GTypeProvider, GObject.InstanceFactory
 
             // The result is wrapped without taking ownership, and a null pointer becomes null
             // instead of an exception.
-            return (Gst.Element?) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Element>(__result, false);
+            return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Element>(__result, false);
         }
     }
 

@@ -32,7 +32,7 @@ public class DeviceMonitor : Object, GObject.GTypeProvider, GObject.InstanceFact
     
     public static new DeviceMonitor NewFromPointer(nint ptr, bool ownsHandle)
     {
-        return (DeviceMonitor)GObject.Internal.InstanceWrapper.WrapHandle<DeviceMonitor>(ptr, ownsHandle);
+        return GObject.Internal.InstanceWrapper.WrapHandle<DeviceMonitor>(ptr, ownsHandle);
     }
     
     /// <summary>Create a new DeviceMonitor</summary>
@@ -130,7 +130,7 @@ public class DeviceMonitor : Object, GObject.GTypeProvider, GObject.InstanceFact
 
         // Wrapped with ownership, since the native call hands back a reference that the caller
         // must release.
-        return (Gst.Bus) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Bus>(__result, true);
+        return GObject.Internal.InstanceWrapper.WrapHandle<Gst.Bus>(__result, true);
     }
 
     /// <summary>Gets a list of devices from all of the relevant monitors. This may actually probe the hardware if the DeviceMonitor is not currently started.</summary>

@@ -25,7 +25,7 @@ public class Element : Gst.Object, GObject.GTypeProvider, GObject.InstanceFactor
 
 	public static new Element NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 
-	public static new Element NewFromPointer(nint ptr, bool ownsHandle) => (Element)GObject.Internal.InstanceWrapper.WrapHandle<Element>(ptr, ownsHandle);
+	public static new Element NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<Element>(ptr, ownsHandle);
 
 	/// <summary>
 	/// The toggle ref is registered first, then the new reference is sunk and released. This leaves

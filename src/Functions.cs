@@ -619,7 +619,7 @@ namespace Gst {
 			using var native_binDescription = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(binDescription);
 			var rawRet = Gst.Internal.Functions.ParseBinFromDescription(native_binDescription, ghostUnlinkedPads, out var error);
 			if (!error.IsInvalid) throw new GLib.GException(error);
-			var ret = (Gst.Element) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Element>(rawRet, false);
+			var ret = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Element>(rawRet, false);
 			return ret;
 		}
 		
@@ -627,7 +627,7 @@ namespace Gst {
 			using var native_binDescription = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(binDescription);
 			var rawRet = Gst.Internal.Functions.ParseBinFromDescriptionFull(native_binDescription, ghostUnlinkedPads, context?.Handle ?? Gst.Internal.ParseContextUnownedHandle.NullHandle, flags, out var error);
 			if (!error.IsInvalid) throw new GLib.GException(error);
-			var ret = (Gst.Element) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Element>(rawRet, false);
+			var ret = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Element>(rawRet, false);
 			return ret;
 		}
 		
@@ -641,7 +641,7 @@ namespace Gst {
 			using var native_pipelineDescription = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(pipelineDescription);
 			var rawRet = Gst.Internal.Functions.ParseLaunch(native_pipelineDescription, out var error);
 			if (!error.IsInvalid) throw new GLib.GException(error);
-			var ret = (Gst.Element) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Element>(rawRet, false);
+			var ret = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Element>(rawRet, false);
 			return ret;
 		}
 		
@@ -649,7 +649,7 @@ namespace Gst {
 			using var native_pipelineDescription = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(pipelineDescription);
 			var rawRet = Gst.Internal.Functions.ParseLaunchFull(native_pipelineDescription, context?.Handle ?? Gst.Internal.ParseContextUnownedHandle.NullHandle, flags, out var error);
 			if (!error.IsInvalid) throw new GLib.GException(error);
-			var ret = (Gst.Element) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Element>(rawRet, false);
+			var ret = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Element>(rawRet, false);
 			return ret;
 		}
 		
@@ -657,7 +657,7 @@ namespace Gst {
 			var native_argv = GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle.Create(argv);
 			var rawRet = Gst.Internal.Functions.ParseLaunchv(native_argv, out var error);
 			if (!error.IsInvalid) throw new GLib.GException(error);
-			var ret = (Gst.Element) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Element>(rawRet, false);
+			var ret = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Element>(rawRet, false);
 			return ret;
 		}
 		
@@ -665,7 +665,7 @@ namespace Gst {
 			var native_argv = GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle.Create(argv);
 			var rawRet = Gst.Internal.Functions.ParseLaunchvFull(native_argv, context?.Handle ?? Gst.Internal.ParseContextUnownedHandle.NullHandle, flags, out var error);
 			if (!error.IsInvalid) throw new GLib.GException(error);
-			var ret = (Gst.Element) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Element>(rawRet, false);
+			var ret = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Element>(rawRet, false);
 			return ret;
 		}
 		

@@ -24,7 +24,7 @@ public class GhostPad : Gst.ProxyPad, GObject.GTypeProvider, GObject.InstanceFac
 
 	public static new GhostPad NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 
-	public static new GhostPad NewFromPointer(nint ptr, bool ownsHandle) => (GhostPad)GObject.Internal.InstanceWrapper.WrapHandle<GhostPad>(ptr, ownsHandle);
+	public static new GhostPad NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<GhostPad>(ptr, ownsHandle);
 
 	/// <summary>
 	/// The toggle ref is registered first, then the new reference is sunk and released. This leaves

@@ -36,7 +36,7 @@ namespace Gst {
 
 		public static Gst.Object NewFromPointer(IntPtr ptr, bool ownsHandle)
 		{
-			return (Gst.Object) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Object>(ptr, ownsHandle);
+			return GObject.Internal.InstanceWrapper.WrapHandle<Gst.Object>(ptr, ownsHandle);
 		}
 
 		private static Gst.Object CreateInstance(IntPtr ptr)
@@ -191,7 +191,7 @@ namespace Gst {
 			var resultAsNative = Internal.Object.GetControlBinding(selfAsNative, propertyNameAsNativeOwnedHandle);
 			// Passing true hands the returned reference to the wrapper, which then releases it; a
 			// NULL result becomes null.
-			var result = (Gst.ControlBinding?) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.ControlBinding>(resultAsNative, true);
+			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.ControlBinding>(resultAsNative, true);
 			return result;
 		}
 
@@ -251,7 +251,7 @@ namespace Gst {
 			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
 			var resultAsNative = Internal.Object.GetParent(selfAsNative);
 			// GetParent returns a new reference, which the wrapper takes over by passing true.
-			var result = (Gst.Object?) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object>(resultAsNative, true);
+			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object>(resultAsNative, true);
 			return result;
 		}
 
@@ -334,7 +334,7 @@ namespace Gst {
 			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
 			var resultAsNative = Internal.Object.Ref(selfAsNative);
 			// The extra reference from Ref is handed to the new wrapper by passing true.
-			var result = (Gst.Object) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Object>(resultAsNative, true);
+			var result = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Object>(resultAsNative, true);
 			return result;
 		}
 

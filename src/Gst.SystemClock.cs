@@ -31,7 +31,7 @@ namespace Gst
 
         // Utility methods for using the type as object.
         public static new SystemClock NewFromPointer(IntPtr ptr, bool ownsHandle)
-            => (SystemClock) GObject.Internal.InstanceWrapper.WrapHandle<SystemClock>(ptr, ownsHandle);
+            => GObject.Internal.InstanceWrapper.WrapHandle<SystemClock>(ptr, ownsHandle);
         
         /// <summary>
         /// The toggle reference is registered before the floating reference is sunk and the extra
@@ -96,7 +96,7 @@ namespace Gst
         public static Gst.Clock Obtain()
         {
             var result = Gst.Internal.SystemClock.Obtain();
-            return (Clock) GObject.Internal.InstanceWrapper.WrapHandle<Clock>(result,true);
+            return GObject.Internal.InstanceWrapper.WrapHandle<Clock>(result,true);
         }
         /// <summary>
         /// Passing null sends a zero pointer to the native call.

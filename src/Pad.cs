@@ -52,7 +52,7 @@ namespace Gst
 		/// Create a wrapper for an unmanaged pointer. If the native object gets
 		/// disposed, the wrapper is also disposed.
 		/// </summary>
-		public static Pad NewFromPointer(IntPtr ptr, bool ownsHandle) => (Pad) InstanceWrapper.WrapHandle<Pad>(ptr, ownsHandle);
+		public static Pad NewFromPointer(IntPtr ptr, bool ownsHandle) => InstanceWrapper.WrapHandle<Pad>(ptr, ownsHandle);
 		/// <summary>
 		/// Creates a new pad with the given name in the given direction.
 		/// </summary>
@@ -673,7 +673,7 @@ namespace Gst
 			// The returned template reference belongs to the wrapper (ownsHandle true); null means
 			// the pad was not created from a template.
 			var ret_native = Gst.Internal.Pad.GetPadTemplate((((Gst.Internal.PadHandle)Handle).DangerousGetHandle()));
-			var ret_conv = (Gst.PadTemplate?) InstanceWrapper.WrapNullableHandle<Gst.PadTemplate>(ret_native, true);
+			var ret_conv = InstanceWrapper.WrapNullableHandle<Gst.PadTemplate>(ret_native, true);
 			return ret_conv;
 		}
 
@@ -711,7 +711,7 @@ namespace Gst
 			// The parent reference is owned by the wrapper; null when the pad is not attached to
 			// any element.
 			var ret_native = Gst.Internal.Pad.GetParentElement((((Gst.Internal.PadHandle)Handle).DangerousGetHandle()));
-			var ret_conv = (Gst.Element?) InstanceWrapper.WrapNullableHandle<Gst.Element>(ret_native, true);
+			var ret_conv = InstanceWrapper.WrapNullableHandle<Gst.Element>(ret_native, true);
 			return ret_conv;
 		}
 
@@ -731,7 +731,7 @@ namespace Gst
 			// The native call adds a reference that the wrapper takes over; null when the pad is
 			// unlinked.
 			var ret_native = Gst.Internal.Pad.GetPeer((((Gst.Internal.PadHandle)Handle).DangerousGetHandle()));
-			var ret_conv = (Gst.Pad?) InstanceWrapper.WrapNullableHandle<Gst.Pad>(ret_native, true);
+			var ret_conv = InstanceWrapper.WrapNullableHandle<Gst.Pad>(ret_native, true);
 			return ret_conv;
 		}
 
@@ -748,7 +748,7 @@ namespace Gst
 			// Null when the pad has no internal link; with several links, only the first one is
 			// returned.
 			var ret_native = Gst.Internal.Pad.GetSingleInternalLink((((Gst.Internal.PadHandle)Handle).DangerousGetHandle()));
-			var ret_conv = (Gst.Pad?) InstanceWrapper.WrapNullableHandle<Gst.Pad>(ret_native, true);
+			var ret_conv = InstanceWrapper.WrapNullableHandle<Gst.Pad>(ret_native, true);
 			return ret_conv;
 		}
 
@@ -787,7 +787,7 @@ namespace Gst
 			// The stream is valid only while the pad stays active; holding the wrapper after
 			// deactivation does not extend that.
 			var ret_native = Gst.Internal.Pad.GetStream((((Gst.Internal.PadHandle)Handle).DangerousGetHandle()));
-			var ret_conv = (Gst.Stream?) InstanceWrapper.WrapNullableHandle<Gst.Stream>(ret_native, true);
+			var ret_conv = InstanceWrapper.WrapNullableHandle<Gst.Stream>(ret_native, true);
 			return ret_conv;
 		}
 

@@ -25,7 +25,7 @@ public class PadTemplate : Gst.Object, GObject.GTypeProvider, GObject.InstanceFa
 
 	public static new PadTemplate NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 
-	public static new PadTemplate NewFromPointer(nint ptr, bool ownsHandle) => (PadTemplate)GObject.Internal.InstanceWrapper.WrapHandle<PadTemplate>(ptr, ownsHandle);
+	public static new PadTemplate NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<PadTemplate>(ptr, ownsHandle);
 
 	/// <summary>
 	/// The toggle ref is registered first, then the new reference is sunk and released. This leaves

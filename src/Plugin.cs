@@ -26,7 +26,7 @@ public class Plugin : Gst.Object, GObject.GTypeProvider, GObject.InstanceFactory
 
 	public static new Plugin NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 
-	public static new Plugin NewFromPointer(nint ptr, bool ownsHandle) => (Plugin)GObject.Internal.InstanceWrapper.WrapHandle<Plugin>(ptr, ownsHandle);
+	public static new Plugin NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<Plugin>(ptr, ownsHandle);
 
 	/// <summary>
 	/// The toggle ref is registered first, then the new reference is sunk and released. This leaves

@@ -24,7 +24,7 @@ public class PluginFeature : Gst.Object, GObject.GTypeProvider, GObject.Instance
 
 	public static new PluginFeature NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 
-	public static new PluginFeature NewFromPointer(nint ptr, bool ownsHandle) => (PluginFeature)GObject.Internal.InstanceWrapper.WrapHandle<PluginFeature>(ptr, ownsHandle);
+	public static new PluginFeature NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<PluginFeature>(ptr, ownsHandle);
 
 	/// <summary>
 	/// The toggle ref is registered first, then the new reference is sunk and released. This leaves

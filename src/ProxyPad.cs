@@ -24,7 +24,7 @@ public class ProxyPad : Gst.Pad, GObject.GTypeProvider, GObject.InstanceFactory
 
 	public static new ProxyPad NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 
-	public static new ProxyPad NewFromPointer(nint ptr, bool ownsHandle) => (ProxyPad)GObject.Internal.InstanceWrapper.WrapHandle<ProxyPad>(ptr, ownsHandle);
+	public static new ProxyPad NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<ProxyPad>(ptr, ownsHandle);
 
 	/// <summary>
 	/// The toggle ref is registered first, then the new reference is sunk and released. This leaves

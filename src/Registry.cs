@@ -23,7 +23,7 @@ public class Registry : Gst.Object, GObject.GTypeProvider, GObject.InstanceFacto
 
 	public static new Registry NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 
-	public static new Registry NewFromPointer(nint ptr, bool ownsHandle) => (Registry)GObject.Internal.InstanceWrapper.WrapHandle<Registry>(ptr, ownsHandle);
+	public static new Registry NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<Registry>(ptr, ownsHandle);
 
 	/// <summary>
 	/// The toggle ref is registered first, then the new reference is sunk and released. This leaves
@@ -85,7 +85,7 @@ public class Registry : Gst.Object, GObject.GTypeProvider, GObject.InstanceFacto
 	{
 		// The global registry is wrapped with ownsHandle false, so the wrapper does not take
 		// ownership of the reference.
-		return (Gst.Registry)GObject.Internal.InstanceWrapper.WrapHandle<Gst.Registry>(Gst.Internal.Registry.Get(), false);
+		return GObject.Internal.InstanceWrapper.WrapHandle<Gst.Registry>(Gst.Internal.Registry.Get(), false);
 	}
 
 	public bool AddFeature(Gst.PluginFeature feature)
@@ -119,14 +119,14 @@ public class Registry : Gst.Object, GObject.GTypeProvider, GObject.InstanceFacto
 		using var name_nonnull = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(name);
 		var outPtr = Gst.Internal.Registry.FindFeature(this.Handle.DangerousGetHandle(), name_nonnull, type);
 		// The returned feature is wrapped as owned, and null comes back when nothing matches.
-		return (Gst.PluginFeature?) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.PluginFeature>(outPtr, true);
+		return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.PluginFeature>(outPtr, true);
 	}
 
 	public Gst.Plugin? FindPlugin(string name)
 	{
 		using var name_nonnull = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(name);
 		var outPtr = Gst.Internal.Registry.FindPlugin(this.Handle.DangerousGetHandle(), name_nonnull);
-		return (Gst.Plugin?) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Plugin>(outPtr, true);
+		return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Plugin>(outPtr, true);
 	}
 
 	public GLib.List GetFeatureList(GObject.Type type)
@@ -162,14 +162,14 @@ public class Registry : Gst.Object, GObject.GTypeProvider, GObject.InstanceFacto
 	{
 		using var filename_nonnull = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(filename);
 		var outPtr = Gst.Internal.Registry.Lookup(this.Handle.DangerousGetHandle(), filename_nonnull);
-		return (Gst.Plugin?) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Plugin>(outPtr, true);
+		return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Plugin>(outPtr, true);
 	}
 
 	public Gst.PluginFeature? LookupFeature(string name)
 	{
 		using var name_nonnull = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(name);
 		var outPtr = Gst.Internal.Registry.LookupFeature(this.Handle.DangerousGetHandle(), name_nonnull);
-		return (Gst.PluginFeature?) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.PluginFeature>(outPtr, true);
+		return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.PluginFeature>(outPtr, true);
 	}
 
 	public GLib.List PluginFilter(Gst.PluginFilter filter, bool first)

@@ -36,7 +36,7 @@ namespace Gst
 
 		public static SharedTaskPool NewFromPointer(nint ptr, bool ownsHandle)
 		{
-			return (SharedTaskPool) GObject.Internal.InstanceWrapper.WrapHandle<SharedTaskPool>(ptr, ownsHandle);
+			return GObject.Internal.InstanceWrapper.WrapHandle<SharedTaskPool>(ptr, ownsHandle);
 		}
 
 		// Generated constructor Gst.SharedTaskPool.new

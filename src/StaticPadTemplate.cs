@@ -65,7 +65,7 @@ namespace Gst
 			var __result = Gst.Internal.StaticPadTemplate.Get(Handle);
 			// Wrapped with ownsHandle false, so the PadTemplate wrapper does not adopt the
 			// returned pointer as its own reference.
-			return (Gst.PadTemplate) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.PadTemplate>(__result, false);
+			return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.PadTemplate>(__result, false);
 		}
 		
 		// Generated from method Gst.StaticPadTemplate.Get_Caps

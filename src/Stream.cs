@@ -37,7 +37,7 @@ namespace Gst
 
 		public static Stream NewFromPointer(nint ptr, bool ownsHandle)
 		{
-			return (Stream) GObject.Internal.InstanceWrapper.WrapHandle<Stream>(ptr, ownsHandle);
+			return GObject.Internal.InstanceWrapper.WrapHandle<Stream>(ptr, ownsHandle);
 		}
 
 		// Generated constructor Gst.Stream.new

@@ -25,7 +25,7 @@ public class Task : Gst.Object, GObject.GTypeProvider, GObject.InstanceFactory
 
 	public static new Task NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 
-	public static new Task NewFromPointer(nint ptr, bool ownsHandle) => (Task)GObject.Internal.InstanceWrapper.WrapHandle<Task>(ptr, ownsHandle);
+	public static new Task NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<Task>(ptr, ownsHandle);
 
 	/// <summary>
 	/// The toggle ref is registered first, then the new reference is sunk and released. This leaves

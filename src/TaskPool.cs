@@ -24,7 +24,7 @@ public class TaskPool : Gst.Object, GObject.GTypeProvider, GObject.InstanceFacto
 
 	public static new TaskPool NewWithProperties(GObject.ConstructArgument[] constructArguments) => CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 
-	public static new TaskPool NewFromPointer(nint ptr, bool ownsHandle) => (TaskPool)GObject.Internal.InstanceWrapper.WrapHandle<TaskPool>(ptr, ownsHandle);
+	public static new TaskPool NewFromPointer(nint ptr, bool ownsHandle) => GObject.Internal.InstanceWrapper.WrapHandle<TaskPool>(ptr, ownsHandle);
 
 	/// <summary>
 	/// The toggle ref is registered first, then the new reference is sunk and released. This leaves

@@ -22,7 +22,7 @@ namespace Gst {
 		}
 		public static new TypeFindFactory NewFromPointer(IntPtr ptr, bool ownsHandle)
 		{
-			return (TypeFindFactory) GObject.Internal.InstanceWrapper.WrapHandle<TypeFindFactory>(ptr,ownsHandle);
+			return GObject.Internal.InstanceWrapper.WrapHandle<TypeFindFactory>(ptr,ownsHandle);
 		}
 		static TypeFindFactory CreateInstance(IntPtr ptr)
 		{

@@ -20,7 +20,7 @@ namespace Gst {
 
 		public static new URIHandlerHelper NewFromPointer(IntPtr ptr, bool ownsHandle)
 		{
-			return (URIHandlerHelper) GObject.Internal.InstanceWrapper.WrapHandle<URIHandlerHelper>(ptr,ownsHandle);
+			return GObject.Internal.InstanceWrapper.WrapHandle<URIHandlerHelper>(ptr,ownsHandle);
 		}
 		static object GObject.InstanceFactory.Create(IntPtr pointer, bool ownsHandle)
 		{

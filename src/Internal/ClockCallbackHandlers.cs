@@ -30,7 +30,7 @@ namespace Gst.Internal {
 
 			NativeCallback = (IntPtr clock, Gst.ClockTime time, IntPtr id, IntPtr userData) => {
 				try {
-					Gst.Clock clock_wrapper = (Gst.Clock) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Clock> (clock, false);
+					Gst.Clock clock_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Clock> (clock, false);
 					var __result = managedCallback (clock_wrapper, time, (Gst.ClockID)id);
 					// The handle is released only after a successful return, so one invocation is
 					// expected per handler.
@@ -58,7 +58,7 @@ namespace Gst.Internal {
 
 			NativeCallback = (IntPtr clock, Gst.ClockTime time, IntPtr id, IntPtr userData) => {
 				try {
-					Gst.Clock clock_wrapper = (Gst.Clock) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Clock> (clock, false);
+					Gst.Clock clock_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Clock> (clock, false);
 					return managedCallback (clock_wrapper, time, (Gst.ClockID)id);
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise (e);
@@ -80,7 +80,7 @@ namespace Gst.Internal {
 
 			NativeCallback = (IntPtr clock, Gst.ClockTime time, IntPtr id, IntPtr userData) => {
 				try {
-					Gst.Clock clock_wrapper = (Gst.Clock) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Clock> (clock, false);
+					Gst.Clock clock_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Clock> (clock, false);
 					return managedCallback (clock_wrapper, time, (Gst.ClockID)id);
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise (e);
@@ -112,7 +112,7 @@ namespace Gst.Internal {
 
 			NativeCallback = (IntPtr clock, Gst.ClockTime time, IntPtr id, IntPtr userData) => {
 				try {
-					Gst.Clock clock_wrapper = (Gst.Clock) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Clock> (clock, false);
+					Gst.Clock clock_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Clock> (clock, false);
 					return managedCallback (clock_wrapper, time, (Gst.ClockID)id);
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise (e);

@@ -41,7 +41,7 @@ namespace Gst.Internal {
 					Gst.DebugCategory arg1 = new Gst.DebugCategory(new DebugCategoryUnownedHandle(category).Copy());
 					string arg3 = Marshal.PtrToStringUTF8 (file);
 					string arg4 = Marshal.PtrToStringUTF8 (function);
-					GObject.Object arg6 = (GObject.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(@object, false);
+					GObject.Object arg6 = GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(@object, false);
 					Gst.DebugMessage arg8 = new Gst.DebugMessage(DebugMessageOwnedHandle.FromUnowned(message));
 					// level and line pass through unchanged, and userData is never forwarded to
 					// the managed callback.
@@ -80,7 +80,7 @@ namespace Gst.Internal {
 					Gst.DebugCategory arg1 = new Gst.DebugCategory(new DebugCategoryUnownedHandle(category).Copy());
 					string arg3 = Marshal.PtrToStringUTF8 (file);
 					string arg4 = Marshal.PtrToStringUTF8 (function);
-					GObject.Object arg6 = (GObject.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(@object, false);
+					GObject.Object arg6 = GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(@object, false);
 					Gst.DebugMessage arg8 = new Gst.DebugMessage(DebugMessageOwnedHandle.FromUnowned(message));
 					managedCallback (arg1, level, arg3, arg4, line, arg6, arg8);
 				} catch (Exception e) {
@@ -111,7 +111,7 @@ namespace Gst.Internal {
 					Gst.DebugCategory arg1 = new Gst.DebugCategory(new DebugCategoryUnownedHandle(category).Copy());
 					string arg3 = Marshal.PtrToStringUTF8 (file);
 					string arg4 = Marshal.PtrToStringUTF8 (function);
-					GObject.Object arg6 = (GObject.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(@object, false);
+					GObject.Object arg6 = GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object>(@object, false);
 					Gst.DebugMessage arg8 = new Gst.DebugMessage(DebugMessageOwnedHandle.FromUnowned(message));
 					managedCallback (arg1, level, arg3, arg4, line, arg6, arg8);
 				} catch (Exception e) {

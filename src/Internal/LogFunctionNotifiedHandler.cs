@@ -27,7 +27,7 @@ namespace Gst.Internal {
 					string arg3 = Marshal.PtrToStringUTF8 (file);
 					string arg4 = Marshal.PtrToStringUTF8 (function);
 					// The object is NULL for messages that are not about an object.
-					GObject.Object arg6 = (GObject.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object> (@object, false);
+					GObject.Object arg6 = GObject.Internal.InstanceWrapper.WrapNullableHandle<GObject.Object> (@object, false);
 					Gst.DebugMessage arg8 = new Gst.DebugMessage (DebugMessageOwnedHandle.FromUnowned (message));
 					managedCallback (arg1, level, arg3, arg4, line, arg6, arg8);
 				} catch (Exception e) {

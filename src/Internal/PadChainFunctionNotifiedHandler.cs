@@ -23,8 +23,8 @@ namespace Gst.Internal {
 			gch = GCHandle.Alloc (this);
 			NativeCallback = (IntPtr pad, IntPtr parent, IntPtr buffer) => {
 				try {
-					Gst.Pad pad_wrapper = (Gst.Pad) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
-					Gst.Object parent_wrapper = (Gst.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
+					Gst.Pad pad_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
+					Gst.Object parent_wrapper = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
 					// The chain function receives the buffer with its reference (transfer full).
 					Gst.Buffer buffer_wrapper = new Gst.Buffer (new BufferOwnedHandle (buffer));
 					return managedCallback (pad_wrapper, parent_wrapper, buffer_wrapper);

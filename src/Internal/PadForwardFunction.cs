@@ -14,7 +14,7 @@ namespace Gst.Internal {
 			gch = GCHandle.Alloc (this);
 			NativeCallback = (IntPtr pad, IntPtr userData) => {
 				try {
-					Gst.Pad pad_wrapper = (Gst.Pad) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
+					Gst.Pad pad_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
 					bool __result = managedCallback (pad_wrapper);
 					gch.Free();
 					return __result;
@@ -35,7 +35,7 @@ namespace Gst.Internal {
 			managedCallback = managed;
 			NativeCallback = (IntPtr pad, IntPtr userData) => {
 				try {
-					Gst.Pad pad_wrapper = (Gst.Pad) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
+					Gst.Pad pad_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
 					return managedCallback (pad_wrapper);
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise(e);
@@ -56,7 +56,7 @@ namespace Gst.Internal {
 			gch = GCHandle.Alloc (this);
 			NativeCallback = (IntPtr pad, IntPtr userData) => {
 				try {
-					Gst.Pad pad_wrapper = (Gst.Pad) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
+					Gst.Pad pad_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
 					return managedCallback (pad_wrapper);
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise(e);
@@ -84,7 +84,7 @@ namespace Gst.Internal {
 			gch = GCHandle.Alloc (this);
 			NativeCallback = (IntPtr pad, IntPtr userData) => {
 				try {
-					Gst.Pad pad_wrapper = (Gst.Pad) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
+					Gst.Pad pad_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
 					return managedCallback (pad_wrapper);
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise(e);

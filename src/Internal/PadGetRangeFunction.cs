@@ -14,8 +14,8 @@ namespace Gst.Internal {
 			gch = GCHandle.Alloc (this);
 			NativeCallback = (IntPtr pad, IntPtr parent, ulong offset, uint length, IntPtr buffer) => {
 				try {
-					Gst.Pad pad_wrapper = (Gst.Pad) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
-					Gst.Object parent_wrapper = (Gst.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
+					Gst.Pad pad_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
+					Gst.Object parent_wrapper = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
 					Gst.Buffer buffer_wrapper = new Gst.Buffer (BufferOwnedHandle.FromUnowned (buffer));
 					var __result = managedCallback (pad_wrapper, parent_wrapper, offset, length, buffer_wrapper);
 					gch.Free();
@@ -37,8 +37,8 @@ namespace Gst.Internal {
 			managedCallback = managed;
 			NativeCallback = (IntPtr pad, IntPtr parent, ulong offset, uint length, IntPtr buffer) => {
 				try {
-					Gst.Pad pad_wrapper = (Gst.Pad) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
-					Gst.Object parent_wrapper = (Gst.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
+					Gst.Pad pad_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
+					Gst.Object parent_wrapper = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
 					Gst.Buffer buffer_wrapper = new Gst.Buffer (BufferOwnedHandle.FromUnowned (buffer));
 					return managedCallback (pad_wrapper, parent_wrapper, offset, length, buffer_wrapper);
 				} catch (Exception e) {
@@ -60,8 +60,8 @@ namespace Gst.Internal {
 			gch = GCHandle.Alloc (this);
 			NativeCallback = (IntPtr pad, IntPtr parent, ulong offset, uint length, IntPtr buffer) => {
 				try {
-					Gst.Pad pad_wrapper = (Gst.Pad) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
-					Gst.Object parent_wrapper = (Gst.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
+					Gst.Pad pad_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
+					Gst.Object parent_wrapper = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
 					Gst.Buffer buffer_wrapper = new Gst.Buffer (BufferOwnedHandle.FromUnowned (buffer));
 					return managedCallback (pad_wrapper, parent_wrapper, offset, length, buffer_wrapper);
 				} catch (Exception e) {
@@ -90,8 +90,8 @@ namespace Gst.Internal {
 			gch = GCHandle.Alloc (this);
 			NativeCallback = (IntPtr pad, IntPtr parent, ulong offset, uint length, IntPtr buffer) => {
 				try {
-					Gst.Pad pad_wrapper = (Gst.Pad) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
-					Gst.Object parent_wrapper = (Gst.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
+					Gst.Pad pad_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
+					Gst.Object parent_wrapper = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
 					Gst.Buffer buffer_wrapper = new Gst.Buffer (BufferOwnedHandle.FromUnowned (buffer));
 					return managedCallback (pad_wrapper, parent_wrapper, offset, length, buffer_wrapper);
 				} catch (Exception e) {

@@ -14,8 +14,8 @@ namespace Gst.Internal {
 			gch = GCHandle.Alloc (this);
 			NativeCallback = (IntPtr pad, IntPtr parent) => {
 				try {
-					Gst.Pad pad_wrapper = (Gst.Pad) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
-					Gst.Object parent_wrapper = (Gst.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
+					Gst.Pad pad_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
+					Gst.Object parent_wrapper = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
 					var iter = managedCallback (pad_wrapper, parent_wrapper);
 					gch.Free ();
 					return iter.Handle.UnownedCopy().DangerousGetHandle();
@@ -36,8 +36,8 @@ namespace Gst.Internal {
 			managedCallback = managed;
 			NativeCallback = (IntPtr pad, IntPtr parent) => {
 				try {
-					Gst.Pad pad_wrapper = (Gst.Pad) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
-					Gst.Object parent_wrapper = (Gst.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
+					Gst.Pad pad_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
+					Gst.Object parent_wrapper = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
 					return managedCallback (pad_wrapper, parent_wrapper).Handle.UnownedCopy().DangerousGetHandle();
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise(e);
@@ -58,8 +58,8 @@ namespace Gst.Internal {
 			gch = GCHandle.Alloc (this);
 			NativeCallback = (IntPtr pad, IntPtr parent) => {
 				try {
-					Gst.Pad pad_wrapper = (Gst.Pad) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
-					Gst.Object parent_wrapper = (Gst.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
+					Gst.Pad pad_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
+					Gst.Object parent_wrapper = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
 					return managedCallback (pad_wrapper, parent_wrapper).Handle.UnownedCopy().DangerousGetHandle();
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise(e);
@@ -87,8 +87,8 @@ namespace Gst.Internal {
 			gch = GCHandle.Alloc (this);
 			NativeCallback = (IntPtr pad, IntPtr parent) => {
 				try {
-					Gst.Pad pad_wrapper = (Gst.Pad) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
-					Gst.Object parent_wrapper = (Gst.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
+					Gst.Pad pad_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
+					Gst.Object parent_wrapper = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
 					return managedCallback (pad_wrapper, parent_wrapper).Handle.UnownedCopy().DangerousGetHandle();
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise(e);

@@ -23,9 +23,9 @@ namespace Gst.Internal {
 			gch = GCHandle.Alloc (this);
 			NativeCallback = (IntPtr pad, IntPtr parent, IntPtr peer) => {
 				try {
-					Gst.Pad pad_wrapper = (Gst.Pad) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
-					Gst.Object parent_wrapper = (Gst.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
-					Gst.Pad peer_wrapper = (Gst.Pad) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (peer, false);
+					Gst.Pad pad_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
+					Gst.Object parent_wrapper = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
+					Gst.Pad peer_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (peer, false);
 					return managedCallback (pad_wrapper, parent_wrapper, peer_wrapper);
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise(e);

@@ -26,7 +26,7 @@ namespace Gst.Internal {
 			gch = GCHandle.Alloc (this);
 			NativeCallback = (IntPtr pad, IntPtr info, IntPtr userData) => {
 				try {
-					Gst.Pad pad_wrapper = (Gst.Pad) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
+					Gst.Pad pad_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
 					Gst.PadProbeInfo info_managed = Marshal.PtrToStructure<Gst.PadProbeInfo> (info);
 					return managedCallback (pad_wrapper, info_managed);
 				} catch (Exception e) {

@@ -26,8 +26,8 @@ namespace Gst.Internal {
 			gch = GCHandle.Alloc (this);
 			NativeCallback = (IntPtr pad, IntPtr parent, IntPtr query) => {
 				try {
-					Gst.Pad pad_wrapper = (Gst.Pad) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
-					Gst.Object parent_wrapper = (Gst.Object) GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
+					Gst.Pad pad_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
+					Gst.Object parent_wrapper = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object> (parent, false);
 					// The query is borrowed (transfer none) and answered in place, so it is
 					// wrapped without taking a reference, which keeps it writable. The handle
 					// is made invalid afterwards, so it never releases the caller's reference.

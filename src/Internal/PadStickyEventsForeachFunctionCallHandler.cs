@@ -12,7 +12,7 @@ namespace Gst.Internal {
 			managedCallback = managed;
 			NativeCallback = (IntPtr pad, IntPtr @event, IntPtr userData) => {
 				try {
-					Gst.Pad pad_wrapper = (Gst.Pad) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
+					Gst.Pad pad_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Pad> (pad, false);
 					// @event points to the GstEvent * of the sticky event, which the managed function
 					// gets with its own reference.
 					IntPtr event_ptr = Marshal.ReadIntPtr (@event);

@@ -12,7 +12,7 @@ namespace Gst.Internal {
 			managedCallback = managed;
 			NativeCallback = (IntPtr feature, IntPtr userData) => {
 				try {
-					Gst.PluginFeature feature_wrapper = (Gst.PluginFeature) GObject.Internal.InstanceWrapper.WrapHandle<Gst.PluginFeature> (feature, false);
+					Gst.PluginFeature feature_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.PluginFeature> (feature, false);
 					return managedCallback (feature_wrapper);
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise(e);

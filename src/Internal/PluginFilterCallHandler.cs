@@ -12,7 +12,7 @@ namespace Gst.Internal {
 			managedCallback = managed;
 			NativeCallback = (IntPtr plugin, IntPtr userData) => {
 				try {
-					Gst.Plugin plugin_wrapper = (Gst.Plugin) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Plugin> (plugin, false);
+					Gst.Plugin plugin_wrapper = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Plugin> (plugin, false);
 					return managedCallback (plugin_wrapper);
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise(e);

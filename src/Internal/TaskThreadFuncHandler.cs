@@ -19,7 +19,7 @@ namespace Gst.Internal {
 			gch = GCHandle.Alloc (this);
 			NativeCallback = (IntPtr task, IntPtr thread, IntPtr userData) => {
 				try {
-					var taskArg = (Gst.Task) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Task> (task, false);
+					var taskArg = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Task> (task, false);
 					var threadArg = new GLib.Thread (GLib.Internal.ThreadOwnedHandle.FromUnowned (thread));
 					managedCallback (taskArg, threadArg);
 					gch.Free ();
@@ -42,7 +42,7 @@ namespace Gst.Internal {
 			managedCallback = managed;
 			NativeCallback = (IntPtr task, IntPtr thread, IntPtr userData) => {
 				try {
-					var taskArg = (Gst.Task) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Task> (task, false);
+					var taskArg = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Task> (task, false);
 					var threadArg = new GLib.Thread (GLib.Internal.ThreadOwnedHandle.FromUnowned (thread));
 					managedCallback (taskArg, threadArg);
 				} catch (Exception ex) {
@@ -66,7 +66,7 @@ namespace Gst.Internal {
 			gch = GCHandle.Alloc (this);
 			NativeCallback = (IntPtr task, IntPtr thread, IntPtr userData) => {
 				try {
-					var taskArg = (Gst.Task) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Task> (task, false);
+					var taskArg = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Task> (task, false);
 					var threadArg = new GLib.Thread (GLib.Internal.ThreadOwnedHandle.FromUnowned (thread));
 					managedCallback (taskArg, threadArg);
 				} catch (Exception ex) {
@@ -97,7 +97,7 @@ namespace Gst.Internal {
 			gch = GCHandle.Alloc (this);
 			NativeCallback = (IntPtr task, IntPtr thread, IntPtr userData) => {
 				try {
-					var taskArg = (Gst.Task) GObject.Internal.InstanceWrapper.WrapHandle<Gst.Task> (task, false);
+					var taskArg = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Task> (task, false);
 					var threadArg = new GLib.Thread (GLib.Internal.ThreadOwnedHandle.FromUnowned (thread));
 					managedCallback (taskArg, threadArg);
 				} catch (Exception ex) {
