@@ -205,9 +205,7 @@ public class Device : Object, GObject.GTypeProvider, GObject.InstanceFactory
     public bool ReconfigureElement(Gst.Element element)
     {
         var device = Handle.DangerousGetHandle();
-        // Casting to Object reaches the base handle so the raw element pointer can be passed to
-        // native code.
-        var elementIntPtr = ((GObject.Object) element).Handle.DangerousGetHandle();
+        var elementIntPtr = element.Handle.DangerousGetHandle();
 
         var __result = Gst.Internal.Device.ReconfigureElement(device, elementIntPtr);
 

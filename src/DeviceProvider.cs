@@ -44,7 +44,7 @@ public partial class DeviceProvider : Gst.Object, GObject.GTypeProvider, GObject
 	{
 		var wrapper = new DeviceProvider(new Gst.Internal.DeviceProviderHandle(ptr));
 
-		GObject.Internal.InstanceCache.AddToggleRef((GObject.Object) wrapper);
+		GObject.Internal.InstanceCache.AddToggleRef(wrapper);
 		GObject.Internal.Object.RefSink(ptr);
 		GObject.Internal.Object.Unref(ptr);
 
@@ -77,7 +77,7 @@ public partial class DeviceProvider : Gst.Object, GObject.GTypeProvider, GObject
 	static object GObject.InstanceFactory.Create(nint ptr, bool ownsHandle)
 	{
 		var wrapper = new DeviceProvider(new Gst.Internal.DeviceProviderHandle(ptr));
-		GObject.Internal.InstanceCache.AddToggleRef((GObject.Object) wrapper);
+		GObject.Internal.InstanceCache.AddToggleRef(wrapper);
 		return wrapper;
 	}
 
@@ -85,7 +85,7 @@ public partial class DeviceProvider : Gst.Object, GObject.GTypeProvider, GObject
 	public static bool Register(Gst.Plugin? plugin, string name, uint rank, GObject.Type type)
 	{
 		using var nameOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(name);
-		return Gst.Internal.DeviceProvider.Register(plugin is not null ? ((GObject.Object)plugin).Handle.DangerousGetHandle() : IntPtr.Zero, nameOwnedHandle, rank, type);
+		return Gst.Internal.DeviceProvider.Register(plugin is not null ? plugin.Handle.DangerousGetHandle() : IntPtr.Zero, nameOwnedHandle, rank, type);
 	}
 }
 
@@ -98,7 +98,7 @@ partial class DeviceProvider
 	/// </summary>
 	public bool CanMonitor()
 	{
-		var __result = Gst.Internal.DeviceProvider.CanMonitor(((GObject.Object) this).Handle.DangerousGetHandle());
+		var __result = Gst.Internal.DeviceProvider.CanMonitor(this.Handle.DangerousGetHandle());
 		return __result;
 	}
 
@@ -111,13 +111,13 @@ partial class DeviceProvider
 	[Version("1.4")]
 	public void DeviceAdd(Gst.Device device)
 	{
-		Gst.Internal.DeviceProvider.DeviceAdd(((GObject.Object) this).Handle.DangerousGetHandle(), ((GObject.Object) device).Handle.DangerousGetHandle());
+		Gst.Internal.DeviceProvider.DeviceAdd(this.Handle.DangerousGetHandle(), device.Handle.DangerousGetHandle());
 	}
 
 	[Version("1.16")]
 	public void DeviceChanged(Gst.Device device, Gst.Device changedDevice)
 	{
-		Gst.Internal.DeviceProvider.DeviceChanged(((GObject.Object) this).Handle.DangerousGetHandle(), ((GObject.Object) device).Handle.DangerousGetHandle(), ((GObject.Object) changedDevice).Handle.DangerousGetHandle());
+		Gst.Internal.DeviceProvider.DeviceChanged(this.Handle.DangerousGetHandle(), device.Handle.DangerousGetHandle(), changedDevice.Handle.DangerousGetHandle());
 	}
 
 	/// <summary>
@@ -128,7 +128,7 @@ partial class DeviceProvider
 	[Version("1.4")]
 	public void DeviceRemove(Gst.Device device)
 	{
-		Gst.Internal.DeviceProvider.DeviceRemove(((GObject.Object) this).Handle.DangerousGetHandle(), ((GObject.Object) device).Handle.DangerousGetHandle());
+		Gst.Internal.DeviceProvider.DeviceRemove(this.Handle.DangerousGetHandle(), device.Handle.DangerousGetHandle());
 	}
 
 	/// <summary>
@@ -138,7 +138,7 @@ partial class DeviceProvider
 	[Version("1.4")]
 	public Gst.Bus GetBus()
 	{
-		var __result = Gst.Internal.DeviceProvider.GetBus(((GObject.Object) this).Handle.DangerousGetHandle());
+		var __result = Gst.Internal.DeviceProvider.GetBus(this.Handle.DangerousGetHandle());
 		return GObject.Internal.InstanceWrapper.WrapHandle<Gst.Bus>(__result, true);
 	}
 
@@ -148,7 +148,7 @@ partial class DeviceProvider
 	[Version("1.4")]
 	public GLib.List GetDevices()
 	{
-		var __result = Gst.Internal.DeviceProvider.GetDevices(((GObject.Object) this).Handle.DangerousGetHandle());
+		var __result = Gst.Internal.DeviceProvider.GetDevices(this.Handle.DangerousGetHandle());
 		return new GLib.List(__result);
 	}
 
@@ -158,7 +158,7 @@ partial class DeviceProvider
 	[Version("1.4")]
 	public Gst.DeviceProviderFactory GetFactory()
 	{
-		var __result = Gst.Internal.DeviceProvider.GetFactory(((GObject.Object) this).Handle.DangerousGetHandle());
+		var __result = Gst.Internal.DeviceProvider.GetFactory(this.Handle.DangerousGetHandle());
 		return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.DeviceProviderFactory>(__result, false);
 	}
 
@@ -168,7 +168,7 @@ partial class DeviceProvider
 	[Version("1.6")]
 	public string[] GetHiddenProviders()
 	{
-		var __result = Gst.Internal.DeviceProvider.GetHiddenProviders(((GObject.Object) this).Handle.DangerousGetHandle());
+		var __result = Gst.Internal.DeviceProvider.GetHiddenProviders(this.Handle.DangerousGetHandle());
 		// NULL when nothing is hidden, which is an empty array here.
 		return __result.ConvertToStringArray() ?? Array.Empty<string>();
 	}
@@ -180,7 +180,7 @@ partial class DeviceProvider
 	public string? GetMetadata(string key)
 	{
 		using var keyOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(key);
-		var __result = Gst.Internal.DeviceProvider.GetMetadata(((GObject.Object) this).Handle.DangerousGetHandle(), keyOwnedHandle);
+		var __result = Gst.Internal.DeviceProvider.GetMetadata(this.Handle.DangerousGetHandle(), keyOwnedHandle);
 		return __result.ConvertToString();
 	}
 
@@ -195,7 +195,7 @@ partial class DeviceProvider
 	public void HideProvider(string name)
 	{
 		using var nameOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(name);
-		Gst.Internal.DeviceProvider.HideProvider(((GObject.Object) this).Handle.DangerousGetHandle(), nameOwnedHandle);
+		Gst.Internal.DeviceProvider.HideProvider(this.Handle.DangerousGetHandle(), nameOwnedHandle);
 	}
 
 	/// <summary>
@@ -204,7 +204,7 @@ partial class DeviceProvider
 	[Version("1.20")]
 	public bool IsStarted()
 	{
-		var __result = Gst.Internal.DeviceProvider.IsStarted(((GObject.Object) this).Handle.DangerousGetHandle());
+		var __result = Gst.Internal.DeviceProvider.IsStarted(this.Handle.DangerousGetHandle());
 		return __result;
 	}
 
@@ -218,7 +218,7 @@ partial class DeviceProvider
 	[Version("1.4")]
 	public bool Start()
 	{
-		var __result = Gst.Internal.DeviceProvider.Start(((GObject.Object) this).Handle.DangerousGetHandle());
+		var __result = Gst.Internal.DeviceProvider.Start(this.Handle.DangerousGetHandle());
 		return __result;
 	}
 
@@ -228,7 +228,7 @@ partial class DeviceProvider
 	[Version("1.4")]
 	public void Stop()
 	{
-		Gst.Internal.DeviceProvider.Stop(((GObject.Object) this).Handle.DangerousGetHandle());
+		Gst.Internal.DeviceProvider.Stop(this.Handle.DangerousGetHandle());
 	}
 
 	/// <summary>
@@ -238,6 +238,6 @@ partial class DeviceProvider
 	public void UnhideProvider(string name)
 	{
 		using var nameOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(name);
-		Gst.Internal.DeviceProvider.UnhideProvider(((GObject.Object) this).Handle.DangerousGetHandle(), nameOwnedHandle);
+		Gst.Internal.DeviceProvider.UnhideProvider(this.Handle.DangerousGetHandle(), nameOwnedHandle);
 	}
 }

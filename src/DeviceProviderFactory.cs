@@ -44,7 +44,7 @@ public partial class DeviceProviderFactory : Gst.PluginFeature, GObject.GTypePro
 	{
 		var wrapper = new DeviceProviderFactory(new Gst.Internal.DeviceProviderFactoryHandle(ptr));
 
-		GObject.Internal.InstanceCache.AddToggleRef((GObject.Object) wrapper);
+		GObject.Internal.InstanceCache.AddToggleRef(wrapper);
 		GObject.Internal.Object.RefSink(ptr);
 		GObject.Internal.Object.Unref(ptr);
 
@@ -77,7 +77,7 @@ public partial class DeviceProviderFactory : Gst.PluginFeature, GObject.GTypePro
 	static object GObject.InstanceFactory.Create(nint ptr, bool ownsHandle)
 	{
 		var wrapper = new DeviceProviderFactory(new Gst.Internal.DeviceProviderFactoryHandle(ptr));
-		GObject.Internal.InstanceCache.AddToggleRef((GObject.Object) wrapper);
+		GObject.Internal.InstanceCache.AddToggleRef(wrapper);
 		return wrapper;
 	}
 
@@ -118,7 +118,7 @@ public partial class DeviceProviderFactory
 	[Version("1.4")]
 	public Gst.DeviceProvider? Get()
 	{
-		var __result = Gst.Internal.DeviceProviderFactory.Get(((GObject.Object) this).Handle.DangerousGetHandle());
+		var __result = Gst.Internal.DeviceProviderFactory.Get(this.Handle.DangerousGetHandle());
 		return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.DeviceProvider>(__result, true);
 	}
 
@@ -128,7 +128,7 @@ public partial class DeviceProviderFactory
 	[Version("1.4")]
 	public GObject.Type GetDeviceProviderType()
 	{
-		var __result = Gst.Internal.DeviceProviderFactory.GetDeviceProviderType(((GObject.Object) this).Handle.DangerousGetHandle());
+		var __result = Gst.Internal.DeviceProviderFactory.GetDeviceProviderType(this.Handle.DangerousGetHandle());
 		return (GObject.Type) __result;
 	}
 
@@ -139,7 +139,7 @@ public partial class DeviceProviderFactory
 	public string? GetMetadata(string key)
 	{
 		using var keyOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(key);
-		var __result = Gst.Internal.DeviceProviderFactory.GetMetadata(((GObject.Object) this).Handle.DangerousGetHandle(), keyOwnedHandle);
+		var __result = Gst.Internal.DeviceProviderFactory.GetMetadata(this.Handle.DangerousGetHandle(), keyOwnedHandle);
 		return __result.ConvertToString();
 	}
 
@@ -149,7 +149,7 @@ public partial class DeviceProviderFactory
 	[Version("1.4")]
 	public string[] GetMetadataKeys()
 	{
-		var __result = Gst.Internal.DeviceProviderFactory.GetMetadataKeys(((GObject.Object) this).Handle.DangerousGetHandle());
+		var __result = Gst.Internal.DeviceProviderFactory.GetMetadataKeys(this.Handle.DangerousGetHandle());
 		return __result.ConvertToStringArray();
 	}
 
@@ -160,7 +160,7 @@ public partial class DeviceProviderFactory
 	public bool HasClasses(string? classes)
 	{
 		using var classesOwnedHandle = GLib.Internal.NullableUtf8StringOwnedHandle.Create(classes);
-		var __result = Gst.Internal.DeviceProviderFactory.HasClasses(((GObject.Object) this).Handle.DangerousGetHandle(), classesOwnedHandle);
+		var __result = Gst.Internal.DeviceProviderFactory.HasClasses(this.Handle.DangerousGetHandle(), classesOwnedHandle);
 		return __result;
 	}
 
@@ -174,7 +174,7 @@ public partial class DeviceProviderFactory
 			? GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle.Create(classes)
 			: GLib.Internal.Utf8StringArrayNullTerminatedUnownedHandle.NullHandle;
 		using var classesOwnedHandle = classesHandle as GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle;
-		var __result = Gst.Internal.DeviceProviderFactory.HasClassesv(((GObject.Object) this).Handle.DangerousGetHandle(), classesHandle);
+		var __result = Gst.Internal.DeviceProviderFactory.HasClassesv(this.Handle.DangerousGetHandle(), classesHandle);
 		return __result;
 	}
 }

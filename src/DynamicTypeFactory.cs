@@ -44,7 +44,7 @@ public partial class DynamicTypeFactory : Gst.PluginFeature, GObject.GTypeProvid
 	{
 		var wrapper = new DynamicTypeFactory(new Gst.Internal.DynamicTypeFactoryHandle(ptr));
 
-		GObject.Internal.InstanceCache.AddToggleRef((GObject.Object) wrapper);
+		GObject.Internal.InstanceCache.AddToggleRef(wrapper);
 		GObject.Internal.Object.RefSink(ptr);
 		GObject.Internal.Object.Unref(ptr);
 
@@ -77,7 +77,7 @@ public partial class DynamicTypeFactory : Gst.PluginFeature, GObject.GTypeProvid
 	static object GObject.InstanceFactory.Create(nint ptr, bool ownsHandle)
 	{
 		var wrapper = new DynamicTypeFactory(new Gst.Internal.DynamicTypeFactoryHandle(ptr));
-		GObject.Internal.InstanceCache.AddToggleRef((GObject.Object) wrapper);
+		GObject.Internal.InstanceCache.AddToggleRef(wrapper);
 		return wrapper;
 	}
 

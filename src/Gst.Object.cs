@@ -132,9 +132,7 @@ namespace Gst {
 		{
 			var objectAsNative = @object.Handle.DangerousGetHandle();
 			var origAsNative = orig.Handle.DangerousGetHandle();
-			// ParamSpec is a fundamental type, so its handle is taken through the Fundamental cast
-			// instead of the object handle.
-			var pspecAsNative = ((GObject.Fundamental)pspec).Handle;
+			var pspecAsNative = pspec.Handle;
 			// A null exclusion list is passed as a native NULL, which shows every property change.
 			GLib.Internal.Utf8StringArrayNullTerminatedHandle excludedPropsAsNativeHandle = excludedProps is not null ? GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle.Create(excludedProps) : GLib.Internal.Utf8StringArrayNullTerminatedUnownedHandle.NullHandle;
 			using var excludedPropsAsNativeOwnedHandle = excludedPropsAsNativeHandle as GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle;
@@ -163,8 +161,8 @@ namespace Gst {
 		{
 			// Each instance method passes the raw native pointer, so this managed instance must
 			// stay alive until the call returns.
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
-			var bindingAsNative = ((GObject.Object)binding).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
+			var bindingAsNative = binding.Handle.DangerousGetHandle();
 			var result = Gst.Internal.Object.AddControlBinding(selfAsNative, bindingAsNative);
 			return result;
 		}
@@ -175,7 +173,7 @@ namespace Gst {
 		/// <param name="debug">a debug string from this object</param>
 		public void DefaultError(GLib.Error error, string? debug) 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
 			var errorOwnedHandle = error.Handle;
 			using var debugAsNativeOwnedHandle = GLib.Internal.NullableUtf8StringOwnedHandle.Create(debug);
 			Internal.Object.DefaultError(selfAsNative, errorOwnedHandle, debugAsNativeOwnedHandle);
@@ -186,7 +184,7 @@ namespace Gst {
 		/// <param name="propertyName">the name of the property to get</param>
 		public Gst.ControlBinding? GetControlBinding(string propertyName) 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
 			using var propertyNameAsNativeOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(propertyName);
 			var resultAsNative = Internal.Object.GetControlBinding(selfAsNative, propertyNameAsNativeOwnedHandle);
 			// Passing true hands the returned reference to the wrapper, which then releases it; a
@@ -203,7 +201,7 @@ namespace Gst {
 		/// audio wave-shapers.</summary>
 		public Gst.ClockTime GetControlRate() 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
 			var resultAsNative = Internal.Object.GetControlRate(selfAsNative);
 			var result = (Gst.ClockTime) resultAsNative;
 			return result;
@@ -220,7 +218,7 @@ namespace Gst {
 		/// <param name="values">array to put control-values in</param>
 		public bool GetGValueArray(string propertyName, Gst.ClockTime timestamp, Gst.ClockTime interval, GObject.Value[] values) 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
 			using var propertyNameAsNativeOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(propertyName);
 			// The array length is passed as n_values, so the native side fills at most
 			// values.Length entries.
@@ -236,7 +234,7 @@ namespace Gst {
 		/// For a nameless object, this returns <c>NULL</c>.</summary>
 		public string? GetName() 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
 			var resultAsNativeUnmanaged = Internal.Object.GetName(selfAsNative);
 			// A nameless object returns NULL, which converts to null here.
 			var resultAsNative = (GLib.Internal.NullableUtf8StringHandle)resultAsNativeUnmanaged;
@@ -248,7 +246,7 @@ namespace Gst {
 		/// of the parent object. <c>NULL</c> can be returned when there is no parent.</summary>
 		public Gst.Object? GetParent() 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
 			var resultAsNative = Internal.Object.GetParent(selfAsNative);
 			// GetParent returns a new reference, which the wrapper takes over by passing true.
 			var result = GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.Object>(resultAsNative, true);
@@ -259,7 +257,7 @@ namespace Gst {
 		/// the object hierarchy. Only useful (or used) for debugging.</summary>
 		public string GetPathString() 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
 			var resultAsNativeUnmanaged = Internal.Object.GetPathString(selfAsNative);
 			// The path string is never NULL, so the non-nullable handle is used.
 			var resultAsNative = (GLib.Internal.NonNullableUtf8StringHandle)resultAsNativeUnmanaged;
@@ -272,7 +270,7 @@ namespace Gst {
 		/// <param name="timestamp">the time the control-change should be read from</param>
 		public GObject.Value? GetValue(string propertyName, Gst.ClockTime timestamp) 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
 			using var propertyNameAsNativeOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(propertyName);
 			var resultOwnedHandle = Internal.Object.GetValue(selfAsNative, propertyNameAsNativeOwnedHandle, timestamp);
 			// A property with no value at the given time yields an invalid handle, which is
@@ -287,7 +285,7 @@ namespace Gst {
 		/// taking a reference</summary>
 		public bool HasActiveControlBindings() 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
 			var result = Internal.Object.HasActiveControlBindings(selfAsNative);
 			return result;
 		}
@@ -297,8 +295,8 @@ namespace Gst {
 		/// <param name="ancestor">a #GstObject to check as an ancestor.</param>
 		public bool HasAncestor(Gst.Object ancestor) 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
-			var ancestorAsNative = ((GObject.Object)ancestor).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
+			var ancestorAsNative = ancestor.Handle.DangerousGetHandle();
 			var result = Internal.Object.HasAncestor(selfAsNative, ancestorAsNative);
 			return result;
 		}
@@ -310,8 +308,8 @@ namespace Gst {
 		/// <param name="ancestor">a #GstObject to check as an ancestor</param>
 		public bool HasAsAncestor(Gst.Object ancestor) 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
-			var ancestorAsNative = ((GObject.Object)ancestor).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
+			var ancestorAsNative = ancestor.Handle.DangerousGetHandle();
 			var result = Internal.Object.HasAsAncestor(selfAsNative, ancestorAsNative);
 			return result;
 		}
@@ -322,8 +320,8 @@ namespace Gst {
 		[VersionAttribute("1.6")]
 		public bool HasAsParent(Gst.Object parent) 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
-			var parentAsNative = ((GObject.Object)parent).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
+			var parentAsNative = parent.Handle.DangerousGetHandle();
 			var result = Internal.Object.HasAsParent(selfAsNative, parentAsNative);
 			return result;
 		}
@@ -331,7 +329,7 @@ namespace Gst {
 		/// <summary>Increments the refcount of the given object.</summary>
 		public Gst.Object Ref() 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
 			var resultAsNative = Internal.Object.Ref(selfAsNative);
 			// The extra reference from Ref is handed to the new wrapper by passing true.
 			var result = GObject.Internal.InstanceWrapper.WrapHandle<Gst.Object>(resultAsNative, true);
@@ -342,8 +340,8 @@ namespace Gst {
 		/// <param name="binding">the binding to remove</param>
 		public bool RemoveControlBinding(Gst.ControlBinding binding) 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
-			var bindingAsNative = ((GObject.Object)binding).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
+			var bindingAsNative = binding.Handle.DangerousGetHandle();
 			var result = Internal.Object.RemoveControlBinding(selfAsNative, bindingAsNative);
 			return result;
 		}
@@ -356,7 +354,7 @@ namespace Gst {
 		/// or not</param>
 		public void SetControlBindingDisabled(string propertyName, bool disabled) 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
 			using var propertyNameAsNativeOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(propertyName);
 			Internal.Object.SetControlBindingDisabled(selfAsNative, propertyNameAsNativeOwnedHandle, disabled);
 		}
@@ -367,7 +365,7 @@ namespace Gst {
 		/// or not</param>
 		public void SetControlBindingsDisabled(bool disabled) 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
 			Internal.Object.SetControlBindingsDisabled(selfAsNative, disabled);
 		}
 
@@ -377,7 +375,7 @@ namespace Gst {
 		/// <param name="controlRate">the new control-rate in nanoseconds</param>
 		public void SetControlRate(Gst.ClockTime controlRate) 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
 			Internal.Object.SetControlRate(selfAsNative, controlRate);
 		}
 
@@ -389,7 +387,7 @@ namespace Gst {
 		/// <param name="name">new name of object</param>
 		public bool SetName(string? name) 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
 			// A null name is passed as NULL, which makes the native side choose a unique name.
 			using var nameAsNativeOwnedHandle = GLib.Internal.NullableUtf8StringOwnedHandle.Create(name);
 			var result = Internal.Object.SetName(selfAsNative, nameAsNativeOwnedHandle);
@@ -403,8 +401,8 @@ namespace Gst {
 		/// <param name="parent">new parent of object</param>
 		public bool SetParent(Gst.Object parent) 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
-			var parentAsNative = ((GObject.Object)parent).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
+			var parentAsNative = parent.Handle.DangerousGetHandle();
 			var result = Internal.Object.SetParent(selfAsNative, parentAsNative);
 			return result;
 		}
@@ -413,7 +411,7 @@ namespace Gst {
 		/// to get best controller results.</summary>
 		public Gst.ClockTime SuggestNextSync() 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
 			var resultAsNative = Internal.Object.SuggestNextSync(selfAsNative);
 			var result = (Gst.ClockTime) resultAsNative;
 			return result;
@@ -427,7 +425,7 @@ namespace Gst {
 		/// <param name="timestamp">the time that should be processed</param>
 		public bool SyncValues(Gst.ClockTime timestamp) 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
 			var result = Internal.Object.SyncValues(selfAsNative, timestamp);
 			return result;
 		}
@@ -436,14 +434,14 @@ namespace Gst {
 		/// This function decreases the refcount of this object.</summary>
 		public void Unparent() 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
 			Internal.Object.Unparent(selfAsNative);
 		}
 
 		/// <summary>Decrements the refcount of the given object.</summary>
 		public void Unref() 
 		{
-			var selfAsNative = ((GObject.Object)this).Handle.DangerousGetHandle();
+			var selfAsNative = this.Handle.DangerousGetHandle();
 			// This releases a native reference that is separate from the one held by the wrapper's
 			// toggle reference.
 			Internal.Object.Unref(selfAsNative);

@@ -105,7 +105,7 @@ namespace Gst
         public static void SetDefault(Gst.Clock? newClock)
         {
         
-            Gst.Internal.SystemClock.SetDefault((newClock != null) ? ((GObject.Object)newClock).Handle.DangerousGetHandle() : IntPtr.Zero);
+            Gst.Internal.SystemClock.SetDefault((newClock != null) ? newClock.Handle.DangerousGetHandle() : IntPtr.Zero);
         }
         /// <summary>
         /// The type of the clock.

@@ -141,7 +141,7 @@ namespace Gst
 
 			// The following three lines converts this raw pointer to a a C# instance.
 			// 1. Add a toggle reference to the instance so the gc won't collect it as long as both instances are alive.
-			InstanceCache.AddToggleRef((Object)instance);
+			InstanceCache.AddToggleRef(instance);
 			// 2. Increment the C ref count such that the C object will have a ref count of 2: 1 for us 1 for the call observer (the object can't get disposed).
 			GObject.Internal.Object.RefSink(ptr);
 			// 3. Decrement the C ref count such that the object has again a ref count of 1 which is owned by us (the call observer decrements it's ref count when we return).
@@ -203,7 +203,7 @@ namespace Gst
 			var instance = new Pad(rawHandle);
 
 			// 1. Add a toggle reference to the instance so the gc won't collect it as long as both instances are alive.
-			InstanceCache.AddToggleRef((Object)instance);
+			InstanceCache.AddToggleRef(instance);
 			
 			// Returned as object because the factory interface is untyped; callers cast the result
 			// back to Pad.
@@ -225,7 +225,7 @@ namespace Gst
 			// handle and is never freed here.
 			var ret_native = Gst.Internal.Pad.LinkGetName(ret);
 			// The non-nullable conversion assumes every PadLinkReturn value maps to a name.
-			var ret_conv = ((NonNullableUtf8StringHandle)ret_native).ConvertToString();
+			var ret_conv = ret_native.ConvertToString();
 			return ret_conv;
 		}
 
@@ -474,7 +474,7 @@ namespace Gst
 			var ret_native = Gst.Internal.Pad.CreateStreamId((((Gst.Internal.PadHandle)Handle).DangerousGetHandle()), ((parent).Handle).DangerousGetHandle(), arg_streamId);
 			// The result is read as a non-nullable string, so this code expects the native side
 			// never to return null here.
-			var ret_conv = ((NonNullableUtf8StringHandle)ret_native).ConvertToString();
+			var ret_conv = ret_native.ConvertToString();
 			return ret_conv;
 		}
 
@@ -487,7 +487,7 @@ namespace Gst
 			var arg_streamId = streamId_nullable_utf8_native_owned;
 			var ret_native = Gst.Internal.Pad.CreateStreamIdPrintfValist((((Gst.Internal.PadHandle)Handle).DangerousGetHandle()), ((parent).Handle).DangerousGetHandle(), arg_streamId, varArgs);
 			// The returned string is converted without a null check, as in CreateStreamId.
-			var ret_conv = ((NonNullableUtf8StringHandle)ret_native).ConvertToString();
+			var ret_conv = ret_native.ConvertToString();
 			return ret_conv;
 		}
 
@@ -802,7 +802,7 @@ namespace Gst
 			// Read through a nullable handle, so the result can be null when no stream-id is set,
 			// even though the return type is not marked nullable.
 			var ret_native = Gst.Internal.Pad.GetStreamId((((Gst.Internal.PadHandle)Handle).DangerousGetHandle()));
-			var ret_conv = ((NullableUtf8StringHandle)ret_native).ConvertToString();
+			var ret_conv = ret_native.ConvertToString();
 			return ret_conv;
 		}
 
@@ -1205,7 +1205,7 @@ namespace Gst
 		public Gst.Caps PeerQueryCaps(Gst.Caps? filter) { 
 			// A null filter is passed as a null handle. With no peer, the result is the filter, or
 			// ANY caps when the filter is null.
-			var ret_native = Gst.Internal.Pad.PeerQueryCaps((((Gst.Internal.PadHandle)Handle).DangerousGetHandle()), ((Gst.Internal.CapsHandle?) filter?.Handle) ?? Gst.Internal.CapsUnownedHandle.NullHandle);
+			var ret_native = Gst.Internal.Pad.PeerQueryCaps((((Gst.Internal.PadHandle)Handle).DangerousGetHandle()), filter?.Handle ?? Gst.Internal.CapsUnownedHandle.NullHandle);
 			// The result always carries a new reference, so it is wrapped without a validity
 			// check.
 			var ret_conv = new Gst.Caps(ret_native);
@@ -1501,7 +1501,7 @@ namespace Gst
 		/// </returns>
 		public Gst.Caps QueryCaps(Gst.Caps? filter) { 
 			// Same null-filter mapping as PeerQueryCaps; the result always carries a reference.
-			var ret_native = Gst.Internal.Pad.QueryCaps((((Gst.Internal.PadHandle)Handle).DangerousGetHandle()), ((Gst.Internal.CapsHandle?) filter?.Handle) ?? Gst.Internal.CapsUnownedHandle.NullHandle);
+			var ret_native = Gst.Internal.Pad.QueryCaps((((Gst.Internal.PadHandle)Handle).DangerousGetHandle()), filter?.Handle ?? Gst.Internal.CapsUnownedHandle.NullHandle);
 			var ret_conv = new Gst.Caps(ret_native);
 			return ret_conv;
 		}
