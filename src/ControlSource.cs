@@ -31,7 +31,7 @@ public class ControlSource : Object, GObject.GTypeProvider, GObject.InstanceFact
     {
         // The native constructor returns a fresh object, so CreateInstance must sink and balance
         // its references before the wrapper is handed out.
-        return CreateInstance(GObject.Internal.Object.NewWithProperties((nuint) GetGType(), constructArguments));
+        return CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
     }
     
     public static new ControlSource NewFromPointer(nint ptr, bool ownsHandle)
@@ -58,7 +58,7 @@ public class ControlSource : Object, GObject.GTypeProvider, GObject.InstanceFact
     
     private static GObject.CreationData CreateLegacy(GObject.ConstructArgument[] arguments)
     {
-        var handle = new Gst.Internal.ControlSourceHandle(GObject.Internal.Object.NewWithProperties((nuint) GetGType(), arguments));
+        var handle = new Gst.Internal.ControlSourceHandle(GObject.Internal.Object.NewWithProperties(GetGType(), arguments));
 
         return new GObject.CreationData
         {

@@ -31,7 +31,7 @@ public class Device : Object, GObject.GTypeProvider, GObject.InstanceFactory
     {
         // The native constructor returns an object whose floating reference CreateInstance sinks
         // and balances before returning the wrapper.
-        return CreateInstance(GObject.Internal.Object.NewWithProperties((nuint) GetGType(), constructArguments));
+        return CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
     }
     
     public static new Device NewFromPointer(nint ptr, bool ownsHandle)
@@ -56,7 +56,7 @@ public class Device : Object, GObject.GTypeProvider, GObject.InstanceFactory
     
     private static GObject.CreationData CreateLegacy(GObject.ConstructArgument[] arguments)
     {
-        var handle = new Gst.Internal.DeviceHandle(GObject.Internal.Object.NewWithProperties((nuint) GetGType(), arguments));
+        var handle = new Gst.Internal.DeviceHandle(GObject.Internal.Object.NewWithProperties(GetGType(), arguments));
 
         return new GObject.CreationData
         {

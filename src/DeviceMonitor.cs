@@ -27,7 +27,7 @@ public class DeviceMonitor : Object, GObject.GTypeProvider, GObject.InstanceFact
     {
         // The native constructor returns an object whose reference CreateInstance sinks and
         // balances.
-        return CreateInstance(GObject.Internal.Object.NewWithProperties((nuint) GetGType(), constructArguments));
+        return CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
     }
     
     public static new DeviceMonitor NewFromPointer(nint ptr, bool ownsHandle)
@@ -65,7 +65,7 @@ public class DeviceMonitor : Object, GObject.GTypeProvider, GObject.InstanceFact
     
     private static GObject.CreationData CreateLegacy(GObject.ConstructArgument[] arguments)
     {
-        var handle = new Gst.Internal.DeviceMonitorHandle(GObject.Internal.Object.NewWithProperties((nuint) GetGType(), arguments));
+        var handle = new Gst.Internal.DeviceMonitorHandle(GObject.Internal.Object.NewWithProperties(GetGType(), arguments));
 
         return new GObject.CreationData
         {

@@ -27,7 +27,7 @@ namespace Gst {
 		/// <param name="constructArguments">An array of <see cref="GObject.ConstructArgument"/> objects used as parameters.</param>
 		public static Gst.Object NewWithProperties(GObject.ConstructArgument[] constructArguments)
 		{
-			var ptr = GObject.Internal.Object.NewWithProperties((UIntPtr) GetGType(), constructArguments);
+			var ptr = GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments);
 			// CreateInstance sets up the toggle reference and clears any floating reference on the
 			// new pointer.
 			var result = CreateInstance(ptr);
@@ -73,7 +73,7 @@ namespace Gst {
 		{
 			// The legacy path returns CreationData, so the same toggle-ref and sink steps run in
 			// Setup once the base constructor has built the wrapper.
-			var handle = new Gst.Internal.ObjectHandle(GObject.Internal.Object.NewWithProperties((UIntPtr) GetGType(), arguments));
+			var handle = new Gst.Internal.ObjectHandle(GObject.Internal.Object.NewWithProperties(GetGType(), arguments));
 			return new GObject.CreationData
 			{
 				Handle = handle,

@@ -13,7 +13,7 @@ namespace Gst
     [GObject.HandleAttribute<Gst.Internal.SystemClockHandle>]
     public class SystemClock : Gst.Clock, GObject.GTypeProvider, GObject.InstanceFactory
     {
-        protected internal SystemClock(Gst.Internal.SystemClockHandle handle) : base((Gst.Internal.ClockHandle) handle)
+        protected internal SystemClock(Gst.Internal.SystemClockHandle handle) : base(handle)
         { }
 
         [Obsolete("Regular C# constructors on native classes will be removed in a future version. Please see the linked documentation for more details. It contains scenarios and possible solutions to prepare for the upcoming changes.", DiagnosticId = "GirCore1007", UrlFormat = "https://gircore.github.io/docs/integration/diagnostic/1007.html")]
@@ -25,7 +25,7 @@ namespace Gst
 
         public static SystemClock NewWithProperties (GObject.ConstructArgument[] constructArguments)
         {
-            var handle = GObject.Internal.Object.NewWithProperties((nuint) SystemClock.GetGType(), constructArguments);
+            var handle = GObject.Internal.Object.NewWithProperties(SystemClock.GetGType(), constructArguments);
             return CreateInstance(handle);
         }
 
@@ -56,7 +56,7 @@ namespace Gst
         /// </summary>
         private static GObject.CreationData CreateLegacy(GObject.ConstructArgument[] arguments)
         {
-            var ptr = GObject.Internal.Object.NewWithProperties((nuint) SystemClock.GetGType(), arguments);
+            var ptr = GObject.Internal.Object.NewWithProperties(SystemClock.GetGType(), arguments);
             var handle = new Gst.Internal.SystemClockHandle(ptr);
 
             return new GObject.CreationData

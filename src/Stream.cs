@@ -63,7 +63,7 @@ namespace Gst
 			GObject.Internal.InstanceCache.AddToggleRef(result);
 			GObject.Internal.Object.RefSink(ptr);
 			GObject.Internal.Object.Unref(ptr);
-		    return (Stream) result;
+		    return result;
 		}
 
 		private static GObject.CreationData CreateLegacy(GObject.ConstructArgument[] arguments)

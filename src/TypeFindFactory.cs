@@ -18,7 +18,7 @@ namespace Gst {
 
 		public static TypeFindFactory NewWithProperties(GObject.ConstructArgument[] constructArguments)
 		{
-			return CreateInstance(GObject.Internal.Object.NewWithProperties((nuint) GetGType(), constructArguments));
+			return CreateInstance(GObject.Internal.Object.NewWithProperties(GetGType(), constructArguments));
 		}
 		public static new TypeFindFactory NewFromPointer(IntPtr ptr, bool ownsHandle)
 		{
@@ -34,7 +34,7 @@ namespace Gst {
 		}
 		static GObject.CreationData CreateLegacy (GObject.ConstructArgument[] arguments)
 		{
-			var handle = new Gst.Internal.TypeFindFactoryHandle(GObject.Internal.Object.NewWithProperties((nuint) GetGType(), arguments));
+			var handle = new Gst.Internal.TypeFindFactoryHandle(GObject.Internal.Object.NewWithProperties(GetGType(), arguments));
 			return new GObject.CreationData { 
 				Handle = handle, 
 				Setup = (obj) => {

@@ -20,12 +20,12 @@ namespace Gst.Internal {
 		/// </summary>
 		public ContextOwnedHandle OwnedCopy()
 		{
-			return new ContextOwnedHandle(GObject.Internal.Functions.BoxedCopy((GObject.Type)Gst.Context.GetGType(), handle));
+			return new ContextOwnedHandle(GObject.Internal.Functions.BoxedCopy(Gst.Context.GetGType(), handle));
 		}
 
 		public ContextUnownedHandle UnownedCopy()
 		{
-			return new ContextUnownedHandle(GObject.Internal.Functions.BoxedCopy((GObject.Type)Gst.Context.GetGType(), handle));
+			return new ContextUnownedHandle(GObject.Internal.Functions.BoxedCopy(Gst.Context.GetGType(), handle));
 		}
 
 		public bool Equals (ContextHandle other)

@@ -18,7 +18,7 @@ namespace Gst.Internal
 
 		public static ContextOwnedHandle FromUnowned (IntPtr ptr)
 		{
-			return new ContextOwnedHandle (GObject.Internal.Functions.BoxedCopy ((GObject.Type)Gst.Context.GetGType (), ptr));
+			return new ContextOwnedHandle (GObject.Internal.Functions.BoxedCopy (Gst.Context.GetGType (), ptr));
 		}
 
 		internal void SetMemoryPressure ()
@@ -27,7 +27,7 @@ namespace Gst.Internal
 
 		protected override bool ReleaseHandle ()
 		{
-			GObject.Internal.Functions.BoxedFree ((GObject.Type)Gst.Context.GetGType (), handle);
+			GObject.Internal.Functions.BoxedFree (Gst.Context.GetGType (), handle);
 			return true;
 		}
 	}

@@ -21,12 +21,12 @@ public abstract class DateTimeHandle : SafeHandle, IEquatable<DateTimeHandle>
 	/// </summary>
 	public DateTimeOwnedHandle OwnedCopy()
 	{
-		return new DateTimeOwnedHandle(GObject.Internal.Functions.BoxedCopy((GObject.Type)Gst.DateTime.GetGType(), handle));
+		return new DateTimeOwnedHandle(GObject.Internal.Functions.BoxedCopy(Gst.DateTime.GetGType(), handle));
 	}
 
 	public DateTimeUnownedHandle UnownedCopy()
 	{
-		return new DateTimeUnownedHandle(GObject.Internal.Functions.BoxedCopy((GObject.Type)Gst.DateTime.GetGType(), handle));
+		return new DateTimeUnownedHandle(GObject.Internal.Functions.BoxedCopy(Gst.DateTime.GetGType(), handle));
 	}
 
 	public bool Equals(DateTimeHandle? other)

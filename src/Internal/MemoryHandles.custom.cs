@@ -52,13 +52,13 @@ namespace Gst.Internal {
 		/// </summary>
 		public static Gst.Internal.MemoryOwnedHandle FromUnowned (IntPtr ptr)
 		{
-			return new Gst.Internal.MemoryOwnedHandle (GObject.Internal.Functions.BoxedCopy ((GObject.Type)Gst.Memory.GetGType (), ptr));
+			return new Gst.Internal.MemoryOwnedHandle (GObject.Internal.Functions.BoxedCopy (Gst.Memory.GetGType (), ptr));
 		}
 		
 		protected override bool ReleaseHandle ()
 		{
 			// Frees through the boxed type, matching the BoxedCopy used in FromUnowned.
-			GObject.Internal.Functions.BoxedFree ((GObject.Type)Gst.Memory.GetGType (), handle);
+			GObject.Internal.Functions.BoxedFree (Gst.Memory.GetGType (), handle);
 			return true;
 		}
 	}
@@ -170,7 +170,7 @@ namespace Gst.Internal {
 					current++;
 				}
 				
-				return new MemoryArrayOwnedHandle ((IntPtr)ptr);
+				return new MemoryArrayOwnedHandle (ptr);
 			}
 		}
 		

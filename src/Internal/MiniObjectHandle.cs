@@ -28,12 +28,12 @@ namespace Gst.Internal {
 		/// </summary>
 		public MiniObjectOwnedHandle OwnedCopy ()
 		{
-			return new MiniObjectOwnedHandle (GObject.Internal.Functions.BoxedCopy ((GObject.Type)Gst.MiniObject.GetGType (), handle));
+			return new MiniObjectOwnedHandle (GObject.Internal.Functions.BoxedCopy (Gst.MiniObject.GetGType (), handle));
 		}
 
 		public MiniObjectUnownedHandle UnownedCopy ()
 		{
-			return new MiniObjectUnownedHandle (GObject.Internal.Functions.BoxedCopy ((GObject.Type)Gst.MiniObject.GetGType (), handle));
+			return new MiniObjectUnownedHandle (GObject.Internal.Functions.BoxedCopy (Gst.MiniObject.GetGType (), handle));
 		}
 
 		/// <summary>

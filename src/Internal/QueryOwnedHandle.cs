@@ -21,7 +21,7 @@ public class QueryOwnedHandle : QueryHandle
 
 	public static QueryOwnedHandle FromUnowned(IntPtr ptr)
 	{
-		return new QueryOwnedHandle(GObject.Internal.Functions.BoxedCopy((GObject.Type)Gst.Query.GetGType(), ptr));
+		return new QueryOwnedHandle(GObject.Internal.Functions.BoxedCopy(Gst.Query.GetGType(), ptr));
 	}
 
 	internal void SetMemoryPressure()
@@ -30,7 +30,7 @@ public class QueryOwnedHandle : QueryHandle
 
 	protected override bool ReleaseHandle()
 	{
-		GObject.Internal.Functions.BoxedFree((GObject.Type)Gst.Query.GetGType(), handle);
+		GObject.Internal.Functions.BoxedFree(Gst.Query.GetGType(), handle);
 		return true;
 	}
 }

@@ -54,7 +54,7 @@ public abstract class ReferenceTimestampMetaHandle : SafeHandle
 		var data = Marshal.PtrToStructure<ReferenceTimestampMetaData>(handle);
 		// The reference is returned as a raw address. The wrapper neither adds nor releases a
 		// reference to what it points at.
-		return (nint) data.Reference;
+		return data.Reference;
 	}
 
 	public void SetReference(nint value)

@@ -77,12 +77,12 @@ public abstract class SampleHandle : SafeHandle, IEquatable<SampleHandle>
 	/// </summary>
 	public SampleOwnedHandle OwnedCopy()
 	{
-		return new SampleOwnedHandle(GObject.Internal.Functions.BoxedCopy((GObject.Type)Gst.Sample.GetGType(), handle));
+		return new SampleOwnedHandle(GObject.Internal.Functions.BoxedCopy(Gst.Sample.GetGType(), handle));
 	}
 
 	public SampleUnownedHandle UnownedCopy()
 	{
-		return new SampleUnownedHandle(GObject.Internal.Functions.BoxedCopy((GObject.Type)Gst.Sample.GetGType(), handle));
+		return new SampleUnownedHandle(GObject.Internal.Functions.BoxedCopy(Gst.Sample.GetGType(), handle));
 	}
 
 	public bool Equals(SampleHandle? other)

@@ -21,7 +21,7 @@ public class SegmentOwnedHandle : SegmentHandle
 
 	public static SegmentOwnedHandle FromUnowned(IntPtr ptr)
 	{
-		return new SegmentOwnedHandle(GObject.Internal.Functions.BoxedCopy((GObject.Type)Gst.Segment.GetGType(), ptr));
+		return new SegmentOwnedHandle(GObject.Internal.Functions.BoxedCopy(Gst.Segment.GetGType(), ptr));
 	}
 
 	internal void SetMemoryPressure()
@@ -30,7 +30,7 @@ public class SegmentOwnedHandle : SegmentHandle
 
 	protected override bool ReleaseHandle()
 	{
-		GObject.Internal.Functions.BoxedFree((GObject.Type)Gst.Segment.GetGType(), handle);
+		GObject.Internal.Functions.BoxedFree(Gst.Segment.GetGType(), handle);
 		return true;
 	}
 }

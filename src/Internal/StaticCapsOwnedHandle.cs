@@ -21,7 +21,7 @@ public class StaticCapsOwnedHandle : StaticCapsHandle
 
 	public static StaticCapsOwnedHandle FromUnowned(IntPtr ptr)
 	{
-		return new StaticCapsOwnedHandle(GObject.Internal.Functions.BoxedCopy((GObject.Type)Gst.StaticCaps.GetGType(), ptr));
+		return new StaticCapsOwnedHandle(GObject.Internal.Functions.BoxedCopy(Gst.StaticCaps.GetGType(), ptr));
 	}
 
 	internal void SetMemoryPressure()
@@ -30,7 +30,7 @@ public class StaticCapsOwnedHandle : StaticCapsHandle
 
 	protected override bool ReleaseHandle()
 	{
-		GObject.Internal.Functions.BoxedFree((GObject.Type)Gst.StaticCaps.GetGType(), handle);
+		GObject.Internal.Functions.BoxedFree(Gst.StaticCaps.GetGType(), handle);
 		return true;
 	}
 }

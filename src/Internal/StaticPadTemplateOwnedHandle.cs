@@ -21,7 +21,7 @@ public class StaticPadTemplateOwnedHandle : StaticPadTemplateHandle
 
 	public static StaticPadTemplateOwnedHandle FromUnowned(IntPtr ptr)
 	{
-		return new StaticPadTemplateOwnedHandle(GObject.Internal.Functions.BoxedCopy((GObject.Type)Gst.StaticPadTemplate.GetGType(), ptr));
+		return new StaticPadTemplateOwnedHandle(GObject.Internal.Functions.BoxedCopy(Gst.StaticPadTemplate.GetGType(), ptr));
 	}
 
 	internal void SetMemoryPressure()
@@ -30,7 +30,7 @@ public class StaticPadTemplateOwnedHandle : StaticPadTemplateHandle
 
 	protected override bool ReleaseHandle()
 	{
-		GObject.Internal.Functions.BoxedFree((GObject.Type)Gst.StaticPadTemplate.GetGType(), handle);
+		GObject.Internal.Functions.BoxedFree(Gst.StaticPadTemplate.GetGType(), handle);
 		return true;
 	}
 }

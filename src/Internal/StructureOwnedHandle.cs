@@ -21,7 +21,7 @@ public class StructureOwnedHandle : StructureHandle
 
 	public static StructureOwnedHandle FromUnowned(IntPtr ptr)
 	{
-		return new StructureOwnedHandle(GObject.Internal.Functions.BoxedCopy((GObject.Type)Gst.Structure.GetGType(), ptr));
+		return new StructureOwnedHandle(GObject.Internal.Functions.BoxedCopy(Gst.Structure.GetGType(), ptr));
 	}
 
 	internal void SetMemoryPressure()
@@ -30,7 +30,7 @@ public class StructureOwnedHandle : StructureHandle
 
 	protected override bool ReleaseHandle()
 	{
-		GObject.Internal.Functions.BoxedFree((GObject.Type)Gst.Structure.GetGType(), handle);
+		GObject.Internal.Functions.BoxedFree(Gst.Structure.GetGType(), handle);
 		return true;
 	}
 }

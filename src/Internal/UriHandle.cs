@@ -21,12 +21,12 @@ public abstract class UriHandle : SafeHandle, IEquatable<UriHandle>
 	/// </summary>
 	public UriOwnedHandle OwnedCopy()
 	{
-		return new UriOwnedHandle(GObject.Internal.Functions.BoxedCopy((GObject.Type)Gst.Uri.GetGType(), handle));
+		return new UriOwnedHandle(GObject.Internal.Functions.BoxedCopy(Gst.Uri.GetGType(), handle));
 	}
 
 	public UriUnownedHandle UnownedCopy()
 	{
-		return new UriUnownedHandle(GObject.Internal.Functions.BoxedCopy((GObject.Type)Gst.Uri.GetGType(), handle));
+		return new UriUnownedHandle(GObject.Internal.Functions.BoxedCopy(Gst.Uri.GetGType(), handle));
 	}
 
 	public bool Equals(UriHandle? other)

@@ -21,7 +21,7 @@ public class UriOwnedHandle : UriHandle
 
 	public static UriOwnedHandle FromUnowned(IntPtr ptr)
 	{
-		return new UriOwnedHandle(GObject.Internal.Functions.BoxedCopy((GObject.Type)Gst.Uri.GetGType(), ptr));
+		return new UriOwnedHandle(GObject.Internal.Functions.BoxedCopy(Gst.Uri.GetGType(), ptr));
 	}
 
 	internal void SetMemoryPressure()
@@ -30,7 +30,7 @@ public class UriOwnedHandle : UriHandle
 
 	protected override bool ReleaseHandle()
 	{
-		GObject.Internal.Functions.BoxedFree((GObject.Type)Gst.Uri.GetGType(), handle);
+		GObject.Internal.Functions.BoxedFree(Gst.Uri.GetGType(), handle);
 		return true;
 	}
 }
