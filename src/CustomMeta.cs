@@ -39,8 +39,7 @@ public sealed class CustomMeta
         // after the native call has returned.
         using (var nameOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(name))
         {
-            var nameHandle = nameOwnedHandle;
-            var __result = Gst.Internal.CustomMeta.HasName(meta, nameHandle);
+            var __result = Gst.Internal.CustomMeta.HasName(meta, nameOwnedHandle);
 
             return __result;
         }

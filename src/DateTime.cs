@@ -86,9 +86,7 @@ public sealed class DateTime : GLib.BoxedRecord, GObject.GTypeProvider, GObject.
         // gives null rather than an exception.
         using (var stringOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(@string))
         {
-            var stringHandle = stringOwnedHandle;
-
-            var __result = Gst.Internal.DateTime.NewFromIso8601String(stringHandle);
+            var __result = Gst.Internal.DateTime.NewFromIso8601String(stringOwnedHandle);
 
             return __result.IsInvalid ? null : new Gst.DateTime(__result);
         }

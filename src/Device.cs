@@ -100,9 +100,7 @@ public class Device : Object, GObject.GTypeProvider, GObject.InstanceFactory
         // name.
         using (var nameOwnedHandle = GLib.Internal.NullableUtf8StringOwnedHandle.Create(name))
         {
-            var nameHandle = nameOwnedHandle;
-
-            var __result = Gst.Internal.Device.CreateElement(device, nameHandle);
+            var __result = Gst.Internal.Device.CreateElement(device, nameOwnedHandle);
 
             // The result is wrapped without taking ownership, and a null pointer becomes null
             // instead of an exception.
@@ -173,9 +171,7 @@ public class Device : Object, GObject.GTypeProvider, GObject.InstanceFactory
         // match.
         using (var classesOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(classes))
         {
-            var classesHandle = classesOwnedHandle;
-
-            var __result = Gst.Internal.Device.HasClasses(device, classesHandle);
+            var __result = Gst.Internal.Device.HasClasses(device, classesOwnedHandle);
 
             return __result;
         }
@@ -191,9 +187,7 @@ public class Device : Object, GObject.GTypeProvider, GObject.InstanceFactory
 
         // Converted to a null-terminated UTF-8 array; an empty array checks against no classes.
         using var classesOwnedHandle = GLib.Internal.Utf8StringArrayNullTerminatedOwnedHandle.Create(classes);
-        var classesHandle = classesOwnedHandle;
-
-        var __result = Gst.Internal.Device.HasClassesv(device, classesHandle);
+        var __result = Gst.Internal.Device.HasClassesv(device, classesOwnedHandle);
 
         return __result;
     }

@@ -107,13 +107,12 @@ public class DeviceMonitor : Object, GObject.GTypeProvider, GObject.InstanceFact
         // A null classes string matches any class, and null caps matches any media type.
         using (var classesOwnedHandle = GLib.Internal.NullableUtf8StringOwnedHandle.Create(classes))
         {
-            var classesHandle = classesOwnedHandle;
             // A null caps maps to a null native handle instead of a dereference of caps.
             Gst.Internal.CapsHandle capsHandle = caps is null ? Gst.Internal.CapsUnownedHandle.NullHandle : caps.Handle;
 
             // A result of 0 means no provider matched; keep it only to check for failure, never
             // pass it to RemoveFilter.
-            var __result = Gst.Internal.DeviceMonitor.AddFilter(devicemonitor, classesHandle, capsHandle);
+            var __result = Gst.Internal.DeviceMonitor.AddFilter(devicemonitor, classesOwnedHandle, capsHandle);
 
             return __result;
         }

@@ -85,7 +85,7 @@ public partial class DeviceProviderFactory : Gst.PluginFeature, GObject.GTypePro
 	public static DeviceProviderFactory? Find(string name)
 	{
 		using var nameOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(name);
-		var __result = (Gst.Internal.DeviceProviderFactory.Find(nameOwnedHandle));
+		var __result = Gst.Internal.DeviceProviderFactory.Find(nameOwnedHandle);
 		return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.DeviceProviderFactory>(__result, true);
 	}
 
@@ -93,7 +93,7 @@ public partial class DeviceProviderFactory : Gst.PluginFeature, GObject.GTypePro
 	public static DeviceProvider? GetByName(string factoryname)
 	{
 		using var factorynameOwnedHandle = GLib.Internal.NonNullableUtf8StringOwnedHandle.Create(factoryname);
-		var __result = (Gst.Internal.DeviceProviderFactory.GetByName(factorynameOwnedHandle));
+		var __result = Gst.Internal.DeviceProviderFactory.GetByName(factorynameOwnedHandle);
 		return GObject.Internal.InstanceWrapper.WrapNullableHandle<Gst.DeviceProvider>(__result, true);
 	}
 

@@ -145,10 +145,9 @@ public sealed class Query : GLib.BoxedRecord, GObject.GTypeProvider, GObject.Ins
 
 	public void AddAllocationMeta(GObject.Type api, Gst.Structure? @params)
 	{
-		var apiHandle = api;
 		// A null params is passed as a null structure handle.
 		var paramsHandle = (Gst.Internal.StructureHandle?) @params?.Handle ?? Gst.Internal.StructureUnownedHandle.NullHandle;
-		Gst.Internal.Query.AddAllocationMeta(Handle, apiHandle, paramsHandle);
+		Gst.Internal.Query.AddAllocationMeta(Handle, api, paramsHandle);
 	}
 
 	public void AddAllocationParam(Gst.Allocator? allocator, Gst.AllocationParams? @params)
@@ -185,26 +184,22 @@ public sealed class Query : GLib.BoxedRecord, GObject.GTypeProvider, GObject.Ins
 
 	public bool FindAllocationMeta(GObject.Type api, out uint index)
 	{
-		var apiHandle = api;
-		return Gst.Internal.Query.FindAllocationMeta(Handle, apiHandle, out index);
+		return Gst.Internal.Query.FindAllocationMeta(Handle, api, out index);
 	}
 
 	public uint GetNAllocationMetas()
 	{
-		var outPtr = Gst.Internal.Query.GetNAllocationMetas(Handle);
-		return outPtr;
+		return Gst.Internal.Query.GetNAllocationMetas(Handle);
 	}
 
 	public uint GetNAllocationParams()
 	{
-		var outPtr = Gst.Internal.Query.GetNAllocationParams(Handle);
-		return outPtr;
+		return Gst.Internal.Query.GetNAllocationParams(Handle);
 	}
 
 	public uint GetNAllocationPools()
 	{
-		var outPtr = Gst.Internal.Query.GetNAllocationPools(Handle);
-		return outPtr;
+		return Gst.Internal.Query.GetNAllocationPools(Handle);
 	}
 
 	public uint GetNBufferingRanges()

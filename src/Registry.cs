@@ -148,8 +148,7 @@ public class Registry : Gst.Object, GObject.GTypeProvider, GObject.InstanceFacto
 	/// </summary>
 	public uint GetFeatureListCookie()
 	{
-		var outPtr = Gst.Internal.Registry.GetFeatureListCookie(this.Handle.DangerousGetHandle());
-		return outPtr;
+		return Gst.Internal.Registry.GetFeatureListCookie(this.Handle.DangerousGetHandle());
 	}
 
 	public GLib.List GetPluginList()

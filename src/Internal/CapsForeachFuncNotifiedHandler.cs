@@ -34,7 +34,7 @@ namespace Gst.Internal
 				try {
 				var features_managed = new Gst.CapsFeatures (CapsFeaturesOwnedHandle.FromUnowned(features));
 				var structure_managed = new Gst.Structure (StructureOwnedHandle.FromUnowned(structure));
-				return managedCallback (features_managed, structure_managed);;
+				return managedCallback (features_managed, structure_managed);
 				} catch (Exception e) {
 					GLib.UnhandledException.Raise(e);
 					throw;

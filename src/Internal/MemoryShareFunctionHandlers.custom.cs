@@ -45,7 +45,7 @@ namespace Gst.Internal {
 				try {
 					var gst_mem = new Gst.Memory(Gst.Internal.MemoryOwnedHandle.FromUnowned (mem));
 					var __result = managedCallback (gst_mem, offset, size);
-					return __result.Handle.UnownedCopy().DangerousGetHandle ();;
+					return __result.Handle.UnownedCopy().DangerousGetHandle ();
 				} catch (Exception __e) {
 					GLib.UnhandledException.Raise (__e);
 					throw;
@@ -70,7 +70,7 @@ namespace Gst.Internal {
 				try {
 					var gst_mem = new Gst.Memory(Gst.Internal.MemoryOwnedHandle.FromUnowned (mem));
 					var __result = managedCallback (gst_mem, offset, size);
-					return __result.Handle.UnownedCopy().DangerousGetHandle ();;
+					return __result.Handle.UnownedCopy().DangerousGetHandle ();
 				} catch (Exception __e) {
 					GLib.UnhandledException.Raise (__e);
 					throw;
@@ -102,7 +102,7 @@ namespace Gst.Internal {
 					try {
 						var gst_mem = new Gst.Memory(Gst.Internal.MemoryOwnedHandle.FromUnowned (mem));
 						var __result = managedCallback (gst_mem, offset, size);
-						return __result.Handle.UnownedCopy().DangerousGetHandle ();;
+						return __result.Handle.UnownedCopy().DangerousGetHandle ();
 					} catch (Exception __e) {
 						GLib.UnhandledException.Raise (__e);
 						throw;
