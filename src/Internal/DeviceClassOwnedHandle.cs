@@ -244,14 +244,4 @@ namespace Gst.Internal
             return true;
         }
     }
-
-    /// <summary>
-    /// Internal representation of the <see cref="Gst.Device"/> object.
-    /// </summary>
-    public class DeviceHandle : ObjectHandle
-    {
-        public DeviceHandle(IntPtr handle) : base(handle)
-        {
-        }
-    }
 }

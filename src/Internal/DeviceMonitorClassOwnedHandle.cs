@@ -227,14 +227,4 @@ namespace Gst.Internal
             return true;
         }
     }
-
-    /// <summary>
-    /// Internal representation of the <see cref="Gst.DeviceMonitor"/> object.
-    /// </summary>
-    public class DeviceMonitorHandle : ObjectHandle
-    {
-        public DeviceMonitorHandle(IntPtr handle) : base(handle)
-        {
-        }
-    }
 }

@@ -141,9 +141,6 @@ namespace Gst.Internal {
 			return true;
 		}
 	}
-	public class ObjectHandle : GObject.Internal.InitiallyUnownedHandle {
-		public ObjectHandle (IntPtr handle) : base (handle) {}
-	}
 #endregion
 
 }
